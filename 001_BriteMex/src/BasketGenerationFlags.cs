@@ -1,0 +1,56 @@
+namespace BriteMex
+{
+    using System;
+
+    /// <summary>
+    /// Determines how the basket is generated.
+    /// </summary>
+    [Flags]
+    [System.Serializable]
+    public enum BasketGenerationFlags
+    {
+        /// <summary>
+        /// Generates a basket with the selected articles/sets only.
+        /// </summary>
+        SelectionOnly = 0x0001,
+
+        /// <summary>
+        /// Summarizes all account of identical article/set/user
+        /// articles in the basket.
+        /// </summary>
+        Summarize = 0x0002,
+
+        /// <summary>
+        /// Generates the basket in direct mode.
+        /// </summary>
+        DirectMode = 0x0004,
+
+        /// <summary>
+        /// Splits set composites into their children.
+        /// </summary>
+        SplitComposites = 0x0008,
+
+        /// <summary>
+        /// This flag can be used to make the plugin update the catalog and layout
+        /// images of every basket article. It is not required for these images to
+        /// be up-to-date in order to request baskets, so you might want to skip the
+        /// preparation to get faster responses.
+        /// </summary>
+        PrepareCatalogImages = 0x0010,
+
+        /// <summary>
+        /// This flag can be used to make the plugin generate images of the basket
+        /// articles. It is not required for these images to be up-to-date in order
+        /// to request baskets, so you might want to skip the preparation to get
+        /// faster responses.
+        /// </summary>
+        PrepareGeneratedImages = 0x0020,
+
+        /// <summary>
+        /// This flag will instruct the basket generation facility
+        /// to ignore folders that do not contain any articles or
+        /// sets.
+        /// </summary>
+        IgnoreEmptyFolders = 0x0040
+    }
+}

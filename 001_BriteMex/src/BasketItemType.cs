@@ -1,0 +1,35 @@
+namespace BriteMex
+{
+    /// <summary>
+    /// Defines the type of the basket item.
+    /// </summary>
+    [System.Serializable]
+    public enum BasketItemType
+    {
+        /// <summary>
+        /// Unknown type - probably an error
+        /// </summary>
+        UnknownItem = 0,
+
+        /// <summary>
+        /// A basket folder.
+        /// </summary>
+        Folder = 1,
+
+        /// <summary>
+        /// An article.
+        /// </summary>
+        Article,
+
+        /// <summary>
+        /// A set of articles.
+        /// </summary>
+        SetArticle,
+
+        /// <summary>
+        /// A user article (3d object not taken from inventory but placed
+        /// by the user).
+        /// </summary>
+        UserArticle,
+    }
+}

@@ -1,0 +1,21 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace BriteMex
+{
+	public sealed class DbAttribute : DbEntity
+	{
+
+		// ----- CONSTRUCTOR
+
+		internal unsafe DbAttribute
+			(
+			OdDbObjectId* pObjId
+			)
+			: base
+				(
+				pObjId
+				)
+		{
+		}
+	}
+}

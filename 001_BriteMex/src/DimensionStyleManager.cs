@@ -1,0 +1,15 @@
+namespace BriteMex
+{
+    using System.Runtime.CompilerServices;
+
+    /// <summary>
+    /// Enables you to manage all dimension standards.
+    /// </summary>
+    public sealed class DimensionStyleManager
+    {
+        /// <summary>
+        /// Dimension manager implementation from the native plugin.
+        /// </summary>
+        private DimensionStyleTable mDimStyleManager = null;
+    }
+}

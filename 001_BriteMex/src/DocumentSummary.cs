@@ -1,0 +1,14 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace BriteMex
+{
+	public class DocumentSummary
+	{
+
+		// ----- CONSTRUCTOR
+
+		internal DocumentSummary()
+		{
+		}
+	}
+}

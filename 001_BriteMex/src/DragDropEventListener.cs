@@ -1,0 +1,16 @@
+namespace BriteMex
+{
+    using System.Diagnostics.CodeAnalysis;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// A drag and drop event listener class.
+    /// </summary>
+    [SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
+    [System.Runtime.CompilerServices.NativeCppClass]
+    internal struct DragDropEventListener
+    {
+        private long mImpl;
+    }
+}

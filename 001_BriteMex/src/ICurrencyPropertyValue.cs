@@ -1,0 +1,7 @@
+namespace BriteMex
+{
+    public interface ICurrencyPropertyValue : IPropertyValue
+    {
+        Currency Value { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace BriteMex
+{
+    public interface IDoublePropertyValue : IPropertyValue
+    {
+        double Value { get; set; }
+    }
+}

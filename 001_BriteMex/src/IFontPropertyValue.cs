@@ -1,0 +1,7 @@
+namespace BriteMex
+{
+    public interface IFontPropertyValue : IPropertyValue
+    {
+        string Value { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace BriteMex
+{
+    public interface IIntPropertyValue : IPropertyValue
+    {
+        int Value { get; set; }
+    }
+}

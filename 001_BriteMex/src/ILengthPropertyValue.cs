@@ -1,0 +1,7 @@
+namespace BriteMex
+{
+    public interface ILengthPropertyValue : IPropertyValue
+    {
+        double Value { get; set; }
+    }
+}

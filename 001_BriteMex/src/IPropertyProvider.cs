@@ -1,0 +1,12 @@
+/*
+ * Subclass that passes the native provider pointer unchanged to PropertyProvider.
+ */
+namespace BriteMex
+{
+    public class IPropertyProvider : PropertyProvider
+    {
+        internal unsafe IPropertyProvider(pelvitor.prop.IProvider* pProvider) : base(pProvider)
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace BriteMex
+{
+    public interface IStringPropertyValue : IPropertyValue
+    {
+        string Value { get; set; }
+    }
+}

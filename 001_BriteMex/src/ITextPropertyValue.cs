@@ -1,0 +1,7 @@
+namespace BriteMex
+{
+    public interface ITextPropertyValue : IPropertyValue
+    {
+        string Value { get; set; }
+    }
+}

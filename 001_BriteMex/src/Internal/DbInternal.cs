@@ -1,0 +1,29 @@
+namespace BriteMex.Internal
+{
+    public class DbInternal
+    {
+        public unsafe static void setObjectId( DbEntity pEntity, void* pObjId )
+        {
+            pEntity.notifyPersistancyChanged( pObjId );
+        }
+
+        public unsafe static void* getObjectId( DbEntity pEntity )
+        {
+            return pEntity.getObjectId();
+        }
+
+        public unsafe static void* getEntityImpl( DbEntity pEntity )
+        {
+            int* Impl = (int*)( pEntity.getImpl() );
+
+            void* p = (void*)(Impl[ 1 ]);
+
+            return p;
+        }
+
+        public static DbDictionary getDictionary()
+        {
+            return new DbDictionary();
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace BriteMex
+{
+    internal class PropertyProviderImpl : IPropertyProvider
+    {
+        private pelvitor.plugin.PropertyProvider mProvider;
+
+
+        public unsafe PropertyProviderImpl( pelvitor.prop.IProvider* pProvider )
+        {
+            mProvider = new pelvitor.plugin.PropertyProvider( pProvider );
+        }
+    }
+}

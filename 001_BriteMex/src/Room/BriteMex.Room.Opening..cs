@@ -1,0 +1,11 @@
+using BriteMex;
+
+namespace BriteMex.Room {
+	public class Opening : WallElement {
+		unsafe private OpeningHandle mOpeningGeom;
+		
+		unsafe internal Opening( pelvitor.room.IWallElement* pWallElement , pelvitor.room.IOpening* pOpeningGeom ) : base ( pWallElement ) {
+			mOpeningGeom = new OpeningHandle( pOpeningGeom );
+		}
+	}
+}

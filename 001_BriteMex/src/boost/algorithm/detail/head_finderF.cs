@@ -1,0 +1,12 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+namespace boost.algorithm.detail
+{
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    [NativeCppClass]
+    struct head_finderF
+    {
+        private int nativeData;
+    }
+}
