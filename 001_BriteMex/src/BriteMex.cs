@@ -597,50 +597,6 @@ namespace BriteMex
 		{
 		}
 	}
-	public sealed class DbAttribute : DbEntity
-	{
-		internal unsafe DbAttribute(OdDbObjectId* pObjId) : base(pObjId)
-		{
-		}
-	}
-	public sealed class DbLight : DbEntity
-	{
-		/// <summary>
-		/// Pairs a light with a placement matrix; both are fixed at construction and exposed only
-		/// through getters.
-		/// </summary>
-		public class Instance
-		{
-			private DbLight mLight;
-			private GeMatrix mTransform;
-
-			internal Instance(DbLight pLight, GeMatrix pTransform)
-			{
-				mLight = pLight;
-				mTransform = pTransform;
-			}
-
-			public DbLight Light
-			{
-				get
-				{
-					return mLight;
-				}
-			}
-
-			public GeMatrix Transform
-			{
-				get
-				{
-					return mTransform;
-				}
-			}
-		}
-
-		internal unsafe DbLight(OdDbObjectId* pObjId) : base(pObjId)
-		{
-		}
-	}
 	public sealed partial class DbMesh : DbEntity
 	{
 		/// <summary>
@@ -743,12 +699,6 @@ namespace BriteMex
 			mTexCoords = null;
 		}
 	}
-	public sealed class DbSolid : DbEntity
-	{
-		internal unsafe DbSolid(OdDbObjectId* pObjId) : base(pObjId)
-		{
-		}
-	}
 	public sealed partial class DbPoint : DbEntity
 	{
 		[EditorBrowsable(EditorBrowsableState.Never)]
@@ -802,12 +752,6 @@ namespace BriteMex
 					GC.KeepAlive(this);
 				}
 			}
-		}
-	}
-	public sealed class DbPointCloud : DbEntity
-	{
-		internal unsafe DbPointCloud(OdDbObjectId* pObjId) : base(pObjId)
-		{
 		}
 	}
 	public sealed class DbImage : DbEntity
@@ -922,75 +866,6 @@ namespace BriteMex
 	{
 		internal DocumentSummary()
 		{
-		}
-	}
-	/// <summary>
-	/// Choice descriptors get a value list and Group descriptors a sub-property list; other types
-	/// get neither, so ValueSet and SubProperties return null and the Add methods ignore their
-	/// arguments.
-	/// </summary>
-	public class PropertyDescriptor : IPropertyDescriptor
-	{
-		private string mKey;
-
-		private PropertyType mType;
-
-		private string mName;
-
-		private string mDescription;
-
-		private List<PropertyValue> mValueSet;
-
-		private List<IPropertyDescriptor> mSubProps;
-
-		public PropertyDescriptor(string pKey, PropertyType pType, string pName, string pDescription)
-		{
-			mKey = pKey;
-			mType = pType;
-			mName = pName;
-			mDescription = pDescription;
-			switch (mType)
-			{
-				case PropertyType.Choice:
-					mValueSet = new List<PropertyValue>();
-					break;
-				case PropertyType.Group:
-					mSubProps = new List<IPropertyDescriptor>();
-					break;
-			}
-		}
-		public virtual string Key { get { return mKey; } }
-		public virtual PropertyType Type { get { return mType; } }
-		public virtual string Name { get { return mName; } }
-		public virtual string Description { get { return mDescription; } }
-		/// <summary>
-		/// Read-only views over the live lists, so values added later show through collections
-		/// already handed out.
-		/// </summary>
-		public virtual ReadOnlyCollection<PropertyValue> ValueSet { get { return mValueSet != null ? mValueSet.AsReadOnly() : null; } }
-		public virtual ReadOnlyCollection<IPropertyDescriptor> SubProperties { get { return mSubProps != null ? mSubProps.AsReadOnly() : null; } }
-
-		/// <summary>
-		/// Has an effect only on Group descriptors with a non-null argument; nothing checks for
-		/// duplicates.
-		/// </summary>
-		public void AddSubProperty(PropertyDescriptor pSubProp)
-		{
-			if (mSubProps != null && pSubProp != null)
-			{
-				mSubProps.Add(pSubProp);
-			}
-		}
-
-		/// <summary>
-		/// Has an effect only on Choice descriptors with a non-null argument.
-		/// </summary>
-		public void AddChoiceValue(ChoicePropertyValue pValue)
-		{
-			if (mValueSet != null && pValue != null)
-			{
-				mValueSet.Add(pValue);
-			}
 		}
 	}
 	class PropertyImpl : IProperty
@@ -1273,35 +1148,6 @@ namespace BriteMex
 			return mRef;
 		}
 	}
-	public class BoolPropertyValue : PropertyValue
-	{
-		private readonly BooleanValueHandle mBoolValue;
-
-		public void PrepareBoolean()
-		{
-		}
-
-		/// <summary>
-		/// The finally block releases the boolean handle even if the base dispose throws.
-		/// </summary>
-		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool pDispose)
-		{
-			if (pDispose)
-			{
-				try
-				{
-					base.Dispose(true);
-				}
-				finally
-				{
-					mBoolValue.Dispose();
-				}
-				return;
-			}
-			base.Dispose(false);
-		}
-	}
 	/// <summary>
 	/// Same ownership pattern for the long-value interface, with the pointer starting as null.
 	/// </summary>
@@ -1359,35 +1205,6 @@ namespace BriteMex
 			return mRef;
 		}
 	}
-	public class IntPropertyValue : PropertyValue
-	{
-		private readonly LongValueHandle mLongValue;
-
-		public void PrepareInteger()
-		{
-		}
-
-		/// <summary>
-		/// The finally block releases the long-value handle even if the base dispose throws.
-		/// </summary>
-		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool pDispose)
-		{
-			if (pDispose)
-			{
-				try
-				{
-					base.Dispose(true);
-				}
-				finally
-				{
-					mLongValue.Dispose();
-				}
-				return;
-			}
-			base.Dispose(false);
-		}
-	}
 	/// <summary>
 	/// Same ownership pattern for the string-value interface, with the pointer starting as null.
 	/// </summary>
@@ -1443,35 +1260,6 @@ namespace BriteMex
 		public unsafe IStringValue* op_MemberSelection()
 		{
 			return mRef;
-		}
-	}
-	public class StringPropertyValue : PropertyValue
-	{
-		private readonly StringValueHandle mStringValue;
-
-		public void PrepareString()
-		{
-		}
-
-		/// <summary>
-		/// The finally block releases the string-value handle even if the base dispose throws.
-		/// </summary>
-		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool pDispose)
-		{
-			if (pDispose)
-			{
-				try
-				{
-					base.Dispose(true);
-				}
-				finally
-				{
-					mStringValue.Dispose();
-				}
-				return;
-			}
-			base.Dispose(false);
 		}
 	}
 }

@@ -6,10 +6,6 @@ using DD = System.Collections.Generic;
 
 namespace BriteMex
 {
-    public sealed class DimensionStyle {
-        private aft mDimStyle;
-        internal unsafe DimensionStyle(NativeBlock8_048* pDimStyle) { mDimStyle = new aft(pDimStyle); }
-    }
 
     public class DbDimension : DbEntity
     {
@@ -76,65 +72,5 @@ namespace BriteMex
             Module1.amfu((OdDbObjectId*)getImpl());
             GC.KeepAlive(this);
         }
-    }
-    // ========================================
-    // =========== ODBALIGNEDDIMENSION ========
-    // ========================================
-    public sealed partial class DbAlignedDimension : DbDimension
-    {
-        [Obsolete("Please use class Block.", true), EditorBrowsable(EditorBrowsableState.Never)]
-        public DbAlignedDimension(IBlock pBlock) : this(Module1.GetBlockOrNull(pBlock)) { GC.KeepAlive(this); }
-
-        public DD.IList<DbEntity> GetXLine1Refs() {
-            return getAssocRefs(0);
-        }
-
-        public void SetXLine1Refs(DD.IEnumerable<DbEntity> pRefs) {
-            setAssocRefs(0, pRefs);
-        }
-
-        public DD.IList<DbEntity> GetXLine2Refs() {
-            return getAssocRefs(1);
-        }
-
-        public void SetXLine2Refs(DD.IEnumerable<DbEntity> pRefs) {
-            setAssocRefs(1, pRefs);
-        }
-
-        public double BaseOffset { get { return getBaseOffset(); } set { setBaseOffset(value); } }
-        public double ExtensionLineLength { get { return getExtensionLineLength(); } set { setExtensionLineLength(value); } }
-        /// <remarks>Scale factor for tale the dimension's measurement value.</remarks>
-        public double ScaleFactor { get { return getScaleFactor(); } set { setScaleFactor(value); } }
-        public LengthUnit Unit { get { return getUnit(); } set { setUnit(value); } }
-    }
-    // ========================================
-    // =========== ODBARCDIMENSION ============
-    // ========================================
-    public sealed partial class DbArcDimension : DbDimension
-    {
-        [Obsolete("Please use class Block.", true), EditorBrowsable(EditorBrowsableState.Never)]
-        public DbArcDimension(IBlock pOwner) : this(Module1.GetBlockOrNull(pOwner)) { GC.KeepAlive(this); }
-
-        public DD.IList<DbEntity> GetXLine1Refs() {
-            return getAssocRefs(0);
-        }
-
-        public void SetXLine1Refs(DD.IEnumerable<DbEntity> pRefs) {
-            setAssocRefs(0, pRefs);
-        }
-
-        public DD.IList<DbEntity> GetXLine2Refs() {
-            return getAssocRefs(1);
-        }
-
-        public void SetXLine2Refs(DD.IEnumerable<DbEntity> pRefs) {
-            setAssocRefs(1, pRefs);
-        }
-
-        public double BaseOffset { get { return getBaseOffset(); } set { setBaseOffset(value); } }
-        public double ExtensionLineLength { get { return getExtensionLineLength(); } set { setExtensionLineLength(value); } }
-        /// <remarks>Scale factor for tale the dimension's measurement value.</remarks>
-        public double ScaleFactor { get { return getScaleFactor(); } set { setScaleFactor(value); } }
-        public LengthUnit Unit { get { return getUnit(); } set { setUnit(value); } }
     }
 }

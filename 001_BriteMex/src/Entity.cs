@@ -115,23 +115,6 @@ namespace BriteMex {
             mDimStyle = new afw(pDimStyle);
         }
     }
-    public partial class DbDimension: DbEntity
-    {
-        /// <summary>
-        /// The dimension base passes an owning block, a layout page or an object id to DbEntity
-        /// unchanged; the first two constructors are open only to derived classes in this assembly.
-        /// </summary>
-        private protected unsafe DbDimension(Block pOwner, EntityImpl* pImpl) :
-            base(pOwner, pImpl)
-        { }
-
-        private protected unsafe DbDimension(Layout.Page pPage, EntityImpl* pImpl) :
-            base(pPage, pImpl)
-        { }
-        internal unsafe DbDimension(OdDbObjectId* pObjId) :
-            base(pObjId)
-        { }
-    }
     /// <summary>
     /// This type represents an aligned dimension.
     /// </summary>

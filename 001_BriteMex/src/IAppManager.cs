@@ -298,17 +298,4 @@ namespace BriteMex
     public static string CreateUserArticle = "pelvitor.ofml.CreateUserArticle";
   }
 
-  /// <summary>
-  /// Any use of this type is also a compile error. The protected constructor supports
-  /// serialization.
-  /// </summary>
-  [Serializable]
-  [System.Obsolete("This exception is not raised anymore.", true)]
-  public class UnavailableFeatureException : Exception
-  {
-    protected UnavailableFeatureException(System.Runtime.Serialization.SerializationInfo pInfo, System.Runtime.Serialization.StreamingContext pContext)
-        : base(pInfo, pContext) { }
-    public UnavailableFeatureException() { }
-
-  }
 }

@@ -27,10 +27,4 @@ namespace BriteMex {
     private String mName;
   }
 
-  [Obsolete("Please use class Layer.", true)]
-  [EditorBrowsable(EditorBrowsableState.Never)]
-  public sealed class ILayer : Layer {
-    internal ILayer(String pName) : base(pName) {
-    }
-  }
 }

@@ -7,24 +7,6 @@ using pelvitor.mdl;
 
 namespace BriteMex
 {
-    public partial class Layer
-    {
-        private string mName;
-
-        internal Layer(string pName)
-        {
-            mName = pName;
-        }
-
-        public string Name => mName;
-
-        [Obsolete("Please use property Layer.Color", true)]
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public void SetColor(System.Drawing.Color pColor)
-        {
-            this.Color = pColor;
-        }
-    }
 
     [Obsolete("Please use class Layer.", true)]
     [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]

@@ -1081,10 +1081,6 @@ internal partial class Module1
 		return holder;
 	}
 
-	internal static unsafe pelvitor.prop.IProvider* GetPropertyProvider(NativeBlock8_091* holder)
-	{
-		return *(pelvitor.prop.IProvider**)holder;
-	}
 
 	internal static unsafe pelvitor.prop.IProvider** GetPropertyProviderSlot(NativeBlock8_091* holder)
 	{

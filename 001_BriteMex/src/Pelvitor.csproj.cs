@@ -22,36 +22,6 @@ namespace BriteMex
     using BriteMex.Tool.cf;
     using boost;
 
-    public interface ICamera
-    {
-        string Name { get; set; }
-        CameraProjection Projection { get; set; }
-        double Fov { get; set; }
-        double YMag { get; set; }
-        bool DofEnabled
-        {
-            [return: MarshalAs(UnmanagedType.U1)] get;
-            [param: MarshalAs(UnmanagedType.U1)] set;
-        }
-        double DofDistance { get; set; }
-        double DofAperture { get; set; }
-        void GetLookAt(out GeVec3d pEye, out GeVec3d pCenter, out GeVec3d pUp);
-        void SetLookAt(GeVec3d pEye, GeVec3d pCenter, GeVec3d pUp);
-
-        void ZoomToExtents(
-            IEnumerable<DbEntity> pEntities,
-            double pMargin,
-            double pAspect
-        );
-
-        void ZoomToExtents(
-            ReadOnlyCollection<string> pEntities,
-            double pMargin,
-            double pAspect
-        );
-
-        void CopyFrom(ICamera pOther);
-    }
 
     public interface ICommand
     {
@@ -87,20 +57,6 @@ namespace BriteMex
         );
     }
 
-    public interface IModuleProvider
-    {
-        DocumentManager Document { get; }
-        GeometryManager Geometry { get; }
-        Layout.LayoutManager Layouts { get; }
-        Logger Log { get; }
-        RendererManager Renderers { get; }
-        Room.RoomModule Rooms { get; }
-        ViewManager Viewer { get; }
-        WindowManager Windows { get; }
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        [Obsolete("Please use Plugin.Document.DimStyles.", true)]
-        DimensionStyleManager DimStyles { get; }
-    }
 
     public interface IProperty
     {
@@ -130,16 +86,6 @@ namespace BriteMex
         PropertyState GetPropertyState(string pKey);
     }
 
-    public interface IPropertyDescriptor
-    {
-        string Key { get; }
-        PropertyType Type { get; }
-        string Name { get; }
-        string Description { get; }
-        ReadOnlyCollection<PropertyValue> ValueSet { get; }
-
-        ReadOnlyCollection<IPropertyDescriptor> SubProperties { get; }
-    }
 
     public interface IRenderCallback
     {
@@ -178,15 +124,6 @@ namespace BriteMex
         void PointUpdated();
     }
 
-    public interface IToolTemplate
-    {
-        GeVec3d GetPoint();
-        void AbortTool();
-        void FinishTool();
-        ValueType UserCoordSysOrigin { get; set; }
-        MeasureType Measurement { get; set; }
-        Coordinates EnabledCoordinates { get; set; }
-    }
 
     public interface IUndoManager
     {
@@ -213,17 +150,6 @@ namespace BriteMex
         private long mOpaque;
     }
 
-    [Serializable]
-    public enum LengthUnit
-    {
-        Undefined,
-        Millimeter,
-        Centimeter,
-        Inch,
-        Feet,
-        Meter,
-        Kilometer,
-    }
 
     [Serializable]
     [Obsolete("Please use enum RenderingCategory.", true)]
@@ -385,35 +311,7 @@ namespace BriteMex
         private long mOpaque;
     }
 
-    [Serializable, Flags]
-    public enum PropertyState
-    {
-        None = 0,
-        Null = 1,
-        Enabled = 2,
-        Hidden = 4,
-        [Obsolete("Transferable flag is no more used. All properties are transferable.", true), EditorBrowsable(EditorBrowsableState.Never)] Transferable = 8,
-        Editable = 0x10,
-        ReadOnly = 0x40,
-    }
 
-    [Serializable]
-    public enum PropertyType
-    {
-        Unknown,
-        Bool,
-        Int,
-        String,
-        Double,
-        Color,
-        Length,
-        Choice,
-        Text,
-        Currency,
-        Font,
-        Group,
-        Image,
-    }
 
     [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 40)]
     internal struct RefImageImpl
@@ -421,18 +319,6 @@ namespace BriteMex
         private long mOpaque;
     }
 
-    [Serializable]
-    public enum RenderStyleBaseMode
-    {
-        Wireframe,
-        HiddenLine,
-        Colored,
-        [EditorBrowsable(EditorBrowsableState.Never), Obsolete("RenderStyleBaseMode.Concept is no longer supported.", true)] Concept,
-        Shaded,
-        Realistic,
-        Textured,
-        Debug,
-    }
 
     [Serializable, Flags]
     public enum RenderingCategory
@@ -494,23 +380,9 @@ namespace BriteMex
         public float Value;
     }
 
-    [Serializable]
-    public enum TextureType
-    {
-        BaseColor,
-        Metallic,
-        Normal,
-        Roughness,
-    }
 
     public delegate void ValueEvent(string pKey);
 
-    [Serializable]
-    public enum VectorImageFormat
-    {
-        Emf,
-        Svg,
-    }
 
     [Serializable]
     public enum VerticalTextAlignment
@@ -665,14 +537,6 @@ namespace BriteMex.Articles
     using BriteMex;
     using BriteMex.Core.Native;
 
-    [Serializable]
-    public enum ArticleDescriptionType
-    {
-        Default,
-        Short,
-        Long,
-        Features,
-    }
 
     [Serializable]
     public enum ArticleNumberType
@@ -696,18 +560,6 @@ namespace BriteMex.Articles
         Image,
     }
 
-    [Serializable]
-    public enum CatalogItemType
-    {
-        Unknown,
-        Article,
-        Folder,
-        Information,
-        MethodCall,
-        FunctionCall,
-        MetaPlanning,
-        Graphics,
-    }
 
     [Serializable]
     public enum CatalogResourceType
@@ -731,14 +583,6 @@ namespace BriteMex.Articles
         private TextFieldHandle mField;
     }
 
-    public enum PackageType
-    {
-        Unknown,
-        Found,
-        Product,
-        ProductWithCatalog,
-        Catalog,
-    }
 }
 
 namespace BriteMex.Articles.h
@@ -798,7 +642,7 @@ namespace BriteMex.Internal
     }
 
     [Guid("6CDFC7FF-7765-43B1-8B2C-DF69AFA7C8D8")]
-    public interface IWPFPlugin : IHYCrossPlatformInterface
+    public interface IWPFPlugin : RemObjects.Hydra.IHYCrossPlatformInterface
     {
         double GetContentWidth();
         double GetContentHeight();
@@ -817,11 +661,6 @@ namespace BriteMex.Layout
         private unsafe pelvitor.mdl.IPageItem* mNativeItem;
     }
 
-    public sealed class DbViewport : DbEntity
-    {
-        private unsafe pelvitor.mdl.IPageItem* mNativeItem;
-        private RenderStyleManager mStyleManager;
-    }
 
     [Serializable]
     public enum DbViewportBackground

@@ -227,22 +227,6 @@ namespace BriteMex
     }
   }
 
-  /// <summary>
-  /// The protected constructor lets the Serializable attribute round-trip the exception through
-  /// SerializationInfo.
-  /// </summary>
-  [Serializable]
-  public class LicenseException : Exception
-  {
-    protected LicenseException(System.Runtime.Serialization.SerializationInfo pInfo, System.Runtime.Serialization.StreamingContext pContext)
-        : base(pInfo, pContext) { }
-
-    public LicenseException(string pMessage, Exception pInner)
-        : base(pMessage, pInner) { }
-    public LicenseException(string pMessage)
-        : base(pMessage) { }
-    public LicenseException() { }
-  }
 
   /// <summary>
   /// The Guid attribute fixes the COM identity of this type.

@@ -6,10 +6,6 @@ using pelvitor.render;
 
 namespace BriteMex
 {
-    public sealed partial class RenderStyleManager
-    {
-        internal RenderStyleManager() {}
-    }
 
     [EditorBrowsable(EditorBrowsableState.Never), Obsolete("Please use class RenderStyleManager.", true)]
     public sealed class IRenderStyleManager

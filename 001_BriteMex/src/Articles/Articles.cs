@@ -19,22 +19,9 @@ namespace BriteMex.Articles {
 }
 
 namespace BriteMex.Articles {
-    [Serializable]
-    public enum ArticleNumberType {
-        Default,
-        Base,
-        Final,
-        VariantCode,
-        OfmlVariantCode,
-    }
 }
 
 namespace BriteMex.Articles {
-    [Serializable]
-    public enum CatalogImagePurpose {
-        Icon,
-        Image,
-    }
 }
 
 namespace BriteMex.Articles {
@@ -55,21 +42,9 @@ namespace BriteMex.Articles {
 }
 
 namespace BriteMex.Articles {
-    [Serializable]
-    public enum CatalogResourceType {
-        Graphics,
-        Html,
-        Mime,
-        Url,
-    }
 }
 
 namespace BriteMex.Articles {
-    [Serializable]
-    public enum CatalogTextPurpose {
-        Label,
-        Description,
-    }
 }
 
 namespace BriteMex.Articles {

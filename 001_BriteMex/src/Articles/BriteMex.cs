@@ -258,21 +258,6 @@ namespace BriteMex.Articles
     private static EventHandler sAnyInstanceClosedHandler;
   }
 
-  public sealed class OfmlArticleInstance : ArticleInstance
-  {
-    public unsafe OfmlObject GetObject(string pObjectName)
-    {
-      if (Valid == false)
-      {
-        throw new Exception("Article instance is not valid");
-      }
-      return string.IsNullOrEmpty(pObjectName) ? null : new OfmlObject(this, pObjectName, mArticleUtil);
-    }
-
-    internal unsafe OfmlArticleInstance(pelvitor.pelvitor2xb.IEdwgDrawable* pMainDrawable, List<string> pLanguages) : base(pMainDrawable, pLanguages)
-    {
-    }
-  }
 
   public sealed partial class UserArticleInstance : ArticleInstance
   {
@@ -437,61 +422,6 @@ namespace BriteMex
     private protected BriteMex.Articles.ArticleInstance mImpl;
   }
 
-  public class IOfmlArticleInstance : IArticleInstance
-  {
-    public IOfmlObject RootObject
-    {
-      get
-      {
-        BriteMex.Articles.OfmlObject tmp = GetImpl().RootObject;
-        return tmp != null ? (new IOfmlObject(tmp)) : null;
-      }
-    }
-
-    public IOfmlObject SelectedObject
-    {
-      get
-      {
-        BriteMex.Articles.OfmlObject tmp = GetImpl().SelectedObject;
-        return tmp != null ? (new IOfmlObject(tmp)) : null;
-      }
-    }
-
-    [return: MarshalAs(UnmanagedType.U1)]
-    public bool SetSelectedObject(IOfmlObject pObject)
-    {
-      BriteMex.Articles.OfmlObject tmp;
-      if (pObject != null)
-      {
-        tmp = pObject.GetImpl();
-      }
-      else
-      {
-        tmp = null;
-      }
-      return GetImpl().SetSelectedObject(tmp);
-    }
-
-    public IOfmlObject GetObject(string pObjectName)
-    {
-      BriteMex.Articles.OfmlObject tmp = GetImpl().GetObject(pObjectName);
-      return tmp != null ? (new IOfmlObject(tmp)) : null;
-    }
-
-    public void SetObjectStateModified()
-    {
-      GetImpl().SetObjectStateModified();
-    }
-
-    internal unsafe IOfmlArticleInstance(Plugin pPlugin, pelvitor.pelvitor2xb.IEdwgDrawable* pMainDrawable, List<string> pLanguages, BriteMex.Articles.ArticleInstance pImpl) : base(pPlugin, pMainDrawable, pLanguages, pImpl)
-    {
-    }
-
-    private BriteMex.Articles.OfmlArticleInstance GetImpl()
-    {
-      return mImpl as BriteMex.Articles.OfmlArticleInstance;
-    }
-  }
 
   public class ICustomTextField
   {

@@ -9,10 +9,8 @@ using System;
 using System.Collections.Generic;
 using RemObjects.Hydra;
 
-namespace Pelvitor
+namespace BriteMex
 {
-  namespace Plugin
-  {
     public class LogEventArgs : System.EventArgs
     {
       private LogLevel mLevel;
@@ -149,5 +147,4 @@ namespace Pelvitor
         return mRef;
       }
     }
-  }
 }

@@ -62,26 +62,6 @@ namespace BriteMex.Tool
 		}
 	}
 
-	public class SelectRoomFinishedEventArgs : EventArgs
-	{
-		/// <summary>
-		/// Stays false unless the library sets it; plugins can only read it through Aborted.
-		/// </summary>
-		internal bool m_aborted;
-
-		public bool Aborted
-		{
-			get
-			{
-				return m_aborted;
-			}
-		}
-
-		public SelectRoomFinishedEventArgs()
-		{
-			m_aborted = false;
-		}
-	}
 
 	public partial class SelectRoom : IDisposable
 	{

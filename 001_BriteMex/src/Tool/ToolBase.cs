@@ -14,31 +14,6 @@ namespace BriteMex.Tool
     using pelvitor.tool;
     using pelvitor.ugm;
 
-    /// <summary>
-    /// Immutable result of a tool run; an aborted run always carries a null entity.
-    /// </summary>
-    public class ToolCallbackEventArgs
-        : EventArgs
-    {
-        private DbEntity mCreatedEntity;
-        private bool mAborted;
-
-        internal ToolCallbackEventArgs(DbEntity pCreatedEntity, bool pAborted)
-        {
-            mCreatedEntity = pCreatedEntity;
-            mAborted = pAborted;
-        }
-
-        /// <summary>
-        /// Returns the created <see cref="DbEntity"/>.
-        /// </summary>
-        public DbEntity CreatedEntity { get { return mCreatedEntity; } }
-
-        /// <summary>
-        /// Returns wether the tool operation has been aborted.
-        /// </summary>
-        public bool Aborted { get { return mAborted; } }
-    }
 
     /// <summary>
     /// Base class for pelvitor tools.
