@@ -5,4 +5,9 @@ internal unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     internal static extern void delete(void* p0, ulong p1);
+  // Native function of the application core with no library to bind to: the engine stand-in stubs/engine/Module1.Natives.cs defines it.
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    internal static extern int ReleaseReference(osg.Referenced* p0);
 }

@@ -5,4 +5,19 @@ internal unsafe partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void delete(void* pointer, ulong size);
+  // Native function of the application core with no library to bind to: the engine stand-in stubs/engine/Module1.Natives.cs defines it.
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe NativeString* ToNativeString(pelvitor.XString* text);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void* eomCalloc(ulong count, ulong size);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void DestroyAutoEditMaterialModeMembers(pelvitor.io.AutoEditMaterialMode* mode);
 }

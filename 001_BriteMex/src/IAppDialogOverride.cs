@@ -4,7 +4,7 @@
  */
 namespace BriteMex {
     public interface IAppDialogOverride {
-        bool GetInsertScale(BriteMex.GeBoundingBox3d pBounds, ref BriteMex.LengthUnit pUnit, out double pCustomScale);
+        bool GetInsertScale(BriteMex.GeBoundingBox3d pBounds, ref BriteMex.LengthUnit pUnit, ref double pCustomScale);
         bool AskMoveToOrigin(out bool pMoveToOrigin);
         bool RequestArticleConversion(BriteMex.ArticleConversionType pType, out bool pAllowConversion);
         bool ContinueImportWithLayerVisibilityChange(out bool pContinue);

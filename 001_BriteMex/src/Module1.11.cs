@@ -20,9 +20,6 @@ internal unsafe partial class Module1
 
     #region Internal Methods
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void delete(void* block, ulong size);
 
     internal static void ReleaseChange(boost.OpaqueBlock40B* change)
     {

@@ -6,10 +6,6 @@ using System.Security;
 internal unsafe partial class Module1
 {
 
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    internal static extern int ReleaseReference(osg.Referenced* p0);
 
     internal static void SwapIntPointers(int** _Left, int** _Right)
     {

@@ -25,20 +25,6 @@ internal partial class Module1
     private const uint E_NOTIMPL = 0x80004001u;
 
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe NativeString* ToNativeString(pelvitor.XString* text);
-
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void* eomCalloc(ulong count, ulong size);
-
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void DestroyAutoEditMaterialModeMembers(pelvitor.io.AutoEditMaterialMode* mode);
 
     internal static unsafe sbyte* AsSBytePointer(sbyte* value)
     {

@@ -926,7 +926,7 @@ namespace boost
     }
 
     [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 0x18), UnsafeValueType]
-    internal struct OpaqueBlock24B
+    internal partial struct OpaqueBlock24B
     {
         private long mOpaque;
     }

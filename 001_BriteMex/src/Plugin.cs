@@ -388,6 +388,16 @@ namespace BriteMex
       mLog = new Logger(this);
       PelvitorUndo = pProvider.GetUndoManager();
       PelvitorUtils = new IUtilities();
+      initObsoleteWrappers();
+    }
+    
+    /// <summary>
+    /// Builds the obsolete wrappers around the managers they delegate to; being marked obsolete
+    /// itself, it may set the error-level obsolete fields.
+    /// </summary>
+    [Obsolete("Sets the obsolete wrappers of Internal_Initialize.")]
+    private void initObsoleteWrappers()
+    {
       PelvitorBlocks = new IBlockManager(mDocument.Blocks);
       PelvitorCameras = new ICameraManager(mDocument.Cameras);
       PelvitorDocument = new IDocumentManager(mDocument);
@@ -404,20 +414,10 @@ namespace BriteMex
       PelvitorRoom = mRooms;
       PelvitorViews = new IViewManager(mViewer);
     }
-    
-    /// <summary>
-    /// The handlers run first, while every manager is still assigned, so they can still reach them.
-    /// </summary>
-    public void Internal_CleanUp()
+
+    [Obsolete("Clears the obsolete wrappers of Internal_CleanUp.")]
+    private void releaseObsoleteWrappers()
     {
-      foreach (var handler in mCleanUpHandlers)
-        handler.CleanUp();
-      // Clearing the list stops a second clean-up from running the handlers again.
-      mCleanUpHandlers.Clear();
-     
-      PelvitorActions = null;
-      PelvitorApp = null;
-      PelvitorArticles = null;
       PelvitorBlocks = null;
       PelvitorCameras = null;
       PelvitorDocument = null;
@@ -432,6 +432,22 @@ namespace BriteMex
       PelvitorUndo = null;
       PelvitorUtils = null;
       PelvitorViews = null;
+    }
+
+    /// <summary>
+    /// The handlers run first, while every manager is still assigned, so they can still reach them.
+    /// </summary>
+    public void Internal_CleanUp()
+    {
+      foreach (var handler in mCleanUpHandlers)
+        handler.CleanUp();
+      // Clearing the list stops a second clean-up from running the handlers again.
+      mCleanUpHandlers.Clear();
+     
+      PelvitorActions = null;
+      PelvitorApp = null;
+      PelvitorArticles = null;
+      releaseObsoleteWrappers();
       mDocument = null;
       mGeometry = null;
       mLayouts = null;

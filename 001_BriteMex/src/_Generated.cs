@@ -362,6 +362,7 @@ public enum Icon
     public static IMessageBox CustomMessageBox
     {
         get { return mCustomMessageBox; }
+        set { mCustomMessageBox = value; }
     }
   }
 }

@@ -6,11 +6,11 @@
  */
 
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct AddressDataPointer
+public partial struct AddressDataPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct AlignedDimensionHolder
+public partial struct AlignedDimensionHolder
 {
 }
 namespace App
@@ -20,14 +20,14 @@ namespace App
   {
     internal struct NamespaceMarker { }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IUnknown
+    public partial struct IUnknown
     {
     }
     namespace io
     {
       internal struct NamespaceMarker { }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IInputStream
+      public partial struct IInputStream
       {
       }
     }
@@ -36,1869 +36,1913 @@ namespace App
   {
     internal struct NamespaceMarker { }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct Block24_16
+    public partial struct Block24_16
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct Block24_25
+    public partial struct Block24_25
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct Block24_64
+    public partial struct Block24_64
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct Block24_68
+    public partial struct Block24_68
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct Block8_74
+    public partial struct Block8_74
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ByteAllocator
+    public partial struct ByteAllocator
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ByteAllocator2
+    public partial struct ByteAllocator2
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ByteAllocator3
+    public partial struct ByteAllocator3
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ByteSource
+    public partial struct ByteSource
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct CopyTag
+    public partial struct CopyTag
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct DoubleAllocator
+    public partial struct DoubleAllocator
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct FloatAllocator
+    public partial struct FloatAllocator
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct FloatMatrixPointer
+    public partial struct FloatMatrixPointer
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IntAllocator
+    public partial struct IntAllocator
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IntLessPredicate
+    public partial struct IntLessPredicate
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ItemAllocatorA
+    public partial struct ItemAllocatorA
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ItemAllocatorB
+    public partial struct ItemAllocatorB
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ItemViewBase
+    public partial struct ItemViewBase
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct LongAllocator
+    public partial struct LongAllocator
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct MatrixCopyTag
+    public partial struct MatrixCopyTag
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct MatrixdSource
+    public partial struct MatrixdSource
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct NativeBlock08_06
+    public partial struct MutexAllocator
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct NativeBlock08_43
+    public partial struct NativeBlock08_06
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct NativeBlock08_63
+    public partial struct NativeBlock08_43
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct NativeBlock16_27
+    public partial struct NativeBlock08_63
+    {
+    }
+    [System.Runtime.CompilerServices.NativeCppClass]
+    public partial struct NativeBlock16_27
     {
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct _Copy_tag
+      public partial struct _Copy_tag
       {
       }
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct NativeBlock16_31
+    public partial struct NativeBlock16_31
     {
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct _Copy_tag
+      public partial struct _Copy_tag
       {
       }
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct NativeBlock16_37
+    public partial struct NativeBlock16_37
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct NativeBlock16_42
+    public partial struct NativeBlock16_42
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct NativeBlock40_121
+    public partial struct NativeBlock40_121
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct NativeHandleBlock
+    public partial struct NativeHandleBlock
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct NativeString
+    public partial struct NativeString
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct NodeViewB
+    public partial struct NodeViewB
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct NodeViewD
+    public partial struct NodeViewD
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct NodeViewF
+    public partial struct NodeViewF
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct OpaqueHandle
+    public partial struct OpaqueHandle
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct PqTraits
+    public partial struct PqTraits
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct RecordBlock05
+    public partial struct RecordBlock05
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct RecordBlock11
+    public partial struct RecordBlock11
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct RecordBlock113
+    public partial struct RecordBlock113
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct RecordBlock114
+    public partial struct RecordBlock114
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct RecordBlock14
+    public partial struct RecordBlock14
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct RecordBlock19
+    public partial struct RecordBlock19
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct RecordBlock31
+    public partial struct RecordBlock31
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct RecordBlock49
+    public partial struct RecordBlock49
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct RecordBlock52
+    public partial struct RecordBlock52
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct RecordBlock53
+    public partial struct RecordBlock53
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct RecordBlock54
+    public partial struct RecordBlock54
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct RecordBlock68
+    public partial struct RecordBlock68
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct RecordBlock77
+    public partial struct RecordBlock77
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct RecordBlock85
+    public partial struct RecordBlock85
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct RecordBlock86
+    public partial struct RecordBlock86
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ShortAllocator
+    public partial struct ShortAllocator
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct StdAeyBuffer
+    public partial struct StdAeyBuffer
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct StdAeySource
+    public partial struct StdAeySource
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct StdAfeSource
+    public partial struct StdAfeSource
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct StdAgjBuffer
+    public partial struct StdAgjBuffer
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct StdAgoBuffer
+    public partial struct StdAgoBuffer
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct StdVqAllocator
+    public partial struct StdVqAllocator
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct StdWgPair
+    public partial struct StdWgPair
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct StdWhHolder
+    public partial struct StdWhHolder
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct UInt32Allocator
+    public partial struct UInt32Allocator
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct UInt32Source
+    public partial struct UInt32Source
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct UInt32Vector
+    public partial struct UInt32Vector
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ULongAllocator
+    public partial struct ULongAllocator
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct UShortAllocator
+    public partial struct UShortAllocator
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct Vec2dSource
+    public partial struct Vec2dSource
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct Vec3fAllocator
+    public partial struct Vec3fAllocator
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct Vec3fSource
+    public partial struct Vec3fSource
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct Vec3fVectorHolder
+    public partial struct Vec3fVectorHolder
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct XStringPointerHolder
+    public partial struct XStringPointerHolder
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct _Container_base12
+    public partial struct _Container_base12
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct _Facet_base
+    public partial struct _Container_proxy
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct _One_then_variadic_args_t
+    public partial struct _Facet_base
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct _Zero_then_variadic_args_t
+    public partial struct _One_then_variadic_args_t
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ass
+    public partial struct _Zero_then_variadic_args_t
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct atw
+    public partial struct ass
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct aue
+    public partial struct atw
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct auk
+    public partial struct aue
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct axh
+    public partial struct auk
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct axi
+    public partial struct axh
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct axj
+    public partial struct axi
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct axl
+    public partial struct axj
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct axm
+    public partial struct axl
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct axn
+    public partial struct axm
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct axo
+    public partial struct axn
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct axv
+    public partial struct axo
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ayb
+    public partial struct axv
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ayc
+    public partial struct ayb
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct aye
+    public partial struct ayc
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ayf
+    public partial struct aye
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ayg
+    public partial struct ayf
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ayh
+    public partial struct ayg
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ayi
+    public partial struct ayh
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ayj
+    public partial struct ayi
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ayl
+    public partial struct ayj
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ayn
+    public partial struct ayl
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ayx
+    public partial struct ayn
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ayz
+    public partial struct ayx
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct aza
+    public partial struct ayz
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct azd
+    public partial struct aza
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct azh
+    public partial struct azd
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct bcd
+    public partial struct azh
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct bcu
+    public partial struct bcd
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct cct
+    public partial struct bcu
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ccu
+    public partial struct cct
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ccw
+    public partial struct ccu
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ccx
+    public partial struct ccw
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct cdd
+    public partial struct ccx
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct cdh
+    public partial struct cdd
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct cdk
+    public partial struct cdh
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct cdm
+    public partial struct cdk
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct cdo
+    public partial struct cdm
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct cdp
+    public partial struct cdo
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct cdq
+    public partial struct cdp
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct cdr
+    public partial struct cdq
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct cdz
+    public partial struct cdr
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct cep
+    public partial struct cdz
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ceq
+    public partial struct cep
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct cer
+    public partial struct ceq
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ces
+    public partial struct cer
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct cet
+    public partial struct ces
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ceu
+    public partial struct cet
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct cey
+    public partial struct ceu
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct cfa
+    public partial struct cey
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct cfj
+    public partial struct cfa
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct mb
+    public partial struct cfg
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ql
+    public partial struct cfj
+    {
+    }
+    [System.Runtime.CompilerServices.NativeCppClass]
+    public partial struct mb
+    {
+    }
+    [System.Runtime.CompilerServices.NativeCppClass]
+    public partial struct po
+    {
+    }
+    [System.Runtime.CompilerServices.NativeCppClass]
+    public partial struct ql
     {
     }
   }
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct AppDialogOverrideSlot
+public partial struct AppDialogOverrideSlot
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct AppManagerHandle
+public partial struct AppManagerHandle
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Application4Pointer
+public partial struct Application4Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ArcDimensionHolder
+public partial struct ArcDimensionHolder
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ArgumentHolder
+public partial struct ArgumentHolder
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ArticleCalculationPointer
+public partial struct ArticleCalculationPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ArticleItem2Pointer
+public partial struct ArticleItem2Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ArticleItem4Pointer
+public partial struct ArticleItem4Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ArticleItemPointer
+public partial struct ArticleItemPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ArticleManagerHandle
+public partial struct ArticleManagerHandle
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ArticleTextManager
+public partial struct ArticleTextManager
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ArticleTextManagerPointer
+public partial struct ArticleTextManagerPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct BasketArticleItemPointer
+public partial struct BasketArticleItemPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct BasketCalculationPointer
+public partial struct BasketCalculationPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct BasketConfigPointer
+public partial struct BasketConfigPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct BasketItem4Pointer
+public partial struct BasketItem4Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct BasketItemPointer
+public partial struct BasketItemPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct BasketModule11Pointer
+public partial struct BasketModule11Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct BasketView
+public partial struct BasketView
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct BasketViewItemPointer
+public partial struct BasketViewItemPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct BasketViewPointer
+public partial struct BasketViewPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_02
+public partial struct Block24_02
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_05
+public partial struct Block24_05
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_06
+public partial struct Block24_06
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_07
+public partial struct Block24_07
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_15
+public partial struct Block24_15
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_18
+public partial struct Block24_18
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_19
+public partial struct Block24_19
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_20
+public partial struct Block24_20
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_21
+public partial struct Block24_21
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_22
+public partial struct Block24_22
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_23
+public partial struct Block24_23
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_24
+public partial struct Block24_24
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_26
+public partial struct Block24_26
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_27
+public partial struct Block24_27
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_28
+public partial struct Block24_28
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_29
+public partial struct Block24_29
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_30
+public partial struct Block24_30
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_31
+public partial struct Block24_31
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_32
+public partial struct Block24_32
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_33
+public partial struct Block24_33
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_34
+public partial struct Block24_34
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_35
+public partial struct Block24_35
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_36
+public partial struct Block24_36
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_37
+public partial struct Block24_37
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_38
+public partial struct Block24_38
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_51
+public partial struct Block24_51
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_52
+public partial struct Block24_52
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_62
+public partial struct Block24_62
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_63
+public partial struct Block24_63
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_66
+public partial struct Block24_66
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_69
+public partial struct Block24_69
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_70
+public partial struct Block24_70
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_71
+public partial struct Block24_71
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_72
+public partial struct Block24_72
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_73
+public partial struct Block24_73
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_96
+public partial struct Block24_96
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block24_97
+public partial struct Block24_97
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block8_75
+public partial struct Block8_75
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block8_87
+public partial struct Block8_87
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Block8_88
+public partial struct Block8_88
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct BlockCmdHandlerPointer
+public partial struct BlockCmdHandlerPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ByteVector2Pointer
+public partial struct ByteVector2Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ByteVector2Source
+public partial struct ByteVector2Source
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ByteVector3Pointer
+public partial struct ByteVector3Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ByteVector3Source
+public partial struct ByteVector3Source
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ByteVector4Pointer
+public partial struct ByteVector4Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ByteVector4Source
+public partial struct ByteVector4Source
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct CalculationPointer
+public partial struct CalculationPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct CameraRef
+public partial struct CameraRef
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Catalog3Pointer
+public partial struct Catalog3Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct CatalogManagerPointer
+public partial struct CatalogManagerPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct CatalogPointer
+public partial struct CatalogPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct CatalogTextGetter
+public partial struct CatalogTextGetter
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct CharStringAllocatorHolder
+public partial struct CharStringAllocatorHolder
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct CharStringStorage
+public partial struct CharStringStorage
 {
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Buffer
+  public partial struct Buffer
   {
   }
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct CharStringValue
+public partial struct CharStringValue
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ChoiceValueDataHandle
+public partial struct ChoiceValueDataHandle
 {
 }
 namespace CppCli
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct __clr_placement_new_t
+  public partial struct __clr_placement_new_t
   {
   }
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct CustomerDataPointer
+public partial struct CustomerDataPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct CyDrawableInfoHolder
+public partial struct CyDrawableInfoHolder
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct DimensionStyleTable
+public partial struct DbBlock
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct DoubleVector3Pointer
+public partial struct DimensionStyleTable
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct DoubleVector3Source
+public partial struct DoubleVector3Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct DoubleVector4Pointer
+public partial struct DoubleVector3Source
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct DoubleVector4Source
+public partial struct DoubleVector4Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct DrawableAllocator
+public partial struct DoubleVector4Source
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct DrawableAllocatorTraits
+public partial struct DrawableAllocator
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct DrawableInfoHolder
+public partial struct DrawableAllocatorTraits
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct DrawableVectorStorage
+public partial struct DrawableInfoHolder
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ENTITY
+public partial struct DrawableVectorStorage
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct EdwgEntityPointer
+public partial struct ENTITY
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ExplodeCmdHandlerPointer
+public partial struct EdwgEntityPointer
 {
 }
+namespace EomReleaseInvoker
+{
+  internal struct NamespaceMarker { }
+  [System.Runtime.CompilerServices.NativeCppClass]
+  public partial struct InvokeRelease
+  {
+  }
+}
+[System.Runtime.CompilerServices.NativeCppClass]
+public partial struct ExplodeCmdHandlerPointer
+{
+}
+[System.Runtime.CompilerServices.NativeCppClass]
+public partial struct FileSystemCache
+{
+}
+[System.Runtime.CompilerServices.NativeCppClass]
+public partial struct FileSystemCachePointer
+{
+}
+[System.Runtime.CompilerServices.NativeCppClass]
+public partial struct FloatMatrixSource
+{
+}
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct FileSystemCache
+public partial struct FloatVector4Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct FileSystemCachePointer
+public partial struct FloatVector4Source
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct FloatMatrixSource
+public partial struct ForwardedValue
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct FloatVector4Pointer
+public partial struct IPillar
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct FloatVector4Source
+public partial struct IToolCallback
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ForwardedValue
+public partial struct IViewReactor
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct IPillar
+public partial struct IntSource
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct IToolCallback
+public partial struct IntVector2Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct IViewReactor
+public partial struct IntVector2Source
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct IntSource
+public partial struct IntVector3Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct IntVector2Pointer
+public partial struct IntVector3Source
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct IntVector2Source
+public partial struct IntVector4Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct IntVector3Pointer
+public partial struct IntVector4Source
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct IntVector3Source
+public partial struct ItemCallbacksHolder
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct IntVector4Pointer
+public partial struct LineAngularDimensionHolder
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct IntVector4Source
+public partial struct Locale3Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ItemCallbacksHolder
+public partial struct LocalePointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct LineAngularDimensionHolder
+public partial struct LoggerSlot
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Locale3Pointer
+public partial struct LogoLargeGetter
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct LocalePointer
+public partial struct LogoSmallGetter
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct LoggerSlot
+public partial struct LongSource
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct LogoLargeGetter
+public partial struct MaterialClassHandle
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct LogoSmallGetter
+public partial struct MaterialInfoHandle
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct LongSource
+public partial struct MutexAllocator
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct MaterialClassHandle
+public partial struct NativeBlock061
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct MaterialInfoHandle
+public partial struct NativeBlock08_08
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct MutexAllocator
+public partial struct NativeBlock08_117
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock061
+public partial struct NativeBlock08_118
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock08_08
+public partial struct NativeBlock08_54
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock08_117
+public partial struct NativeBlock08_55
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock08_118
+public partial struct NativeBlock16_001
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock08_54
+public partial struct NativeBlock24_28
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock08_55
+public partial struct NativeBlock8_001
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock24_28
+public partial struct NativeBlock8_002
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_001
+public partial struct NativeBlock8_003
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_002
+public partial struct NativeBlock8_004
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_003
+public partial struct NativeBlock8_005
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_004
+public partial struct NativeBlock8_006
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_005
+public partial struct NativeBlock8_007
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_006
+public partial struct NativeBlock8_008
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_007
+public partial struct NativeBlock8_009
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_008
+public partial struct NativeBlock8_010
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_009
+public partial struct NativeBlock8_011
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_010
+public partial struct NativeBlock8_012
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_011
+public partial struct NativeBlock8_013
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_012
+public partial struct NativeBlock8_014
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_013
+public partial struct NativeBlock8_015
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_014
+public partial struct NativeBlock8_017
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_015
+public partial struct NativeBlock8_023
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_017
+public partial struct NativeBlock8_027
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_023
+public partial struct NativeBlock8_028
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_027
+public partial struct NativeBlock8_029
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_028
+public partial struct NativeBlock8_030
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_029
+public partial struct NativeBlock8_031
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_030
+public partial struct NativeBlock8_032
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_031
+public partial struct NativeBlock8_033
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_032
+public partial struct NativeBlock8_034
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_033
+public partial struct NativeBlock8_035
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_034
+public partial struct NativeBlock8_036
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_035
+public partial struct NativeBlock8_037
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_036
+public partial struct NativeBlock8_039
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_037
+public partial struct NativeBlock8_040
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_039
+public partial struct NativeBlock8_041
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_040
+public partial struct NativeBlock8_042
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_041
+public partial struct NativeBlock8_043
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_042
+public partial struct NativeBlock8_044
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_043
+public partial struct NativeBlock8_045
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_044
+public partial struct NativeBlock8_046
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_045
+public partial struct NativeBlock8_047
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_046
+public partial struct NativeBlock8_048
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_047
+public partial struct NativeBlock8_049
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_048
+public partial struct NativeBlock8_050
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_049
+public partial struct NativeBlock8_051
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_050
+public partial struct NativeBlock8_052
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_051
+public partial struct NativeBlock8_053
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_052
+public partial struct NativeBlock8_054
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_053
+public partial struct NativeBlock8_056
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_054
+public partial struct NativeBlock8_057
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_056
+public partial struct NativeBlock8_058
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_057
+public partial struct NativeBlock8_059
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_058
+public partial struct NativeBlock8_060
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_059
+public partial struct NativeBlock8_061
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_060
+public partial struct NativeBlock8_062
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_061
+public partial struct NativeBlock8_063
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_062
+public partial struct NativeBlock8_064
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_063
+public partial struct NativeBlock8_066
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_064
+public partial struct NativeBlock8_067
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_066
+public partial struct NativeBlock8_071
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_067
+public partial struct NativeBlock8_073
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_071
+public partial struct NativeBlock8_074
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_073
+public partial struct NativeBlock8_076
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_074
+public partial struct NativeBlock8_078
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_076
+public partial struct NativeBlock8_079
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_078
+public partial struct NativeBlock8_080
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_079
+public partial struct NativeBlock8_081
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_080
+public partial struct NativeBlock8_082
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_081
+public partial struct NativeBlock8_083
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_082
+public partial struct NativeBlock8_084
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_083
+public partial struct NativeBlock8_085
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_084
+public partial struct NativeBlock8_086
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_085
+public partial struct NativeBlock8_087
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_086
+public partial struct NativeBlock8_089
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_087
+public partial struct NativeBlock8_090
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_089
+public partial struct NativeBlock8_091
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_090
+public partial struct NativeBlock8_092
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_091
+public partial struct NativeBlock8_093
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_092
+public partial struct NativeBlock8_094
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_093
+public partial struct NativeBlock8_095
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_094
+public partial struct NativeBlock8_100
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_095
+public partial struct NativeBlock8_102
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_100
+public partial struct NativeBlock8_103
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_102
+public partial struct NativeBlock8_104
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_103
+public partial struct NativeBlock8_120
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_104
+public partial struct NativeBlock8_121
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_120
+public partial struct NativeBlock8_122
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_121
+public partial struct NativeBlock8_123
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_122
+public partial struct NativeBlock8_124
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_123
+public partial struct NativeBlock8_125
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_124
+public partial struct NativeBlock8_126
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_125
+public partial struct NativeBlock8_127
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_126
+public partial struct NativeBlock8_128
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_127
+public partial struct NativeBlock8_129
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_128
+public partial struct NativeBlock8_130
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_129
+public partial struct NativeBlock8_131
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_130
+public partial struct NativeBlock8_132
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_131
+public partial struct NativeOutputStream
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeBlock8_132
+public partial struct NativeStringAllocator
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeOutputStream
+public partial struct NativeStringVectorValue
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeStringAllocator
+public partial struct NativeWord005
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeStringVectorValue
+public partial struct NativeWord006
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord005
+public partial struct NativeWord008
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord006
+public partial struct NativeWord009
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord008
+public partial struct NativeWord013
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord009
+public partial struct NativeWord019
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord013
+public partial struct NativeWord020
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord019
+public partial struct NativeWord024
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord020
+public partial struct NativeWord025
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord024
+public partial struct NativeWord030
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord025
+public partial struct NativeWord031
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord030
+public partial struct NativeWord036
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord031
+public partial struct NativeWord039
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord036
+public partial struct NativeWord041
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord039
+public partial struct NativeWord044
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord041
+public partial struct NativeWord046
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord044
+public partial struct NativeWord051
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord046
+public partial struct NativeWord052
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord051
+public partial struct NativeWord053
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord052
+public partial struct NativeWord057
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord053
+public partial struct NativeWord058
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord057
+public partial struct NativeWord059
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord058
+public partial struct NativeWord063
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord059
+public partial struct NativeWord067
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord063
+public partial struct NativeWord071
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord067
+public partial struct NativeWord072
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord071
+public partial struct NativeWord073
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord072
+public partial struct NativeWord074
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord073
+public partial struct NativeWord079
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord074
+public partial struct NativeWord106
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord079
+public partial struct NativeWord121
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord106
+public partial struct NativeWord136
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord121
+public partial struct NativeWord138
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord136
+public partial struct NodeCursor
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NativeWord138
+public partial struct NodeEntry
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NodeCursor
+public partial struct NodeValue
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NodeEntry
+public partial struct ObjectIdAllocator
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct NodeValue
+public partial struct ObjectIdVectorValue
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ObjectIdAllocator
+public partial struct OdAnsiString
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ObjectIdVectorValue
+public partial struct OdBaseObjectPtr
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdAnsiString
+public partial struct OdDb2LineAngularDimension
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdBaseObjectPtr
+public partial struct OdDb3PointAngularDimension
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDb2LineAngularDimension
+public partial struct OdDb3dPolyline
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDb3PointAngularDimension
+public partial struct OdDbAlignedDimension
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDb3dPolyline
+public partial struct OdDbArcDimension
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbAlignedDimension
+public partial struct OdDbAttribute
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbArcDimension
+public partial struct OdDbAttributeDefinition
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbAttribute
+public partial struct OdDbBlockReference
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbAttributeDefinition
+public partial struct OdDbBlockTable
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbBlockReference
+public partial struct OdDbBlockTableRecord
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbBlockTable
+public partial struct OdDbCircle
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbBlockTableRecord
+public partial struct OdDbCurve
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbCircle
+public partial struct OdDbDatabase
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbCurve
+public partial struct OdDbDiametricDimension
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbDatabase
+public partial struct OdDbDictionary
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbDiametricDimension
+public partial struct OdDbDimStyleTableRecord
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbDictionary
+public partial struct OdDbDimension
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbDimStyleTableRecord
+public partial struct OdDbEllipse
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbDimension
+public partial struct OdDbEntity
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbEllipse
+public partial struct OdDbGripData
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbEntity
+public partial struct OdDbHandle
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbGripData
+public partial struct OdDbIdMapping
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbHandle
+public partial struct OdDbLight
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbIdMapping
+public partial struct OdDbMText
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbLight
+public partial struct OdDbObject
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbMText
+public partial struct OdDbObjectId
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbObject
+public partial struct OdDbObjectIterator
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbObjectId
+public partial struct OdDbPoint
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbObjectIterator
+public partial struct OdDbPointCloud
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbPoint
+public partial struct OdDbPointCloudDef
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbPointCloud
+public partial struct OdDbRadialDimension
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbPointCloudDef
+public partial struct OdDbRasterImage
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbRadialDimension
+public partial struct OdDbRasterImageDef
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbRasterImage
+public partial struct OdDbRotatedDimension
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbRasterImageDef
+public partial struct OdDbStub
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbRotatedDimension
+public partial struct OdDbSubDMesh
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbStub
+public partial struct OdDbSymbolTableIterator
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbSubDMesh
+public partial struct OdDbSymbolTableRecord
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbSymbolTableIterator
+public partial struct OdDbText
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbSymbolTableRecord
+public partial struct OdDbTextStyleTable
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbText
+public partial struct OdDbViewport
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbTextStyleTable
+public partial struct OdError
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdDbViewport
+public partial struct OdError_InvalidIndex
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdError_InvalidIndex
+public partial struct OdGeBoundBlock3d
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdGeBoundBlock3d
+public partial struct OdGeEntity3d
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdGeMatrix3d
+public partial struct OdGeMatrix3d
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdGePlanarEnt
+public partial struct OdGePlanarEnt
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdGePlane
+public partial struct OdGePlane
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdGePoint3d
+public partial struct OdGePoint3d
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdGeSurface
+public partial struct OdGeSurface
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdGeVector3d
+public partial struct OdGeVector3d
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdGiMapper
+public partial struct OdGiMapper
 {
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Projection
+  public partial struct Projection
   {
   }
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdGiMaterialTexture
+public partial struct OdGiMaterialTexture
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdGiVariant
+public partial struct OdGiVariant
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdResBuf
+public partial struct OdRefCounter
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdRxDictionary
+public partial struct OdResBuf
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdRxModule
+public partial struct OdRxDictionary
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdRxObjMod
+public partial struct OdRxModule
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdRxObject
+public partial struct OdRxObjMod
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdRxObjectPtr
+public partial struct OdRxObject
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdStreamBuf
+public partial struct OdRxObjectPtr
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdString
+public partial struct OdStreamBuf
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdStringData
+public partial struct OdString
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OdStringDataA
+public partial struct OdStringData
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct OutputStreamAdapterPointer
+public partial struct OdStringDataA
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct PDBNode4Pointer
+public partial struct OutputStreamAdapterPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct PDBNodePointer
+public partial struct PDBNode4Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Package4Pointer
+public partial struct PDBNodePointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct PackageManagerPointer
+public partial struct Package4Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct PackagePointer
+public partial struct PackageManagerPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct PageAllocator
+public partial struct PackagePointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct PageAllocatorTraits
+public partial struct PageAllocator
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct PageVectorStorage
+public partial struct PageAllocatorTraits
+{
+}
+[System.Runtime.CompilerServices.NativeCppClass]
+public partial struct PageVectorStorage
 {
 }
 namespace Pelvitor
@@ -1929,7 +1973,7 @@ namespace PlacementScope1
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct __clr_placement_new_t
+  public partial struct __clr_placement_new_t
   {
   }
 }
@@ -1937,7 +1981,7 @@ namespace PlacementScope2
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct __clr_placement_new_t
+  public partial struct __clr_placement_new_t
   {
   }
 }
@@ -1945,7 +1989,7 @@ namespace PlacementScope3
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct __clr_placement_new_t
+  public partial struct __clr_placement_new_t
   {
   }
 }
@@ -1953,407 +1997,419 @@ namespace PlacementScope4
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct __clr_placement_new_t
+  public partial struct __clr_placement_new_t
   {
   }
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct PluginMessengerSlot
+public partial struct PluginMessengerSlot
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct PointAngularDimensionHolder
+public partial struct PointAngularDimensionHolder
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct PointerAllocator
+public partial struct PointerAllocator
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct PointerVectorValue
+public partial struct PointerVectorValue
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct Polyline3dHolder
+public partial struct Polyline3dHolder
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ProductDatabase4Pointer
+public partial struct ProductDatabase4Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ProductDatabasePointer
+public partial struct ProductDatabasePointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ProjectSettingsPointer
+public partial struct ProjectSettingsPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ReactorHandle
+public partial struct ReactorHandle
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordAllocator
+public partial struct RecordAllocator
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordAllocatorSource
+public partial struct RecordAllocatorSource
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock02
+public partial struct RecordBlock02
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock119
+public partial struct RecordBlock119
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock120
+public partial struct RecordBlock120
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock121
+public partial struct RecordBlock121
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock51
+public partial struct RecordBlock51
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock58
+public partial struct RecordBlock58
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock60
+public partial struct RecordBlock60
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock61
+public partial struct RecordBlock61
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock62
+public partial struct RecordBlock62
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock63
+public partial struct RecordBlock63
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock69
+public partial struct RecordBlock69
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock74
+public partial struct RecordBlock74
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock76
+public partial struct RecordBlock76
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock79
+public partial struct RecordBlock79
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock80
+public partial struct RecordBlock80
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock81
+public partial struct RecordBlock81
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock82
+public partial struct RecordBlock82
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock83
+public partial struct RecordBlock83
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock84
+public partial struct RecordBlock84
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock87
+public partial struct RecordBlock87
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock88
+public partial struct RecordBlock88
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock89
+public partial struct RecordBlock89
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock90
+public partial struct RecordBlock90
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock91
+public partial struct RecordBlock91
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock92
+public partial struct RecordBlock92
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock93
+public partial struct RecordBlock93
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock94
+public partial struct RecordBlock94
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock95
+public partial struct RecordBlock95
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock96
+public partial struct RecordBlock96
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock97
+public partial struct RecordBlock97
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock98
+public partial struct RecordBlock98
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RecordBlock99
+public partial struct RecordBlock99
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RefCountedString
+public partial struct RefCountedString
 {
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Buffer
+  public partial struct Buffer
   {
   }
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct RxModulePointer
+public partial struct RxModulePointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct SByteAllocator
+public partial struct SByteAllocator
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct SByteAllocatorHolder
+public partial struct SByteAllocatorHolder
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct SBytePointerHolder
+public partial struct SBytePointerHolder
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct SByteStringStorage
+public partial struct SByteStringStorage
 {
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Buffer
+  public partial struct Buffer
   {
   }
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct SetArticleItemPointer
+public partial struct SetArticleItemPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ShortVector2Pointer
+public partial struct ShortVector2Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ShortVector2Source
+public partial struct ShortVector2Source
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ShortVector3Pointer
+public partial struct ShortVector3Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ShortVector3Source
+public partial struct ShortVector3Source
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ShortVector4Pointer
+public partial struct ShortVector4Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ShortVector4Source
+public partial struct ShortVector4Source
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct StateAttributeCallbackRef
+public partial struct StateAttributeCallbackRef
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct StateSetAllocator
+public partial struct StateSetAllocator
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct StateSetRef
+public partial struct StateSetRef
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct StateSetVectorValue
+public partial struct StateSetVectorValue
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct StreamAdapterPointer
+public partial struct StreamAdapterPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct StreamBufPointer
+public partial struct StreamBufPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct StreamHandleSlot
+public partial struct StreamHandleSlot
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct TextManager2Pointer
+public partial struct StringStreamBase
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct TreeStorage
+public partial struct TextManager2Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct UByteVector2Pointer
+public partial struct TreeAllocator
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct UByteVector2Source
+public partial struct TreeHead
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct UByteVector3Pointer
+public partial struct TreeStorage
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct UByteVector3Source
+public partial struct UByteVector2Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct UByteVector4Pointer
+public partial struct UByteVector2Source
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct UByteVector4Source
+public partial struct UByteVector3Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct UIntVector2Pointer
+public partial struct UByteVector3Source
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct UIntVector2Source
+public partial struct UByteVector4Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct UIntVector3Pointer
+public partial struct UByteVector4Source
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct UIntVector3Source
+public partial struct UIntVector2Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct UIntVector4Pointer
+public partial struct UIntVector2Source
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct UIntVector4Source
+public partial struct UIntVector3Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ULongSource
+public partial struct UIntVector3Source
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ULongStore
+public partial struct UIntVector4Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct UShortSource
+public partial struct UIntVector4Source
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct UShortStore
+public partial struct ULongSource
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct UShortVector2Pointer
+public partial struct ULongStore
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct UShortVector2Source
+public partial struct UShortSource
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct UShortVector3Pointer
+public partial struct UShortStore
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct UShortVector3Source
+public partial struct UShortVector2Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct UShortVector4Pointer
+public partial struct UShortVector2Source
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct UShortVector4Source
+public partial struct UShortVector3Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct UserArticleItemPointer
+public partial struct UShortVector3Source
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct _Container_base0
+public partial struct UShortVector4Pointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct _Equal_allocators
+public partial struct UShortVector4Source
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct _Fake_allocator
+public partial struct UserArticleItemPointer
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct _Fake_proxy_ptr_impl
+public partial struct _Container_base0
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct _Iterator_base0
+public partial struct _Equal_allocators
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct _Nontrivial_dummy_type
+public partial struct _Fake_allocator
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct _iobuf
+public partial struct _Fake_proxy_ptr_impl
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct afw
+public partial struct _Iterator_base0
+{
+}
+[System.Runtime.CompilerServices.NativeCppClass]
+public partial struct _Nontrivial_dummy_type
+{
+}
+[System.Runtime.CompilerServices.NativeCppClass]
+public partial struct _iobuf
+{
+}
+[System.Runtime.CompilerServices.NativeCppClass]
+public partial struct afw
 {
 }
 namespace aj
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct __clr_placement_new_t
+  public partial struct __clr_placement_new_t
   {
   }
 }
@@ -2361,55 +2417,55 @@ namespace al
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct __clr_placement_new_t
+  public partial struct __clr_placement_new_t
   {
   }
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct amb
+public partial struct amb
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct amr
+public partial struct amr
 {
 }
 namespace an
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct __clr_placement_new_t
+  public partial struct __clr_placement_new_t
   {
   }
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct atj
+public partial struct atj
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct aty
+public partial struct aty
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct atz
+public partial struct atz
 {
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Buffer
+  public partial struct Buffer
   {
   }
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct aua
+public partial struct aua
 {
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Buffer
+  public partial struct Buffer
   {
   }
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct aub
+public partial struct aub
 {
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Buffer
+  public partial struct Buffer
   {
   }
 }
@@ -2417,23 +2473,23 @@ namespace ax
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct __clr_placement_new_t
+  public partial struct __clr_placement_new_t
   {
   }
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct axf
+public partial struct axf
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct bbh
+public partial struct bbh
 {
 }
 namespace bi
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct __clr_placement_new_t
+  public partial struct __clr_placement_new_t
   {
   }
 }
@@ -2441,7 +2497,7 @@ namespace bl
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct __clr_placement_new_t
+  public partial struct __clr_placement_new_t
   {
   }
 }
@@ -2449,7 +2505,7 @@ namespace boost
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct cln
+  public partial struct cln
   {
   }
   namespace detail
@@ -2459,43 +2515,47 @@ namespace boost
     {
       internal struct NamespaceMarker { }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct ckz
+      public partial struct ckz
       {
       }
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct clr
+    public partial struct clr
     {
     }
     namespace function
     {
       internal struct NamespaceMarker { }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct cix
+      public partial struct cix
       {
       }
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct shared_count
+    public partial struct shared_count
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct sp_any_pointer
+    public partial struct sp_any_pointer
+    {
+    }
+    [System.Runtime.CompilerServices.NativeCppClass]
+    public partial struct sp_counted_base
     {
     }
     namespace variant
     {
       internal struct NamespaceMarker { }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct clp
+      public partial struct clp
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct copy_into
+      public partial struct copy_into
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct destroyer
+      public partial struct destroyer
       {
       }
     }
@@ -2504,11 +2564,11 @@ namespace boost
   {
     internal struct NamespaceMarker { }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct error_info_container
+    public partial struct error_info_container
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ln
+    public partial struct ln
     {
     }
   }
@@ -2516,15 +2576,15 @@ namespace boost
   {
     internal struct NamespaceMarker { }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct cgn
+    public partial struct cgn
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct cgt
+    public partial struct cgt
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct clo
+    public partial struct clo
     {
     }
   }
@@ -2532,18 +2592,18 @@ namespace boost
   {
     internal struct NamespaceMarker { }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct in_place_init_if_t
+    public partial struct in_place_init_if_t
     {
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct init_tag
+      public partial struct init_tag
       {
       }
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct in_place_init_t
+    public partial struct in_place_init_t
     {
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct init_tag
+      public partial struct init_tag
       {
       }
     }
@@ -2555,24 +2615,28 @@ namespace boost
     {
       internal struct NamespaceMarker { }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct cjb
+      public partial struct cjb
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct foreign_weak_ptr_impl_base
+      public partial struct foreign_void_weak_ptr
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct scope_guard_impl_base
+      public partial struct foreign_weak_ptr_impl_base
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct trackable_pointee
+      public partial struct scope_guard_impl_base
+      {
+      }
+      [System.Runtime.CompilerServices.NativeCppClass]
+      public partial struct trackable_pointee
       {
       }
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct slot_base
+    public partial struct slot_base
     {
     }
   }
@@ -2581,7 +2645,7 @@ namespace bp
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct __clr_placement_new_t
+  public partial struct __clr_placement_new_t
   {
   }
 }
@@ -2592,19 +2656,19 @@ namespace brametra
   {
     internal struct NamespaceMarker { }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct MaterialClass
+    public partial struct MaterialClass
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct MaterialFeature
+    public partial struct MaterialFeature
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct MaterialInfo
+    public partial struct MaterialInfo
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct TextureMapping
+    public partial struct TextureMapping
     {
     }
   }
@@ -2614,76 +2678,76 @@ namespace brametra
     namespace basket
     {
       internal struct NamespaceMarker { }
+      public enum ArtNrType
+      {
+        Base, Final, VariantCode, OfmlVariantCode, Unknown
+      }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct ArtNrType
+      public partial struct BItemId
+      {
+      }
+      public enum DescrType
+      {
+        Short, Long, Features, Unknown
+      }
+      [System.Runtime.CompilerServices.NativeCppClass]
+      public partial struct IArticleCalculation
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct BItemId
+      public partial struct IArticleItem
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct DescrType
+      public partial struct IArticleItem2
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IArticleCalculation
+      public partial struct IArticleItem4
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IArticleItem
+      public partial struct IArticleTextManager
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IArticleItem2
+      public partial struct IBasketArticleItem
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IArticleItem4
+      public partial struct IBasketCalculation
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IArticleTextManager
+      public partial struct IBasketConfig
+      {
+      }
+      public enum IBasketItem
+      {
+        createItem
+      }
+      [System.Runtime.CompilerServices.NativeCppClass]
+      public partial struct IBasketItem4
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IBasketArticleItem
+      public partial struct IBasketView
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IBasketCalculation
+      public partial struct IBasketViewItem
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IBasketConfig
+      public partial struct ICalculation
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IBasketItem
+      public partial struct ISetArticleItem
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IBasketItem4
-      {
-      }
-      [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IBasketView
-      {
-      }
-      [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IBasketViewItem
-      {
-      }
-      [System.Runtime.CompilerServices.NativeCppClass]
-      public struct ICalculation
-      {
-      }
-      [System.Runtime.CompilerServices.NativeCppClass]
-      public struct ISetArticleItem
-      {
-      }
-      [System.Runtime.CompilerServices.NativeCppClass]
-      public struct ItemType
+      public partial struct ItemType
       {
       }
     }
@@ -2691,7 +2755,7 @@ namespace brametra
     {
       internal struct NamespaceMarker { }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct PackageType
+      public partial struct PackageType
       {
       }
     }
@@ -2699,23 +2763,23 @@ namespace brametra
     {
       internal struct NamespaceMarker { }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IAddressData
+      public partial struct IAddressData
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IApplication4
+      public partial struct IApplication4
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IFileSystemCache
+      public partial struct IFileSystemCache
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct ILocale
+      public partial struct ILocale
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct ILocale3
+      public partial struct ILocale3
       {
       }
     }
@@ -2723,31 +2787,31 @@ namespace brametra
     {
       internal struct NamespaceMarker { }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct ICatalog
+      public partial struct ICatalog
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct ICatalog3
+      public partial struct ICatalog3
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct ICatalogManager
+      public partial struct ICatalogManager
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IPDBNode
+      public partial struct IPDBNode
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IPDBNode4
+      public partial struct IPDBNode4
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IProductDatabase
+      public partial struct IProductDatabase
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IProductDatabase4
+      public partial struct IProductDatabase4
       {
       }
     }
@@ -2755,11 +2819,11 @@ namespace brametra
     {
       internal struct NamespaceMarker { }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct ICustomerData
+      public partial struct ICustomerData
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IProjectSettings
+      public partial struct IProjectSettings
       {
       }
     }
@@ -2767,7 +2831,7 @@ namespace brametra
     {
       internal struct NamespaceMarker { }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct EFSCacheAttr
+      public partial struct EFSCacheAttr
       {
       }
     }
@@ -2779,39 +2843,39 @@ namespace brametra
     {
       internal struct NamespaceMarker { }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IACBasketModule11
+      public partial struct IACBasketModule11
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IACBasketModule9
+      public partial struct IACBasketModule9
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IACFolderModel
+      public partial struct IACFolderModel
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IACFolderModel3
+      public partial struct IACFolderModel3
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IFBasketModule
+      public partial struct IFBasketModule
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IFMArticleItem
+      public partial struct IFMArticleItem
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IFMFolderItem
+      public partial struct IFMFolderItem
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IFMItem
+      public partial struct IFMItem
       {
       }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IFMSetArticleItem
+      public partial struct IFMSetArticleItem
       {
       }
     }
@@ -2819,7 +2883,7 @@ namespace brametra
     {
       internal struct NamespaceMarker { }
       [System.Runtime.CompilerServices.NativeCppClass]
-      public struct IFApplication3
+      public partial struct IFApplication3
       {
       }
     }
@@ -2829,7 +2893,7 @@ namespace bv
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct __clr_placement_new_t
+  public partial struct __clr_placement_new_t
   {
   }
 }
@@ -2837,11 +2901,11 @@ namespace c
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct ItemQuery
+  public partial struct ItemQuery
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct SetItemQuery
+  public partial struct SetItemQuery
   {
   }
 }
@@ -2849,151 +2913,159 @@ namespace cd
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct __clr_placement_new_t
+  public partial struct __clr_placement_new_t
   {
   }
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct cdg
+public partial struct cdg
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct cdv
+public partial struct cdv
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct cen
+public partial struct cen
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ceo
+public partial struct ceo
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct cgk
+public partial struct cgk
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct cgm
+public partial struct cgm
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct cgo
+public partial struct cgo
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct chm
+public partial struct chm
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct chr
+public partial struct chr
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct chs
+public partial struct chs
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct chv
+public partial struct chv
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct chw
+public partial struct chw
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct chx
+public partial struct chx
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct cim
+public partial struct cim
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ciq
+public partial struct ciq
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ciz
+public partial struct ciz
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct cja
+public partial struct cja
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct cjc
+public partial struct cjc
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct cjg
+public partial struct cjg
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct cjm
+public partial struct cjm
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct cjn
+public partial struct cjn
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct cjq
+public partial struct cjq
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct cjr
+public partial struct cjr
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct cjt
+public partial struct cjt
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct cju
+public partial struct cju
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct cjw
+public partial struct cjw
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct cjz
+public partial struct cjz
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ckb
+public partial struct ckb
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public struct ckk
+public partial struct ckk
 {
 }
 namespace cq
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct __clr_placement_new_t
+  public partial struct __clr_placement_new_t
   {
   }
 }
 namespace eom
 {
   internal struct NamespaceMarker { }
+  [System.Runtime.CompilerServices.NativeCppClass]
+  public partial struct IUnknown
+  {
+  }
 }
 namespace epr
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct @decimal
+  public partial struct UUID
+  {
+  }
+  [System.Runtime.CompilerServices.NativeCppClass]
+  public partial struct @decimal
   {
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct decimal64
+    public partial struct decimal64
     {
     }
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct he
+  public partial struct he
   {
   }
 }
@@ -3013,7 +3085,7 @@ namespace intern
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct InputStreamAdapter
+  public partial struct InputStreamAdapter
   {
   }
 }
@@ -3021,7 +3093,7 @@ namespace n
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct __clr_placement_new_t
+  public partial struct __clr_placement_new_t
   {
   }
 }
@@ -3029,195 +3101,195 @@ namespace osg
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct BciHandle
+  public partial struct BciHandle
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct BcjHandle
+  public partial struct BcjHandle
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct BckHandle
+  public partial struct BckHandle
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct BckTarget
+  public partial struct BckTarget
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct BclHandle
+  public partial struct BclHandle
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct BcmHandle
+  public partial struct BcmHandle
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct BcnHandle
+  public partial struct BcnHandle
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct BcoHandle
+  public partial struct BcoHandle
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct BcpHandle
+  public partial struct BcpHandle
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Camera
+  public partial struct Camera
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Image
+  public partial struct Image
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct ImagePointerSlot
+  public partial struct ImagePointerSlot
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct ImageRefSlot
+  public partial struct ImageRefSlot
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Matrixd
+  public partial struct Matrixd
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Matrixf
+  public partial struct Matrixf
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct RefSlot
+  public partial struct RefSlot
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct ReferenceSlot
+  public partial struct ReferenceSlot
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Referenced
+  public partial struct Referenced
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct StateAttributeCallback
+  public partial struct StateAttributeCallback
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct StateSet
+  public partial struct StateSet
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec2b
+  public partial struct Vec2b
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec2d
+  public partial struct Vec2d
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec2i
+  public partial struct Vec2i
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec2s
+  public partial struct Vec2s
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec2ub
+  public partial struct Vec2ub
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec2ui
+  public partial struct Vec2ui
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec2us
+  public partial struct Vec2us
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec3b
+  public partial struct Vec3b
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec3d
+  public partial struct Vec3d
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec3f
+  public partial struct Vec3f
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec3i
+  public partial struct Vec3i
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec3s
+  public partial struct Vec3s
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec3ub
+  public partial struct Vec3ub
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec3ui
+  public partial struct Vec3ui
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec3us
+  public partial struct Vec3us
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec4b
+  public partial struct Vec4b
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec4d
+  public partial struct Vec4d
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec4f
+  public partial struct Vec4f
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec4i
+  public partial struct Vec4i
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec4s
+  public partial struct Vec4s
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec4ub
+  public partial struct Vec4ub
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec4ui
+  public partial struct Vec4ui
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct Vec4us
+  public partial struct Vec4us
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct auj
+  public partial struct auj
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct bby
+  public partial struct bby
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct bbz
+  public partial struct bbz
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct bca
+  public partial struct bca
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct bcq
+  public partial struct bcq
   {
   }
 }
@@ -3225,30 +3297,30 @@ namespace pelvitor
 {
   internal struct NamespaceMarker { }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct EomReferenceCounter
+  public partial struct EomReferenceCounter
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct IAppMessenger
+  public partial struct IAppMessenger
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct IApplication
+  public partial struct IApplication
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct IApplicationSettings
+  public partial struct IApplicationSettings
   {
   }
   [System.Runtime.CompilerServices.NativeCppClass]
-  public struct XString
+  public partial struct XString
   {
   }
   namespace action
   {
     internal struct NamespaceMarker { }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IActionManager
+    public partial struct IActionManager
     {
     }
   }
@@ -3260,39 +3332,43 @@ namespace pelvitor
   {
     internal struct NamespaceMarker { }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct AcisReaderWriter
+    public partial struct AcisReaderWriter
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct CloudPoint
+    public partial struct CloudPoint
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct Csg
+    public partial struct Csg
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct TextInterface
+    public partial struct TextInterface
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct att
+    public partial struct att
     {
     }
   }
   namespace eom
   {
     internal struct NamespaceMarker { }
+    [System.Runtime.CompilerServices.NativeCppClass]
+    public partial struct IUnknown
+    {
+    }
   }
   namespace events
   {
     internal struct NamespaceMarker { }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IEventDispatcher
+    public partial struct IEventDispatcher
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IEventListener
+    public partial struct IEventListener
     {
     }
   }
@@ -3308,39 +3384,39 @@ namespace pelvitor
   {
     internal struct NamespaceMarker { }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IDrawableFeedback
+    public partial struct IDrawableFeedback
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IHudImage
+    public partial struct IHudImage
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IInteractionHandler
+    public partial struct IInteractionHandler
     {
     }
     namespace IMessageBox
     {
       internal struct NamespaceMarker { }
-      [System.Runtime.CompilerServices.NativeCppClass]
-      public struct Button
+      public enum Button
       {
+        NoButton, Ok, Cancel, Yes, No, Abort, Retry, Ignore
       }
-      [System.Runtime.CompilerServices.NativeCppClass]
-      public struct Icon
+      public enum Icon
       {
+        NoIcon, Information, Warning, Error, Question
       }
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IRenderSettings
+    public partial struct IRenderSettings
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IViewerReactor
+    public partial struct IViewerReactor
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct View
+    public partial struct View
     {
     }
   }
@@ -3348,7 +3424,7 @@ namespace pelvitor
   {
     internal struct NamespaceMarker { }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct FreeImage
+    public partial struct FreeImage
     {
     }
   }
@@ -3356,259 +3432,279 @@ namespace pelvitor
   {
     internal struct NamespaceMarker { }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct AutoEditMaterialMode
+    public partial struct AutoEditMaterialMode
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct GeComponent
+    public partial struct GeComponent
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct GeComponentInstance
+    public partial struct GeComponentInstance
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct GeDrawable
+    public partial struct GeDrawable
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct GeMesh
+    public partial struct GeMesh
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct GePoints
+    public partial struct GePoints
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct GePolylines
+    public partial struct GePolylines
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct GeUserDataContainer
+    public partial struct GeUserDataContainer
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct I3DSExport
+    public partial struct I3DSExport
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IDaeExport
+    public partial struct IDaeExport
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IEgeoExport
+    public partial struct IEgeoExport
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IEgmExport
+    public partial struct IEgmExport
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IFBXExport
+    public partial struct IFBXExport
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IGfxExport
+    public partial struct IGfxExport
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IObjExport
+    public partial struct IObjExport
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IOffExport
+    public partial struct IOffExport
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IPecExport
+    public partial struct IPecExport
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ISkpExport
+    public partial struct ISkpExport
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ImageRef
+    public partial struct ImageRef
     {
     }
   }
   namespace mdl
   {
     internal struct NamespaceMarker { }
+    public enum EDwgVersion
+    {
+      R14, R2000, R2004, R2007, R2010, R2013, R2018
+    }
+    public enum EMaterialType
+    {
+      Transparent, Emissive, Opaque
+    }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct EDwgVersion
+    public partial struct EPagePrintParams
+    {
+    }
+    public enum ESaveType
+    {
+      Dxf, Dwg
+    }
+    public enum ETextureTransformType
+    {
+      Base, Clearcoat, Normal
+    }
+    public enum ETextureType
+    {
+      BaseColor, Emissive, Metallic, Roughness, Normal, ClearcoatNormal, Opacity
+    }
+    [System.Runtime.CompilerServices.NativeCppClass]
+    public partial struct IArrangement
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct EMaterialType
+    public partial struct IBlock
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct EPagePrintParams
+    public partial struct IBlockManager
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ESaveType
+    public partial struct IBlockRefAttribute
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ETextureType
+    public partial struct IBlockReference
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IArrangement
+    public partial struct ICamAnimationNode
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IBlock
+    public partial struct ICameraAnimation
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IBlockManager
+    public partial struct ICameraManager
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IBlockRefAttribute
+    public partial struct ICameraPageItem
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IBlockReference
+    public partial struct IDimStyle
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ICamAnimationNode
+    public partial struct IDimStyleManager
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ICameraAnimation
+    public partial struct IDocument
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ICameraManager
+    public partial struct IDocumentInternals
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ICameraPageItem
+    public partial struct IDocumentReactor
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IDimStyle
+    public partial struct IDocumentSummary
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IDimStyleManager
+    public partial struct IDocumentUtilities
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IDocument
+    public partial struct IDrawable
+    {
+    }
+    public enum IImage
+    {
+      LoadFromFile
+    }
+    [System.Runtime.CompilerServices.NativeCppClass]
+    public partial struct ILayer
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IDocumentInternals
+    public partial struct ILayerManager
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IDocumentReactor
+    public partial struct ILayoutManager
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IDocumentSummary
+    public partial struct ILight
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IDocumentUtilities
+    public partial struct ILightManager
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IDrawable
+    public partial struct IMaterial
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IImage
+    public partial struct IMaterialClass
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ILayer
+    public partial struct IMaterialFeature
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ILayerManager
+    public partial struct IMaterialInfo
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ILayoutManager
+    public partial struct IMaterialListener
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ILight
+    public partial struct IMaterialManager
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ILightManager
+    public partial struct IModeler
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IMaterial
+    public partial struct IPage
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IMaterialClass
+    public partial struct IPageItem
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IMaterialFeature
+    public partial struct IPointSet
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IMaterialInfo
+    public partial struct IPolyline
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IMaterialListener
+    public partial struct IStampPageItem
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IMaterialManager
+    public partial struct IText
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IModeler
+    public partial struct ITriangleMesh
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IPage
+    public partial struct IVisibilityContext
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IPageItem
+    public partial struct Material
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IPointSet
+    public partial struct MaterialClass
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IPolyline
+    public partial struct MaterialFeature
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IStampPageItem
+    public partial struct MaterialInfo
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IText
-    {
-    }
-    [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ITriangleMesh
-    {
-    }
-    [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IVisibilityContext
-    {
-    }
-    [System.Runtime.CompilerServices.NativeCppClass]
-    public struct VisibilityContext
+    public partial struct VisibilityContext
     {
     }
   }
@@ -3616,47 +3712,47 @@ namespace pelvitor
   {
     internal struct NamespaceMarker { }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IArticleImage
+    public partial struct IArticleImage
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IArticleImageCollection
+    public partial struct IArticleImageCollection
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ICustomTextField
+    public partial struct ICustomTextField
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IEdwgDrawable
+    public partial struct IEdwgDrawable
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IObxArticleInfo
+    public partial struct IObxArticleInfo
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IOfmlCallbacks
+    public partial struct IOfmlCallbacks
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IOfmlInstanceManager
+    public partial struct IOfmlInstanceManager
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IUserArticleInstance
+    public partial struct IUserArticleInstance
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IXBasket
+    public partial struct IXBasket
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IXBasketCallback
+    public partial struct IXBasketCallback
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IXBasketSettings
+    public partial struct IXBasketSettings
     {
     }
   }
@@ -3668,163 +3764,163 @@ namespace pelvitor
   {
     internal struct NamespaceMarker { }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct DocumentInsertInformation
+    public partial struct DocumentInsertInformation
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IHostWindow
+    public partial struct IHostWindow
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IPluginManager
+    public partial struct IPluginManager
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IWidgetCallback
+    public partial struct IWidgetCallback
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct InsertStream
+    public partial struct InsertStream
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct PluginArticleUtil
+    public partial struct PluginArticleUtil
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct PluginUtil
+    public partial struct PluginUtil
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct PropertyProvider
+    public partial struct PropertyProvider
     {
     }
   }
   namespace prop
   {
     internal struct NamespaceMarker { }
+    public enum ChoiceValueType
+    {
+      String, Int, Double, Length
+    }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ChoiceValueType
+    public partial struct Color3Value
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct Color3Value
+    public partial struct IAreaValue
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IAreaValue
+    public partial struct IBooleanValue
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IBooleanValue
+    public partial struct IChoiceValue
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IChoiceValue
+    public partial struct IColor3Value
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IColor3Value
+    public partial struct ICurrencyValue
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ICurrencyValue
+    public partial struct IDescriptor
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IDescriptor
+    public partial struct IDoubleValue
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IDoubleValue
+    public partial struct IFontValue
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IFontValue
+    public partial struct IImageValue
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IImageValue
+    public partial struct ILengthValue
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ILengthValue
+    public partial struct ILongValue
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ILongValue
+    public partial struct IProperty
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IProperty
+    public partial struct IPropertyCallback
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IPropertyCallback
+    public partial struct IProvider
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IProvider
+    public partial struct IStringValue
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IStringValue
+    public partial struct ITextValue
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ITextValue
+    public partial struct IValue
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IValue
+    public partial struct PropertyDescriptor
     {
     }
-    [System.Runtime.CompilerServices.NativeCppClass]
-    public struct PropertyDescriptor
+    public enum PropertyType
     {
-    }
-    [System.Runtime.CompilerServices.NativeCppClass]
-    public struct PropertyType
-    {
+      pt_bool, pt_int, pt_string, pt_double, pt_color, pt_length, pt_choice, pt_text, pt_currency, pt_flags, pt_matrix, pt_object, pt_font, pt_group, pt_layer, pt_image, pt_value
     }
   }
   namespace render
   {
     internal struct NamespaceMarker { }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ERenderFeature
+    public partial struct ERenderFeature
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IBackgroundParams
+    public partial struct IBackgroundParams
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IRenderCallback
+    public partial struct IRenderCallback
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IRenderStyle
+    public partial struct IRenderStyle
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IRenderStyleLineStyle
+    public partial struct IRenderStyleLineStyle
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IRenderStyleManager
+    public partial struct IRenderStyleManager
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IRenderer
+    public partial struct IRenderer
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IRendererManager
+    public partial struct IRendererManager
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IVectorExport
+    public partial struct IVectorExport
     {
     }
   }
@@ -3832,51 +3928,51 @@ namespace pelvitor
   {
     internal struct NamespaceMarker { }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ICeiling
+    public partial struct ICeiling
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IDoor
+    public partial struct IDoor
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IFloor
+    public partial struct IFloor
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IGlassPanel
+    public partial struct IGlassPanel
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IOpening
+    public partial struct IOpening
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IPolyWall
+    public partial struct IPolyWall
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IRoomModule
+    public partial struct IRoomModule
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IRoomSplitter
+    public partial struct IRoomSplitter
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IWall
+    public partial struct IWall
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IWallElement
+    public partial struct IWallElement
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IWallManager
+    public partial struct IWallManager
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IWindow
+    public partial struct IWindow
     {
     }
   }
@@ -3888,7 +3984,7 @@ namespace pelvitor
   {
     internal struct NamespaceMarker { }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ISelectRoomToolCallback
+    public partial struct ISelectRoomToolCallback
     {
     }
   }
@@ -3903,44 +3999,44 @@ namespace pelvitor
   namespace util
   {
     internal struct NamespaceMarker { }
+    public enum EAcisQuality
+    {
+      Lowest, Low, High, Highest, Medium
+    }
+    public enum ELengthUnit
+    {
+      Millimeter, Centimeter, Inch, Feet, Meter, Kilometer, Undefined, eLU_mm, eLU_cm, eLU_Inch, eLU_Feet, eLU_m, eLU_km, eLU_NO_UNITS
+    }
+    public enum EPixelFormat
+    {
+      ePxlF_RGB24, ePxlF_RGBA32, ePxlF_GRAY8, ePxlF_RGB96F, ePxlF_RGBA128F
+    }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct EAcisQuality
+    public partial struct EVec3d
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ELengthUnit
+    public partial struct ICamera
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct EPixelFormat
+    public partial struct ICustomLogger
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct EVec3d
+    public partial struct ILoggerProxy
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ICamera
+    public partial struct IObserver_Adapter
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ICustomLogger
+    public partial struct IPublisher
     {
     }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct ILoggerProxy
-    {
-    }
-    [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IObserver_Adapter
-    {
-    }
-    [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IPublisher
-    {
-    }
-    [System.Runtime.CompilerServices.NativeCppClass]
-    public struct PelvitorStringStream
+    public partial struct PelvitorStringStream
     {
     }
   }
@@ -3948,7 +4044,7 @@ namespace pelvitor
   {
     internal struct NamespaceMarker { }
     [System.Runtime.CompilerServices.NativeCppClass]
-    public struct IFreeImage
+    public partial struct IFreeImage
     {
     }
   }

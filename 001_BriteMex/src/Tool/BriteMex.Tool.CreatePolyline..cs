@@ -6,7 +6,7 @@ namespace BriteMex.Tool {
 	/// A tool type that allows the creation of polylines by the user.
 	/// </summary>
 	/// <completionlist cref="BriteMex.Tool" />
-	public sealed class CreatePolyline : ToolBase {
+	public sealed partial class CreatePolyline : ToolBase {
 		/// <summary>
 		/// A value that indicates whether the polyline is created filled.
 		/// </summary>

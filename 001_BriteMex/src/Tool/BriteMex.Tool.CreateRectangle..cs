@@ -7,7 +7,7 @@ namespace BriteMex.Tool {
 	/// by the user.
 	/// </summary>
 	/// <completionlist cref="BriteMex.Tool" />
-	public sealed class CreateRectangle : ToolBase {
+	public sealed partial class CreateRectangle : ToolBase {
 		/// <summary>
 		/// A value that indicates whether rotated creation is preferred.
 		/// </summary>
