@@ -24,6 +24,21 @@ namespace BriteMex
         /// <summary>
         /// A list of features.
         /// </summary>
-        Feature = 3
+        Feature = 3,
+
+        /// <summary>
+        /// Same as <see cref="Short"/>.
+        /// </summary>
+        ShortDescription = Short,
+
+        /// <summary>
+        /// Same as <see cref="Long"/>.
+        /// </summary>
+        LongDescription = Long,
+
+        /// <summary>
+        /// Same as <see cref="Feature"/>.
+        /// </summary>
+        Features = Feature
     }
 }

@@ -29,6 +29,21 @@ namespace BriteMex
         /// <summary>
         /// Returns the currently avaliable variant number as defined by the inventory in OFML file formats.
         /// </summary>
-        OFMLVariantCode
+        OFMLVariantCode,
+
+        /// <summary>
+        /// The manufacturer's article number: same as <see cref="Final"/>.
+        /// </summary>
+        Manufacterer = Final,
+
+        /// <summary>
+        /// The merchant's article number, as the webshop xml defines it: same as <see cref="Default"/>.
+        /// </summary>
+        Merchant = Default,
+
+        /// <summary>
+        /// Same as <see cref="OFMLVariantCode"/>.
+        /// </summary>
+        OFML = OFMLVariantCode
     }
 }

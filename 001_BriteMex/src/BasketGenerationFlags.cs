@@ -51,6 +51,46 @@ namespace BriteMex
         /// to ignore folders that do not contain any articles or
         /// sets.
         /// </summary>
-        IgnoreEmptyFolders = 0x0040
+        IgnoreEmptyFolders = 0x0040,
+
+        /// <summary>
+        /// Leaves out the articles whose quantity is not greater than zero.
+        /// </summary>
+        OnlyQuantitiesGreaterZero = 0x0080,
+
+        /// <summary>
+        /// Lists the content (the sub-articles) of sets and configurations below them.
+        /// </summary>
+        WithContent = 0x0100,
+
+        /// <summary>
+        /// Collects for every basket id whether it is a model, its folder and its entity.
+        /// </summary>
+        Models = 0x0200,
+
+        /// <summary>
+        /// No flag set.
+        /// </summary>
+        None = 0x0000,
+
+        /// <summary>
+        /// Same as <see cref="None"/>.
+        /// </summary>
+        NoFlags = None,
+
+        /// <summary>
+        /// Same as <see cref="SelectionOnly"/>.
+        /// </summary>
+        OnlySelection = SelectionOnly,
+
+        /// <summary>
+        /// Same as <see cref="Summarize"/>.
+        /// </summary>
+        BuildSum = Summarize,
+
+        /// <summary>
+        /// Same as <see cref="SplitComposites"/>.
+        /// </summary>
+        SplitConfigurations = SplitComposites
     }
 }

@@ -31,5 +31,21 @@ namespace BriteMex
         /// by the user).
         /// </summary>
         UserArticle,
+
+        /// <summary>
+        /// A normal article: same as <see cref="Article"/>.
+        /// </summary>
+        Normal = Article,
+
+        /// <summary>
+        /// A set summarizing its articles: same as <see cref="SetArticle"/>.
+        /// </summary>
+        Summary = SetArticle,
+
+        /// <summary>
+        /// An article added by the user rather than taken from the inventory: same as
+        /// <see cref="UserArticle"/>.
+        /// </summary>
+        AdditionalArticle = UserArticle,
     }
 }

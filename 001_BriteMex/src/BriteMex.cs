@@ -868,7 +868,7 @@ namespace BriteMex
 		{
 		}
 	}
-	class PropertyImpl : IProperty
+	partial class PropertyImpl : IProperty
 	{
 		private ProviderHandle mProvider;
 
@@ -998,7 +998,7 @@ namespace BriteMex
 			}
 			return num;
 		}
-		public virtual PropertyCategory Category { get { return PropertyCategory.Ofml; } }
+		[Obsolete("Property categories are no longer supported.", true)] public virtual PropertyCategory Category { get { return PropertyCategory.Ofml; } }
 	}
 	/// <summary>
 	/// Owns one native IValue reference; Release nulls the field, so a Dispose followed by the
@@ -1057,7 +1057,7 @@ namespace BriteMex
 			return mRef;
 		}
 	}
-	public abstract class PropertyValue : IDisposable
+	public abstract partial class PropertyValue : IDisposable
 	{
 		/// <summary>
 		/// Shared native value handle; readonly, so the base class alone owns and disposes it.

@@ -6,7 +6,7 @@ namespace BriteMex {
 			pelvitor.mdl.ICameraAnimation* animation = mRef;
 			if (animation!=(null))
 				{
-					global::EomReleaseInvoker.InvokeRelease((global::App.Core.IUnknown*)animation);
+					EomReleaseInvoker.InvokeRelease((eom.IUnknown*)animation);
 					mRef = null;
 				}
 		}

@@ -166,8 +166,8 @@ namespace BriteMex {
         /// The readonly modifier only fixes the handle object; op_Assign swaps the native listener
         /// it holds.
         /// </summary>
-        private readonly ReactorHandle /* : pelvitor::mdl::IMaterialListener */
-            mMaterialReactor;
+        private readonly MaterialListenerHandle /* : pelvitor::mdl::IMaterialListener */
+            mMaterialReactor = new MaterialListenerHandle();
     }
     
     

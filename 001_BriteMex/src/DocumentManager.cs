@@ -15,7 +15,7 @@ using BriteMex.Internal;
 
 namespace BriteMex
 {
-    public sealed class DocumentManager : IDisposable
+    public sealed partial class DocumentManager : IDisposable
     {
         /// <summary>
         /// Backing delegate for LayersChanged, which HandleLayersChanged reads directly rather than
@@ -56,6 +56,7 @@ namespace BriteMex
 
         static DocumentManager()
         {
+            sEntityDict = new Dictionary<ulong, DbEntity>();
         }
 
         /// <summary>

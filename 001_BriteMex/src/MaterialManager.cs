@@ -14,7 +14,7 @@ using BriteMex.Internal;
 
 namespace BriteMex {
 
-  internal sealed unsafe class MaterialListenerHandle : IDisposable {
+  internal sealed unsafe partial class MaterialListenerHandle : IDisposable {
     public void Dispose() {
       Dispose(true);
       GC.SuppressFinalize(this);

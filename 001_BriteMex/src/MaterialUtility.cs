@@ -11,7 +11,7 @@ namespace BriteMex {
     }
   }
 
-  internal sealed unsafe class MaterialHandle : IDisposable {
+  internal sealed unsafe partial class MaterialHandle : IDisposable {
     public void Dispose() {
       Dispose(true);
       GC.SuppressFinalize(this);

@@ -13,7 +13,7 @@ namespace Pelvitor
   {
     public class MaterialClass : IDisposable
     {
-      private readonly MaterialClassHandle mImpl;
+      private readonly BriteMex.MaterialClassHandle mImpl;
 
       /// <summary>
       /// SystemId, Qualifier and ClassId each call getClass on every read, so they always reflect
@@ -100,7 +100,7 @@ namespace Pelvitor
         pelvitor.mdl.IMaterialFeature* ptr = mRef;
         if (ptr != null)
         {
-          EomReleaseInvoker.InvokeRelease((eom.IUnknown*)mRef);
+          BriteMex.EomReleaseInvoker.InvokeRelease((eom.IUnknown*)mRef);
           mRef = null;
         }
       }
@@ -200,7 +200,7 @@ namespace Pelvitor
         pelvitor.mdl.IMaterialInfo* ptr = mRef;
         if (ptr != null)
         {
-          EomReleaseInvoker.InvokeRelease((eom.IUnknown*)mRef);
+          BriteMex.EomReleaseInvoker.InvokeRelease((eom.IUnknown*)mRef);
           mRef = null;
         }
       }

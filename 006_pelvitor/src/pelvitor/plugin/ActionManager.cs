@@ -14,29 +14,29 @@ internal class ActionManager : IActionManager
     unsafe public ActionManager(
                         PluginManagerImpl* pPluginMngr,
                         InternalActionManager pInternalManager,
-                        BriteMex.Plugin pPlugin)
+                        BriteMex.Plugin pPlugin) : base(pPlugin)
     {
         mPluginMngr = pPluginMngr;
         mInternalManager = pInternalManager;
         mPlugin = pPlugin;
     }
 
-    public virtual void RegisterAction(string pActionKey)
+    public override void RegisterAction(string pActionKey)
     {
         mInternalManager.RegisterAction(pActionKey, mPlugin);
     }
 
-    public virtual void UnregisterAction(string pActionKey)
+    public override void UnregisterAction(string pActionKey)
     {
         mInternalManager.UnregisterAction(pActionKey);
     }
 
-    public virtual void RegisterTool(string pToolKey, ITool pTool)
+    public override void RegisterTool(string pToolKey, ITool pTool)
     {
         mInternalManager.RegisterTool(pToolKey, pTool, mPlugin);
     }
 
-    public virtual void UnregisterTool(string pToolKey)
+    public override void UnregisterTool(string pToolKey)
     {
         mInternalManager.UnregisterTool(pToolKey);
     }

@@ -15,7 +15,7 @@ namespace pelvitor.plugin
                 finally { this.mEvent.Dispose(); }
             }
         }
-        public sealed override void Dispose() {
+        public void Dispose() {
             Dispose(true);
             GC.SuppressFinalize(this);
         }

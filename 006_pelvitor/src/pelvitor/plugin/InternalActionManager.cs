@@ -4,7 +4,7 @@ using brametra.prop.model.util;
 
 namespace pelvitor.plugin
 {
-internal class InternalActionManager
+internal partial class InternalActionManager
 {
     // Members
     Dictionary<string, RegisteredAction> mRegisteredActions;

@@ -4,7 +4,7 @@ using Pelvitor.Graphics2D;
 
 namespace pelvitor.plugin
 {
-    internal class InternalPluginUtils : BriteMex.Internal.IPluginUtils
+    internal partial class InternalPluginUtils : BriteMex.Internal.IPluginUtils
     {
         private unsafe PluginManagerImpl* mPluginManager;
 
