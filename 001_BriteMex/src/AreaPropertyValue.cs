@@ -77,7 +77,7 @@ namespace BriteMex
         }
     }
 
-    public class AreaPropertyValue : PropertyValue
+    public partial class AreaPropertyValue : PropertyValue
     {
         private readonly AreaValueHandle mAreaValue;
 

@@ -15,7 +15,7 @@ namespace BriteMex
     /// <summary>
     /// Provides methods to create, get or save a block.
     /// </summary>
-    public sealed class BlockManager
+    public sealed partial class BlockManager
     {
         private BriteMex.Internal.IPluginUtils mUtils;
 

@@ -4,7 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace BriteMex
 {
-	public class BoolPropertyValue : PropertyValue
+	public partial class BoolPropertyValue : PropertyValue
 	{
 		// ----- MEMBER
 

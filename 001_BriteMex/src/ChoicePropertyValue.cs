@@ -77,7 +77,7 @@ namespace BriteMex
         }
     }
 
-    public class ChoicePropertyValue : PropertyValue
+    public partial class ChoicePropertyValue : PropertyValue
     {
         private readonly ChoiceValueHandle mChoiceValue;
 

@@ -75,7 +75,7 @@ namespace BriteMex
         }
     }
 
-    public class ColorPropertyValue : PropertyValue
+    public partial class ColorPropertyValue : PropertyValue
     {
         private readonly ColorValueHandle mColorValue;
 

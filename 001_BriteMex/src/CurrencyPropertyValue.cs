@@ -77,7 +77,7 @@ namespace BriteMex
         }
     }
 
-    public class CurrencyPropertyValue : PropertyValue
+    public partial class CurrencyPropertyValue : PropertyValue
     {
         private readonly CurrencyValueHandle mCurrencyValue;
 

@@ -75,7 +75,7 @@ namespace BriteMex
         }
     }
 
-    public class DoublePropertyValue : PropertyValue
+    public partial class DoublePropertyValue : PropertyValue
     {
         private readonly DoubleValueHandle mDoubleValue;
 

@@ -77,7 +77,7 @@ namespace BriteMex
         }
     }
 
-    public class FontPropertyValue : PropertyValue
+    public partial class FontPropertyValue : PropertyValue
     {
         private readonly FontValueHandle mFontValue;
 

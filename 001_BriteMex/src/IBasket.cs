@@ -130,7 +130,7 @@ namespace BriteMex
 
         public bool IsIncomplete { get { return mIncomplete; } }
 
-        internal unsafe brametra.eai.basket.ITextManager2* getArticleTextManager() { return mArticleTextManager; }
+        internal unsafe brametra.eai.basket.ITextManager2* getArticleTextManager() { return mArticleTextManager.op_Implicit(); }
 
         internal BasketGenerationFlags getFlags() { return mFlags; }
 

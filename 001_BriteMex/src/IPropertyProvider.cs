@@ -3,7 +3,7 @@
  */
 namespace BriteMex
 {
-    public class IPropertyProvider : PropertyProvider
+    public partial class IPropertyProvider : PropertyProvider
     {
         internal unsafe IPropertyProvider(pelvitor.prop.IProvider* pProvider) : base(pProvider)
         {

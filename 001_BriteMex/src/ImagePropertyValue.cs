@@ -84,7 +84,7 @@ namespace BriteMex
         }
     }
 
-    public class ImagePropertyValue : PropertyValue
+    public partial class ImagePropertyValue : PropertyValue
     {
         private readonly ImageValueHandle mImageValue;
 

@@ -4,7 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace BriteMex
 {
-	public class IntPropertyValue : PropertyValue
+	public partial class IntPropertyValue : PropertyValue
 	{
 		// ----- MEMBER
 

@@ -77,7 +77,7 @@ namespace BriteMex
         }
     }
 
-    public class LengthPropertyValue : PropertyValue
+    public partial class LengthPropertyValue : PropertyValue
     {
         private readonly LengthValueHandle mLengthValue;
 

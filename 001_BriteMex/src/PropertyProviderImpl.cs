@@ -5,7 +5,7 @@ namespace BriteMex
         private pelvitor.plugin.PropertyProvider mProvider;
 
 
-        public unsafe PropertyProviderImpl( pelvitor.prop.IProvider* pProvider )
+        public unsafe PropertyProviderImpl( pelvitor.prop.IProvider* pProvider ) : base( pProvider )
         {
             mProvider = new pelvitor.plugin.PropertyProvider( pProvider );
         }

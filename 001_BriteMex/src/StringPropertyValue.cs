@@ -4,7 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace BriteMex
 {
-	public class StringPropertyValue : PropertyValue
+	public partial class StringPropertyValue : PropertyValue
 	{
 		// ----- MEMBER
 

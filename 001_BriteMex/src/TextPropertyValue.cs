@@ -77,7 +77,7 @@ namespace BriteMex
         }
     }
 
-    public class TextPropertyValue : PropertyValue
+    public partial class TextPropertyValue : PropertyValue
     {
         private readonly TextValueHandle mTextValue;
 

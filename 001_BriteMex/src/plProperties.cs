@@ -21,7 +21,7 @@ namespace BriteMex
             pelvitor.prop.IColor3Value* current = this.mRef;
             if (current != null)
             {
-                EomReleaseInvoker.InvokeRelease((App.Core.IUnknown*)current);
+                EomReleaseInvoker.InvokeRelease((eom.IUnknown*)current);
                 this.mRef = null;
             }
         }

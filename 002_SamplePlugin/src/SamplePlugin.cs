@@ -531,8 +531,8 @@ namespace SamplePlugin
             else
                 Log.WriteToLog("Missing Door Property: \"pelvitor_room::door::LeafType_0\"");
 
-            var w1 = new Window(walls[2], new GeVec3d(-5, -2.5, 0.4));
-            var w2 = new Window(walls[2], new GeVec3d(-5, 1.5, 0.4));
+            var w1 = new BriteMex.Room.Window(walls[2], new GeVec3d(-5, -2.5, 0.4));
+            var w2 = new BriteMex.Room.Window(walls[2], new GeVec3d(-5, 1.5, 0.4));
             w2.Position = new GeVec2d(-5, 2.5);
             w2.Height = 1.2;
             w2.Width = 2;
@@ -593,7 +593,7 @@ namespace SamplePlugin
             // attached to this single PolyWall instead of separate walls.
             var pw = new PolyWall(ppoints, 2.6);
             var dp = new Door(pw, new GeVec3d(-5, -10, 0.4));
-            var wp = new Window(pw, new GeVec3d(5, -10, 0.4));
+            var wp = new BriteMex.Room.Window(pw, new GeVec3d(5, -10, 0.4));
             var gp = new GlassPanel(pw, new GeVec3d(0, -15, 0.4));
             gp.Width = 4;
             gp.Height = 2;
