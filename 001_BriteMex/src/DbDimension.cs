@@ -7,7 +7,7 @@ using DD = System.Collections.Generic;
 namespace BriteMex
 {
 
-    public class DbDimension : DbEntity
+    public partial class DbDimension : DbEntity
     {
         private protected unsafe DbDimension(Block pOwner, EntityImpl* pImpl) : base(pOwner, pImpl) { }
         private protected unsafe DbDimension(Layout.Page pPage, EntityImpl* pImpl) : base(pPage, pImpl) { }

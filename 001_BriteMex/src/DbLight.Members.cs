@@ -202,8 +202,7 @@ namespace BriteMex
 				DbBlockReference reference = DbEntity.FromHandle(obj.Handle) as DbBlockReference;
 				if (reference == null || reference.Block != pBlock)
 					continue;
-				GeMatrix outer = new GeMatrix(reference.GetTransform());
-				result.AddRange(placementsOf(obj.Block, outer.PostMult(pInner), pDepth + 1));
+				result.AddRange(placementsOf(obj.Block, reference.GetTransform().PreMult(pInner), pDepth + 1));
 			}
 			return result;
 		}

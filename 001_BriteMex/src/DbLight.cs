@@ -2,7 +2,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace BriteMex
 {
-	public sealed class DbLight : DbEntity
+	public sealed partial class DbLight : DbEntity
 	{
 
 		// ----- CONSTRUCTOR

@@ -159,7 +159,7 @@ namespace BriteMex
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public LightEntity CreateLight()
         {
-            DbBlock block = mDocument.Blocks.GetModelspaceBlock();
+            Block block = mDocument.Blocks.GetModelspaceBlock();
             DbLight light = new DbLight(block, LightType.Point);
             return new ILight(light);
         }
