@@ -11,7 +11,7 @@ namespace BriteMex
 	/// <summary>
 	/// Object defining launching a treatment in background mode.
 	/// </summary>
-	public class BackgroundParams : IDisposable
+	public partial class BackgroundParams : IDisposable
 	{
 		#region Methods
 

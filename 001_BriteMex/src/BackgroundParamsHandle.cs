@@ -9,7 +9,7 @@ using System.Runtime.InteropServices;
 
 namespace BriteMex
 {
-    internal sealed class BackgroundParamsHandle : IDisposable
+    internal sealed partial class BackgroundParamsHandle : IDisposable
     {
         unsafe private pelvitor.render.IBackgroundParams* mRef;
 
@@ -24,7 +24,7 @@ namespace BriteMex
             pelvitor.render.IBackgroundParams* ptr = mRef;
             if (ptr != null)
             {
-                EomReleaseInvoker.InvokeRelease((App.Core.IUnknown*)ptr);
+                EomReleaseInvoker.InvokeRelease((eom.IUnknown*)ptr);
                 mRef = null;
             }
         }

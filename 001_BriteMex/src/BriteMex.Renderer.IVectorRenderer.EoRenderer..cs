@@ -6,13 +6,13 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
 namespace BriteMex {
-	sealed class RenderCallbackHandle : IDisposable {
+	sealed partial class RenderCallbackHandle : IDisposable {
 		unsafe private pelvitor.render.IRenderCallback* mRef;
 		
 		unsafe private void ReleaseReference() {
 			pelvitor.render.IRenderCallback* mt = mRef;
 			if( mt != null ) {
-				EomReleaseInvoker.InvokeRelease( ( App.Core.IUnknown* )mt );
+				EomReleaseInvoker.InvokeRelease((eom.IUnknown*)mt );
 				mRef = null;
 			}
 		}
@@ -53,7 +53,7 @@ namespace BriteMex {
 		unsafe private void ReleaseReference() {
 			pelvitor.img.FreeImage* mt = mRef;
 			if( mt != null ) {
-				EomReleaseInvoker.InvokeRelease( ( App.Core.IUnknown* )mt );
+				EomReleaseInvoker.InvokeRelease((eom.IUnknown*)mt );
 				mRef = null;
 			}
 		}

@@ -4,7 +4,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
 namespace BriteMex {
-	sealed class WallElementHandle : IDisposable {
+	sealed partial class WallElementHandle : IDisposable {
 		unsafe private pelvitor.room.IWallElement* mRef;
 		
         [HandleProcessCorruptedStateExceptions]

@@ -20,7 +20,7 @@ namespace BriteMex
     /// A helper class that creates a x3gx IRenderCallback that calls back into C#.
     /// This base does some framebuffer handling.
     /// </summary>
-    internal class ManagedRenderCallbackAdapter : IRenderCallback, IDisposable
+    internal partial class ManagedRenderCallbackAdapter : IRenderCallback, IDisposable
     {
         private int mNumSteps;
         

@@ -7,7 +7,7 @@ namespace BriteMex
     /// <summary>
     /// Represents a camera animation.
     /// </summary>
-    public sealed class CameraAnimation
+    public sealed partial class CameraAnimation
     {
         private CameraAnimationHandle mAnimation;
 

@@ -1,5 +1,5 @@
 namespace BriteMex {
-	internal sealed unsafe class CameraAnimationHandle : global::System.IDisposable {
+	internal sealed unsafe partial class CameraAnimationHandle : global::System.IDisposable {
 		unsafe pelvitor.mdl.ICameraAnimation* mRef;
 	
 		unsafe void Release() {

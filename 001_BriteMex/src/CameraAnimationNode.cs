@@ -13,7 +13,7 @@ namespace BriteMex
     /// <summary>
     /// Represents a node of a camera animation.
     /// </summary>
-    public class CameraAnimationNode
+    public partial class CameraAnimationNode
     {
         private CameraAnimationNodeHandle mNode;
 
@@ -29,7 +29,7 @@ namespace BriteMex
         }
     }
 
-    internal sealed class CameraAnimationNodeHandle : IDisposable
+    internal sealed partial class CameraAnimationNodeHandle : IDisposable
     {
         unsafe private pelvitor.mdl.ICamAnimationNode* mRef;
         unsafe void Release()
@@ -37,7 +37,7 @@ namespace BriteMex
             pelvitor.mdl.ICamAnimationNode* ptr = mRef;
             if (ptr != null)
             {
-                EomReleaseInvoker.InvokeRelease((App.Core.IUnknown*)ptr);
+                EomReleaseInvoker.InvokeRelease((eom.IUnknown*)ptr);
                 // Clearing the field stops a second Release from releasing the node again.
                 mRef = null;
             }

@@ -4,9 +4,9 @@ using Debug = System.Diagnostics.Debug;
 
 namespace BriteMex
 {
-    sealed unsafe class CameraHandle : IDisposable
+    sealed unsafe partial class CameraHandle : IDisposable
     {
-        ICamera* mRef;
+        pelvitor.util.ICamera* mRef;
 
         public CameraHandle()
         {
@@ -18,16 +18,16 @@ namespace BriteMex
             var rawPtr = mRef;
             if (rawPtr != null)
             {
-                EomReleaseInvoker.InvokeRelease((App.Core.IUnknown*)rawPtr);
+                EomReleaseInvoker.InvokeRelease((eom.IUnknown*)rawPtr);
                 mRef = null;
             }
         }
 
         private void ReleaseOnFinalize() { Release(); }
 
-        public ICamera* op_MemberSelection() { return mRef; }
+        public pelvitor.util.ICamera* op_MemberSelection() { return mRef; }
 
-        public ICamera* GetCamera() { return mRef; }
+        public pelvitor.util.ICamera* GetCamera() { return mRef; }
 
         #region CLISafeDisposable Implementation
         protected void Dispose(bool pDisposing) { Release(); }
@@ -36,6 +36,6 @@ namespace BriteMex
         /// </summary>
         public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
         #endregion
-        public ICamera* op_Implicit() { return mRef; }
+        public pelvitor.util.ICamera* op_Implicit() { return mRef; }
     }
 }

@@ -614,7 +614,7 @@ namespace BriteMex.IO
   /// on; the setters store values without range checks, so a MaxTextureSize of 0 or below is kept
   /// as given.
   /// </summary>
-  public class PecExport
+  public partial class PecExport
   {
     private AcisQuality mAcisQuality;
     private int mMaxTextureSize;
@@ -662,7 +662,7 @@ namespace BriteMex.IO
   /// limit. EmbedTextures, Include2d and IncludeEdges still store values, start false, and are
   /// obsolete as errors, so new code cannot use them.
   /// </summary>
-  public class GltfExport
+  public partial class GltfExport
   {
     private AcisQuality mAcisQuality;
     private bool mDuplicateDoubleSided;
@@ -735,7 +735,7 @@ namespace BriteMex.IO
   /// <summary>
   /// Defaults are Medium quality and a scale of 1.0; Scale is stored unchecked.
   /// </summary>
-  public class UsdzExport
+  public partial class UsdzExport
   {
     private AcisQuality mAcisQuality;
     private double mScale;

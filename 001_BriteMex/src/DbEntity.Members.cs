@@ -301,6 +301,113 @@ namespace BriteMex
 		}
 
 		/// <summary>
+		/// Gets or sets the name of the entity; empty until set.
+		/// </summary>
+		public string Name
+		{
+			get
+			{
+				return getValidObject().Name;
+			}
+			set
+			{
+				EngineObject obj = getValidObject();
+				obj.Name = value ?? "";
+				Engine.NotifyModified(obj);
+			}
+		}
+
+		/// <summary>
+		/// Gets or sets the hyperlink of the entity; a link with no name when none was set.
+		/// </summary>
+		public Hyperlink Link
+		{
+			get
+			{
+				EngineObject obj = getValidObject();
+				Hyperlink link = new Hyperlink();
+				link.Name = obj.Get("LinkName");
+				link.Description = obj.Get("LinkDescription");
+				link.Sublocation = obj.Get("LinkSublocation");
+				link.Valid = link.Name != null;
+				return link;
+			}
+			set
+			{
+				EngineObject obj = getValidObject();
+				obj.Fields["LinkDescription"] = value.Description ?? "";
+				obj.Fields["LinkSublocation"] = value.Sublocation ?? "";
+				obj.Set("LinkName", value.Name);
+			}
+		}
+
+		/// <summary>
+		/// Gets or sets the name of the layer the entity lies on.
+		/// </summary>
+		public string Layer
+		{
+			get
+			{
+				return getValidObject().Layer;
+			}
+			set
+			{
+				if (string.IsNullOrEmpty(value))
+				{
+					throw new ArgumentException("layer name must not be empty");
+				}
+				EngineObject obj = getValidObject();
+				obj.Layer = value;
+				Engine.NotifyModified(obj);
+			}
+		}
+
+		/// <summary>
+		/// Gets or sets the colour of the entity; by layer until one is set.
+		/// </summary>
+		public EntityColor Color
+		{
+			get
+			{
+				EngineObject obj = getValidObject();
+				EntityColor color = new EntityColor();
+				EntityColorMethod method;
+				int argb;
+				string methodText = obj.Get("ColorMethod");
+				string valueText = obj.Get("ColorValue");
+				color.Method = methodText != null && Enum.TryParse(methodText, out method) ? method : EntityColorMethod.ByLayer;
+				color.Color = valueText != null && int.TryParse(valueText, NumberStyles.Integer, CultureInfo.InvariantCulture, out argb)
+					? System.Drawing.Color.FromArgb(argb) : System.Drawing.Color.Empty;
+				return color;
+			}
+			set
+			{
+				EngineObject obj = getValidObject();
+				obj.Fields["ColorMethod"] = value.Method.ToString();
+				obj.Set("ColorValue", value.Color.ToArgb().ToString(CultureInfo.InvariantCulture));
+			}
+		}
+
+		/// <summary>
+		/// Tells the document that the entity's geometry changed, so views and listeners update.
+		/// </summary>
+		public void UpdateGeometry()
+		{
+			Engine.NotifyModified(getValidObject());
+		}
+
+		/// <summary>
+		/// Gets the box around the stored geometry of the entity (with its own transform), after
+		/// pTransform is applied to it; an entity without geometry gives an empty box.
+		/// </summary>
+		public GeBoundingBox3d GetBoundingBox(GeMatrix pTransform)
+		{
+			GeBoundingBox3d box = new GeBoundingBox3d();
+			GeometryManager.extendBox(ref box, getValidObject(), p => pTransform == null ? p : pTransform.Transform(p), new HashSet<string>());
+			return box;
+		}
+
+		/// <summary>
 		/// Boolean operations need the geometry kernel of the application, which this engine does
 		/// not have; they throw NotSupportedException.
 		/// </summary>

@@ -48,12 +48,12 @@ namespace BriteMex
 		/// <summary>
 		/// The colour of the light; white when never set.
 		/// </summary>
-		public Color LightColor
+		public System.Drawing.Color LightColor
 		{
 			get
 			{
 				string text = getValidObject().Get("LightColor");
-				return text == null ? Color.White : Color.FromArgb(int.Parse(text, CultureInfo.InvariantCulture));
+				return text == null ? System.Drawing.Color.White : System.Drawing.Color.FromArgb(int.Parse(text, CultureInfo.InvariantCulture));
 			}
 			set { getValidObject().Set("LightColor", value.ToArgb()); }
 		}

@@ -5,11 +5,11 @@ namespace BriteMex
     /// <summary>
     /// Enables you to manage all dimension standards.
     /// </summary>
-    public sealed class DimensionStyleManager
+    public sealed partial class DimensionStyleManager
     {
         /// <summary>
         /// Dimension manager implementation from the native plugin.
         /// </summary>
-        private DimensionStyleTable mDimStyleManager = null;
+        private unsafe DimensionStyleTable* mDimStyleManager = null;
     }
 }

@@ -102,6 +102,8 @@ namespace BriteMex
             if ((pFlags & BasketGenerationFlags.DirectMode) != 0) result |= 4;
             if ((pFlags & BasketGenerationFlags.SplitComposites) != 0) result |= 16;
             if ((pFlags & BasketGenerationFlags.IgnoreEmptyFolders) != 0) result |= 32;
+            if ((pFlags & BasketGenerationFlags.OnlyQuantitiesGreaterZero) != 0) result |= 64;
+            if ((pFlags & BasketGenerationFlags.WithContent) != 0) result |= 128;
             return result;
         }
     }

@@ -13,7 +13,7 @@ using System.Collections.ObjectModel;
 
 namespace BriteMex
 {
-    public class IBasketArticleItem : IBasketItem
+    public partial class IBasketArticleItem : IBasketItem
     {
         protected string mManufacturerId;
         /// <summary>

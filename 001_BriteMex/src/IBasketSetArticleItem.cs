@@ -3,7 +3,7 @@
  */
 namespace BriteMex
 {
-    public class IBasketSetArticleItem : IBasketArticleItem
+    public partial class IBasketSetArticleItem : IBasketArticleItem
     {
         protected bool mIsCollapsed;
 

@@ -80,7 +80,7 @@ namespace BriteMex
     #endregion
 
     #region CameraEntity
-    public class CameraEntity : ICamera
+    public partial class CameraEntity : ICamera
     {
         private CameraHandle mMdlCamera;
         private Camera mCamera;
@@ -165,7 +165,7 @@ namespace BriteMex
     #endregion
 
     #region ICameraManager
-    public sealed class CameraManager
+    public sealed partial class CameraManager
     {
         internal CameraManager()
         {

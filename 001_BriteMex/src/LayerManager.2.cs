@@ -17,7 +17,7 @@ namespace BriteMex
         }
     }
 
-    public sealed class LayerManager
+    public sealed partial class LayerManager
     {
         internal LayerManager()
         {

@@ -135,7 +135,7 @@ namespace BriteMex
         }
     }
 
-    public sealed class LightManager
+    public sealed partial class LightManager
     {
         private DocumentManager mDocument;
 

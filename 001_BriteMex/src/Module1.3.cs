@@ -99,7 +99,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseRefCountedBuffer(RefCountedString.Buffer* self)
     {
-        DecrementRefCount((OdRefCounter*)self);
+        DecrementRefCount((pelvitor.EomReferenceCounter*)self);
     }
 
     internal static unsafe void NoOpStringRange(StdAeySource* self, pelvitor.XString* first, pelvitor.XString* last)
@@ -232,7 +232,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructStringAt(StdAeyBuffer* allocator, pelvitor.XString* _Ptr, pelvitor.XString* source)
     {
-        ConstructString(_Ptr, source);
+        ConstructString((App.Interop.ces*)allocator, _Ptr, source);
     }
 
     internal static unsafe StdAeySource* ReturnStringIterator(StdAeySource* _Val)
@@ -491,7 +491,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructStringAtAlt(StdAeyBuffer* allocator, pelvitor.XString* _Ptr, pelvitor.XString* source)
     {
-        ConstructString(_Ptr, source);
+        ConstructString((App.Interop.ces*)allocator, _Ptr, source);
     }
 
     internal static ulong GetPointerAllocationSize(ulong _Count)

@@ -10,7 +10,7 @@ using brametra.eai.dsr;
 
 namespace BriteMex
 {
-    internal sealed class PackageHandle : IDisposable
+    internal sealed partial class PackageHandle : IDisposable
     {
         unsafe private IPackage4* mRef;
         unsafe void Release()

@@ -10,7 +10,7 @@ using brametra.eai.dsr;
 
 namespace BriteMex
 {
-    internal sealed class PdbNodeHandle : IDisposable
+    internal sealed partial class PdbNodeHandle : IDisposable
     {
         unsafe private IPDBNode4* mRef;
         unsafe void Release()

@@ -29,7 +29,7 @@ namespace BriteMex
         void Redo();
     }
 
-    public sealed class IFolderManager
+    public sealed partial class IFolderManager
     {
         private FolderModelHandle mFolderMgr;
     }
@@ -577,7 +577,7 @@ namespace BriteMex.Articles
         Description,
     }
 
-    public class CustomTextField
+    public partial class CustomTextField
     {
         private UserArticleInstance mArticle;
         private TextFieldHandle mField;

@@ -26,7 +26,7 @@ namespace BriteMex
             global::System.GC.SuppressFinalize(this);
         }
     }
-    public sealed class IRenderStyle : IDisposable
+    public sealed partial class IRenderStyle : IDisposable
     {
         private readonly RenderStyleHandle mImpl;
         private RenderLineStyle mLineStyle;

@@ -3,21 +3,21 @@ using IRenderStyle = pelvitor.render.IRenderStyle;
 
 namespace BriteMex
 {
-    sealed unsafe class RenderStyleHandle : IDisposable
+    sealed unsafe partial class RenderStyleHandle : IDisposable
     {
-        IRenderStyle* mRef;
+        pelvitor.render.IRenderStyle* mRef;
         private void Release()
         {
             var rawPtr = this.mRef;
             if (rawPtr != null)
             {
-                EomReleaseInvoker.InvokeRelease((App.Core.IUnknown*)rawPtr);
+                EomReleaseInvoker.InvokeRelease((eom.IUnknown*)rawPtr);
                 this.mRef = null;
             }
         }
         private void ReleaseOnFinalize() { Release(); }
-        public IRenderStyle* op_Implicit() { return this.mRef; }
-        public IRenderStyle* op_MemberSelection() { return this.mRef; }
+        public pelvitor.render.IRenderStyle* op_Implicit() { return this.mRef; }
+        public pelvitor.render.IRenderStyle* op_MemberSelection() { return this.mRef; }
         #region CLISafeDisposable Implementation
         protected void Dispose(bool pDisposing) { Release(); }
         /// <summary>

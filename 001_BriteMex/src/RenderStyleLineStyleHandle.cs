@@ -11,7 +11,7 @@ namespace BriteMex
             var rawPtr = this.mRef;
             if (rawPtr != null)
             {
-                EomReleaseInvoker.InvokeRelease((App.Core.IUnknown*)rawPtr);
+                EomReleaseInvoker.InvokeRelease((eom.IUnknown*)rawPtr);
                 this.mRef = null;
             }
         }

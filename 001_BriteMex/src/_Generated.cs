@@ -617,7 +617,7 @@ if (handler != null) { handler(value0,value1); }
     }
   }
 
-  public class IOpenGLRenderer
+  public partial class IOpenGLRenderer
   {
     private ICamera mCamera;
     /// <summary>
@@ -682,7 +682,7 @@ namespace BriteMex
   /// Owns at most one reference to a native renderer manager. It starts null and releases that
   /// reference at most once.
   /// </summary>
-  internal sealed class NativeRendererHandle : IDisposable
+  internal sealed partial class NativeRendererHandle : IDisposable
   {
     private unsafe global::pelvitor.render.IRendererManager* mRef;
 
@@ -736,7 +736,7 @@ namespace BriteMex
   /// Groups the renderer facades and style managers. Dispose disposes only mImpl, not the other
   /// members.
   /// </summary>
-  public class RendererManager : IDisposable
+  public partial class RendererManager : IDisposable
   {
     private readonly NativeRendererHandle mImpl;
     private IOpenGLRenderer mOpenGL;
@@ -971,7 +971,7 @@ namespace BriteMex
   }
 
   // Base class for all three-dimensional feedback entities that can be added to the viewport.
-  public abstract class OverlayEntity3d : OverlayEntity
+  public abstract partial class OverlayEntity3d : OverlayEntity
   {
     /// <summary>
     /// False from the constructor; the getter returns it only once a native drawable exists.
@@ -1379,7 +1379,7 @@ namespace BriteMex
   /// Owns at most one native vector-export reference, released once through the same
   /// release-then-null pattern as the renderer handle.
   /// </summary>
-  internal sealed class NativeVectorExportHandle : IDisposable
+  internal sealed partial class NativeVectorExportHandle : IDisposable
   {
     private unsafe global::pelvitor.render.IVectorExport* mRef;
 

@@ -1204,7 +1204,7 @@ namespace BriteMex
     /// ParentFolderPath ask the basket again on every read, so they follow its current state but
     /// cost a basket call each time.
     /// </summary>
-    public class IBasketItem
+    public partial class IBasketItem
     {
 
         /// <summary>

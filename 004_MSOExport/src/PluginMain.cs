@@ -15,6 +15,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using BriteMex;
 using Logger = BriteMex.Logger;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace MSOExport
 {

@@ -106,13 +106,13 @@ namespace pelvitor.ospray
                {
                   // Texture coordinates get no transform; only textured meshes pass them,
                   // otherwise null goes to CreateMesh.
-                  texCoords = NativeUtils.ToFloatArray( indMesh.TexCoords, (GeMatrix)null);
+                  texCoords = Module1.ToFloatArray( indMesh.TexCoords, (GeMatrix)null);
                }
                // Vertices use the mesh matrix, normals use the normal matrix derived from it, so
                // both end up in world space.
                meshId = mExporter.GetOSPRay().CreateMesh(
-                                   NativeUtils.ToFloatArray(indMesh.Vertices, pMesh.Matrix),
-                                   NativeUtils.ToFloatArray(indMesh.Normals, GeMatrix.NormalMatrix( pMesh.Matrix)),
+                                   Module1.ToFloatArray(indMesh.Vertices, pMesh.Matrix),
+                                   Module1.ToFloatArray(indMesh.Normals, GeMatrix.NormalMatrix( pMesh.Matrix)),
                                    texCoords, indMesh.Indices, materialId);
                return meshId;
 				}

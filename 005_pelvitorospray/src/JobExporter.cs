@@ -2,7 +2,7 @@ using BriteMex;
 
 namespace pelvitor.ospray
 {
-	class JobExporter
+	partial class JobExporter
    {
       public JobExporter( PluginMain pMain)
       {
@@ -19,7 +19,7 @@ namespace pelvitor.ospray
          {
             return mMain.GetUtils().convertLengthUnit( 1.0,
                                 mMain.Document.DocumentLengthUnit,
-                                LengthUnit.a_Meter);
+                                LengthUnit.Meter);
          }
       }
 

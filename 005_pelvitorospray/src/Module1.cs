@@ -9,6 +9,7 @@ using System.Threading;
 
 internal partial class Module1
 {
+#if MODULE1_NATIVE_GLUE // decompiled CRT/C++ glue of the native module; nothing built calls it
 	[FixedAddressValueType]
 	internal static int uninitialized;
 
@@ -521,6 +522,7 @@ internal partial class Module1
 	{
 	}
 
+#endif
 	/// <summary>
 	/// Narrows each double component to float, so values too large for a float become infinity.
 	/// </summary>
@@ -614,6 +616,7 @@ internal partial class Module1
 		}
 		return result;
 	}
+#if MODULE1_NATIVE_GLUE
 
 	internal static unsafe void DestroyMappedFileWriter(pelvitor.ospray.MemoryMappedFileWriter* self)
 	{
@@ -640,6 +643,7 @@ internal partial class Module1
 		*(long*)seed = ((((long)hash >>> 47) ^ (long)hash) * -4132994306676758123L ^ *(long*)seed) * -4132994306676758123L + 3864292196L;
 	}
 
+#endif
 	internal static void PrintElapsed(DateTime pStarTime, string pMsg)
 	{
 		TimeSpan timeSpan = DateTime.Now - pStarTime;
@@ -647,6 +651,7 @@ internal partial class Module1
 		timeSpan = TimeSpan.FromMilliseconds(Math.Round(timeSpan.TotalMilliseconds, 0));
 		Console.WriteLine(pMsg + ": " + timeSpan);
 	}
+#if MODULE1_NATIVE_GLUE
 
 	internal static unsafe string ToManagedString(pelvitor.XString* pNativeString)
 	{
@@ -877,6 +882,7 @@ internal partial class Module1
 		eomFree((void*)*(long*)self);
 	}
 
+#endif
 	/// <summary>
 	/// Orders vectors by x, then by y. The comparison uses float CompareTo, so NaN sorts below
 	/// every number and equals another NaN.
@@ -929,19 +935,20 @@ internal partial class Module1
 	internal static ulong GetImageByteSize(int pWidth, int pHeight, BriteMex.PixelFormat pFormat)
 	{
 		// Returns the byte size for a width × height image in the given format. For example,
-		// 640×480 RGB gives 921600 bytes, and RgbaFloat gives 640×480×4×4 = 4915200 bytes. An
+		// 640×480 RGB24 gives 921600 bytes, and RGBA128F gives 640×480×4×4 = 4915200 bytes. An
 		// unknown format gives 0. The width × height × channels product is computed in int before
 		// the cast to ulong.
 		return pFormat switch
 		{
-			BriteMex.PixelFormat.Rgb => (ulong)(pWidth * pHeight * 3), 
-			BriteMex.PixelFormat.Rgba => (ulong)(pWidth * pHeight * 4), 
-			BriteMex.PixelFormat.Gray => (ulong)(pWidth * pHeight), 
-			BriteMex.PixelFormat.RgbFloat => (ulong)(pWidth * pHeight * 3) * 4uL, 
-			BriteMex.PixelFormat.RgbaFloat => (ulong)(pWidth * pHeight * 4) * 4uL, 
+			BriteMex.PixelFormat.RGB24 => (ulong)(pWidth * pHeight * 3), 
+			BriteMex.PixelFormat.RGBA32 => (ulong)(pWidth * pHeight * 4), 
+			BriteMex.PixelFormat.GRAY8 => (ulong)(pWidth * pHeight), 
+			BriteMex.PixelFormat.RGB96F => (ulong)(pWidth * pHeight * 3) * 4uL, 
+			BriteMex.PixelFormat.RGBA128F => (ulong)(pWidth * pHeight * 4) * 4uL, 
 			_ => 0uL, 
 		};
 	}
+#if MODULE1_NATIVE_GLUE
 
 	internal static unsafe void DestroyMappedFileReader(pelvitor.ospray.MemoryMappedFileReader* self)
 	{
@@ -993,6 +1000,7 @@ internal partial class Module1
 		return self;
 	}
 
+#endif
 	/// <summary>
 	/// Scales each 8-bit channel into the range 0–1. For example, R = 255 gives 1.0 and R = 128
 	/// gives about 0.502. Alpha is dropped.
@@ -1005,6 +1013,7 @@ internal partial class Module1
 		result.z = (float)(pC.B / 255.0);
 		return result;
 	}
+#if MODULE1_NATIVE_GLUE
 
 	internal static void ThrowNestedLoadException(Exception innerException, Exception nestedException)
 	{
@@ -1436,4 +1445,5 @@ internal partial class Module1
 		// Turns a metadata token from this module into a callable native function pointer.
 		return (delegate*<void*>)GetThisModuleHandle().ResolveMethodHandle((int)(nint)methodToken).GetFunctionPointer().ToPointer();
 	}
+#endif
 }

@@ -15,159 +15,6 @@ using PixelFormat = BriteMex.PixelFormat;
 namespace pelvitor.ospray
 {
 
-    [DataContract]
-    public struct Vector3f
-    {
-        [DataMember]
-        public float x;
-        [DataMember]
-        public float y;
-        [DataMember]
-        public float z;
-
-        public Vector3f(float px, float py, float pz)
-        {
-            x = px;
-            y = py;
-            z = pz;
-        }
-    }
-
-    [DataContract]
-    public class TextureTransform
-    {
-        [DataMember]
-        public Vector2f Scale;
-        [DataMember]
-        public Vector2f Offset;
-        [DataMember]
-        public float Rotation;
-    }
-
-    [DataContract]
-    public class ImageBuffer
-    {
-        [DataMember]
-        public uint Width;
-        [DataMember]
-        public uint Height;
-        [DataMember]
-        public PixelFormat Format;
-        [DataMember]
-        public string Name;
-        [DataMember]
-        public uint SizeInBytes;
-    }
-
-    [DataContract]
-    public class Material
-    {
-        [DataMember]
-        public MaterialType Type;
-        [DataMember]
-        public Vector3f BaseColor;
-        [DataMember]
-        public long BaseColorTexture;
-        [DataMember]
-        public TextureTransform BaseTextureTransform;
-        [DataMember]
-        public float Metallic;
-        [DataMember]
-        public long MetallicTexture;
-        [DataMember]
-        public float Roughness;
-        [DataMember]
-        public long RoughnessTexture;
-        [DataMember]
-        public Vector3f EmissiveColor;
-        [DataMember]
-        public float Luminance;
-        [DataMember]
-        public long NormalTexture;
-        [DataMember]
-        public TextureTransform NormalTextureTransform;
-        [DataMember]
-        public long OpacityTexture;
-        [DataMember]
-        public long TransmissionTexture;
-        [DataMember]
-        public float Transparency;
-        [DataMember]
-        public float RefractiveIndex;
-        [DataMember]
-        public bool UseThinGlass;
-
-        [DataMember]
-        public bool AdvancedReflections;
-    }
-
-    [DataContract]
-    public class Light
-    {
-        [DataMember]
-        public LightType Type;
-        [DataMember]
-        public Vector3f Color;
-
-        [DataMember]
-        public Vector3f Position;
-        [DataMember]
-        public Vector3f Direction;
-
-        [DataMember]
-        public Vector3f Up;
-        [DataMember]
-        public float Size;
-
-        [DataMember]
-        public float Intensity;
-        [DataMember]
-        public bool Visible;
-
-        [DataMember]
-        public float PenumbraAngle;
-        [DataMember]
-        public float OpeningAngle;
-
-        // quad light defining vertices
-        [DataMember]
-        public Vector3f Edge1;
-        [DataMember]
-        public Vector3f Edge2;
-
-        [DataMember]
-        public long Texture;
-
-        // Light distribution
-        [DataMember]
-        public int IntensityDistributionWidth;
-        [DataMember]
-        public int IntensityDistributionHeight;
-        [DataMember]
-        public float[] IntensityDistribution;
-    }
-
-    [DataContract]
-    public class RenderSettings
-    {
-        [DataMember]
-        public int LightSamples;
-        [DataMember]
-        public int LightSources;
-        [DataMember]
-        public int PathtracingDepth;
-        [DataMember]
-        public double MaxContribution;
-        [DataMember]
-        public int MaxSamples;
-        [DataMember]
-        public double VarianceThreshold;
-        [DataMember]
-        public bool ShadowPlane;
-        [DataMember]
-        public PixelFilterType PixelFilter;
-    };
-
     class RenderBuffer
     {
         public RenderBuffer(PixelFormat pFormat)
@@ -399,12 +246,12 @@ namespace pelvitor.ospray
 
         public void HandleError(string pMsg)
         {
-            MessageBox.Show(GetApp().GetMainWindow(), pMsg);
+            System.Windows.Forms.MessageBox.Show(GetApp().GetMainWindow(), pMsg);
         }
 
         public void HandleError(Exception pException)
         {
-            MessageBox.Show(GetApp().GetMainWindow(), pException.Message);
+            System.Windows.Forms.MessageBox.Show(GetApp().GetMainWindow(), pException.Message);
         }
 
         public Renderer GetRenderer()
@@ -431,7 +278,7 @@ namespace pelvitor.ospray
                 renderer.HdriLightEnabled = pHdriLighting;
                 renderer.TransparentBackground = true;
                 renderer.TMEnabled = false;
-                renderer.TMType = ToneMappingOperator.TM_TYPE_FILMIC;
+                renderer.TMType = ToneMappingOperator.tmFilmic;
                 renderer.TMFilmicExposure = exposure;
                 renderer.DenoisingEnabled = false;
                 renderer.Callback = new DummyRenderCallback();
@@ -466,7 +313,7 @@ namespace pelvitor.ospray
                         // overwrites.
                         string path = Path.GetDirectoryName(file) + "\\" + Path.GetFileNameWithoutExtension(file) + "_" + camera.Name + (pAdvancedReflections ? "_principled" : "_obj") + (pHdriLighting ? "_hdri" : "_ambient") + "_720p_" + condition.ToString() + "_" + (int)(watch.ElapsedMilliseconds / 1000) + "s";
                         FileStream exrfile = File.Create(path + ".exr");
-                        img.ToStream(exrfile, ImageFormat.IMAGE_FORMAT_EXR);
+                        img.ToStream(exrfile, ImageFormat.EXR);
                         exrfile.Close();
                         // This switches denoising, tone mapping and an opaque background on only
                         // while the image is taken, then back to the raw settings this loop relies
@@ -504,14 +351,14 @@ namespace pelvitor.ospray
             renderer.TransparentBackground = false;
             
             BriteMex.Image img = new BriteMex.Image(renderer.ImageWidth, renderer.ImageHeight,
-                BriteMex.PixelFormat.PIXEL_FORMAT_FLOAT_RGBA, renderer.GetImageBuffer());
+                BriteMex.PixelFormat.RGBA128F, renderer.GetImageBuffer());
 
             renderer.DenoisingEnabled = false;
             renderer.TMEnabled = false;
             renderer.TransparentBackground = true;
 
             FileStream fs = File.Create(pFileName);
-            img.ToStream(fs, ImageFormat.IMAGE_FORMAT_PNG);
+            img.ToStream(fs, ImageFormat.PNG);
             fs.Close();
         }
 
@@ -593,7 +440,7 @@ namespace pelvitor.ospray
                 // here.
                 renderer.TransparentBackground = false;
                 renderer.TMEnabled = true;
-                renderer.TMType = ToneMappingOperator.TM_TYPE_FILMIC;
+                renderer.TMType = ToneMappingOperator.tmFilmic;
                 renderer.TMFilmicExposure = exposure;
                 renderer.DenoisingEnabled = true;
                 renderer.Callback = new DummyRenderCallback();

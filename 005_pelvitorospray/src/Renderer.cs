@@ -371,10 +371,10 @@ namespace pelvitor.ospray
             mTMReinhardContrast = 0.01;
         }
 
-        public override void ExportRenderJob(int pWidth, int pHeight,
+        public override uint ExportRenderJob(int pWidth, int pHeight,
             ReadOnlyCollection<ICamera> pCameras, string pFileName, string pEmail)
         {
-            new JobExporter(mMain).RunExport(this, pWidth, pHeight, pCameras, pFileName, pEmail);
+            return new JobExporter(mMain).RunExport(this, pWidth, pHeight, pCameras, pFileName, pEmail);
         }
 
         /// <summary>
@@ -789,6 +789,10 @@ namespace pelvitor.ospray
             get
             {
                 return mTMFilmicExposure;
+            }
+            set
+            {
+                SetToneMappingValue(ref mTMFilmicExposure, value);
             }
         }
 

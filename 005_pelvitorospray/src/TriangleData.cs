@@ -22,19 +22,19 @@ namespace pelvitor.ospray
         GeVec3f help;
         // Three compare-and-swaps sort the vertices: V2/V3, then V1/V2, then V2/V3 again if V1
         // moved.
-        if (NativeUtils.Compare( V2, V3) > 0)
+        if (Module1.Compare( V2, V3) > 0)
            {
            help = V2;
            V2 = V3;
            V3 = help;
            }
-        if (NativeUtils.Compare( V1, V2) > 0)
+        if (Module1.Compare( V1, V2) > 0)
            {
            help = V1;
            V1 = V2;
            V2 = help;
 
-           if (NativeUtils.Compare( V2, V3) > 0)
+           if (Module1.Compare( V2, V3) > 0)
               {
               help = V2;
               V2 = V3;
@@ -43,11 +43,11 @@ namespace pelvitor.ospray
            }
 
         // the triangle data is organized by its hash value - for triangle lookup in such a shorted data
-        Hash =      NativeUtils.Hash( V1);
+        Hash =      Module1.GetHash( V1);
         // The hash is order dependent, which is fine only because the vertices were sorted first;
         // overflow wraps around.
-        Hash = NativeUtils.Hash( V2) + Hash * 31;
-        Hash = NativeUtils.Hash( V3) + Hash * 31;
+        Hash = Module1.GetHash( V2) + Hash * 31;
+        Hash = Module1.GetHash( V3) + Hash * 31;
         }
 
       public int CompareTo( TriangleData pT)
@@ -57,13 +57,13 @@ namespace pelvitor.ospray
          if (Hash == pT.Hash)
             {
             // the triangle data is organized by its hash value - for triangle lookup in such a shorted data
-            diff = NativeUtils.Compare( V1, pT.V1);
+            diff = Module1.Compare( V1, pT.V1);
             if (diff == 0)
                {
-               diff = NativeUtils.Compare( V2, pT.V2);
+               diff = Module1.Compare( V2, pT.V2);
                if (diff == 0)
                   {
-                  diff = NativeUtils.Compare( V3, pT.V3);
+                  diff = Module1.Compare( V3, pT.V3);
                   }
                }
             return diff;

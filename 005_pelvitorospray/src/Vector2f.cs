@@ -5,7 +5,6 @@
 using System.Runtime.Serialization;
 using System.ServiceModel;
 
-using pelvitor.math;
 
 
 namespace pelvitor.ospray

@@ -13,13 +13,13 @@ namespace pelvitor.ospray
         if (Hash == pV.Hash)
 			   {
            // the vertex data is organized by its hash value - for vertex insertion into std::map
-           diff = NativeUtils.Compare( Vertex, pV.Vertex);
+           diff = Module1.Compare( Vertex, pV.Vertex);
 					if (diff == 0)
 					   {
-                  diff = NativeUtils.Compare( Normal, pV.Normal);
+                  diff = Module1.Compare( Normal, pV.Normal);
 						if (diff == 0)
 							{
-                     diff = NativeUtils.Compare( TexCoord, pV.TexCoord);
+                     diff = Module1.Compare( TexCoord, pV.TexCoord);
 							}
 						}
             return diff;
@@ -34,9 +34,9 @@ namespace pelvitor.ospray
       public void UpdateHash()
       {
          // the vertex data is organized by its hash value - for vertex insertion into std::map
-         Hash =      NativeUtils.Hash( Vertex);
-         Hash = NativeUtils.Hash( Normal) + Hash * 31;
-         Hash = NativeUtils.Hash( TexCoord) + Hash * 31;
+         Hash =      Module1.GetHash( Vertex);
+         Hash = Module1.GetHash( Normal) + Hash * 31;
+         Hash = Module1.GetHash( TexCoord) + Hash * 31;
       }
 
       public GeVec3f Vertex;

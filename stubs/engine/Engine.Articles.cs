@@ -51,12 +51,22 @@ namespace PelvitorEngine
       }
     }
 
-    /// <summary>Places a new article of a type ("UserArticle", "OfmlArticle") as the entity.</summary>
-    public static EngineObject CreateArticle(EngineObject pEntity, string pType)
+    /// <summary>
+    /// Places a new article of a type ("UserArticle", "OfmlArticle") with its first fields as the
+    /// entity, then raises ArticleInserted.
+    /// </summary>
+    public static EngineObject CreateArticle(EngineObject pEntity, string pType, IDictionary<string, string> pFields = null)
     {
       EngineObject article = Create("article", pType);
       article.Fields["Entity"] = Ref(pEntity);
       article.Fields["Amount"] = "1";
+      if (pFields != null)
+      {
+        foreach (KeyValuePair<string, string> field in pFields)
+        {
+          if (field.Value != null) article.Fields[field.Key] = field.Value;
+        }
+      }
       Modified = true;
       Action<ulong> handler = ArticleInserted;
       if (handler != null) handler(pEntity.Handle);

@@ -949,14 +949,6 @@ public partial struct ENTITY
 public partial struct EdwgEntityPointer
 {
 }
-namespace EomReleaseInvoker
-{
-  internal struct NamespaceMarker { }
-  [System.Runtime.CompilerServices.NativeCppClass]
-  public partial struct InvokeRelease
-  {
-  }
-}
 [System.Runtime.CompilerServices.NativeCppClass]
 public partial struct ExplodeCmdHandlerPointer
 {

@@ -648,7 +648,7 @@ namespace BriteMex
     }
   }
 
-  public class IFMItem
+  public partial class IFMItem
   {
     internal unsafe brametra.fandc.basket.IFMItem* getItem()
     {
@@ -680,7 +680,7 @@ namespace BriteMex
     private protected ItemHandle mItem;
   }
 
-  public sealed class IFMFolderItem : IFMItem
+  public sealed partial class IFMFolderItem : IFMItem
   {
     internal unsafe brametra.fandc.basket.IFMFolderItem* getFolderItem()
     {
@@ -690,7 +690,7 @@ namespace BriteMex
     private FolderItemHandle mFolderItem;
   }
 
-  public sealed class IFMArticleItem : IFMItem
+  public sealed partial class IFMArticleItem : IFMItem
   {
     internal unsafe brametra.fandc.basket.IFMArticleItem* getArticleItem()
     {
@@ -700,7 +700,7 @@ namespace BriteMex
     private ArticleItemHandle mArticleItem;
   }
 
-  public sealed class IFMSetArticleItem : IFMItem
+  public sealed partial class IFMSetArticleItem : IFMItem
   {
     internal unsafe brametra.fandc.basket.IFMSetArticleItem* getSetArticleItem()
     {
@@ -717,7 +717,7 @@ namespace BriteMex
     private SetArticleItemHandle mSetArticleItem;
   }
 
-  internal sealed class ItemHandle : IDisposable
+  internal sealed partial class ItemHandle : IDisposable
   {
     [SpecialName]
     public unsafe brametra.fandc.basket.IFMItem* op_Implicit()
@@ -762,7 +762,7 @@ namespace BriteMex
     private unsafe brametra.fandc.basket.IFMItem* mRef;
   }
 
-  internal sealed class FolderItemHandle : IDisposable
+  internal sealed partial class FolderItemHandle : IDisposable
   {
     [SpecialName]
     public unsafe brametra.fandc.basket.IFMFolderItem* op_Implicit()
@@ -807,7 +807,7 @@ namespace BriteMex
     private unsafe brametra.fandc.basket.IFMFolderItem* mRef;
   }
 
-  internal sealed class ArticleItemHandle : IDisposable
+  internal sealed partial class ArticleItemHandle : IDisposable
   {
     [SpecialName]
     public unsafe brametra.fandc.basket.IFMArticleItem* op_Implicit()
@@ -852,7 +852,7 @@ namespace BriteMex
     private unsafe brametra.fandc.basket.IFMArticleItem* mRef;
   }
 
-  internal sealed class SetArticleItemHandle : IDisposable
+  internal sealed partial class SetArticleItemHandle : IDisposable
   {
     [SpecialName]
     public unsafe brametra.fandc.basket.IFMSetArticleItem* op_Implicit()
@@ -900,7 +900,7 @@ namespace BriteMex
 
 namespace BriteMex.Articles
 {
-  internal sealed class ProjectSettings
+  internal sealed partial class ProjectSettings
   {
     internal unsafe ProjectSettings(pelvitor.plugin.PluginArticleUtil* pArticleUtil)
     {

@@ -8,7 +8,7 @@ using pelvitor.pelvitor2xb;
 
 namespace BriteMex.Articles
 {
-    public sealed class OfmlArticleInstance : ArticleInstance
+    public sealed partial class OfmlArticleInstance : ArticleInstance
     {
         internal unsafe OfmlArticleInstance(IEdwgDrawable* pMainDrawable, List<string> pLanguages)
             : base(pMainDrawable, pLanguages)

@@ -4,7 +4,7 @@ namespace BriteMex.Internal
     {
         public unsafe static void setObjectId( DbEntity pEntity, void* pObjId )
         {
-            pEntity.notifyPersistancyChanged( pObjId );
+            pEntity.notifyPersistancyChanged( (OdDbObjectId*)pObjId );
         }
 
         public unsafe static void* getObjectId( DbEntity pEntity )

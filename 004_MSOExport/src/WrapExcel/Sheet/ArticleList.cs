@@ -12,7 +12,7 @@ using Range = Microsoft.Office.Interop.Excel.Range;
 
 namespace MSOExport.WrapExcel.Sheet
 {
-    class ArticleList : ElementList
+    partial class ArticleList : ElementList
     {
         private ArticleSubTable.ISubTable[] _subTables;
         public ArticleList(IBasket basket, Worksheet sheet, ProgressWrapper progressWrapper = null) : base(basket, sheet, I18N._("Article List"), progressWrapper)

@@ -88,7 +88,7 @@ namespace MSOExport.WrapExcel.Sheet.ArticleSubTable
 			// exists.
 			r1.AutoFit();
 			var imagePath = bItem.GeneratedImage;
-			if (string.IsNullOrEmpty(imagePath) || !File.Exists(imagePath))
+			if (string.IsNullOrEmpty(imagePath) || !System.IO.File.Exists(imagePath))
 				return;
 			if (r1.RowHeight < pictHeight)
 				r1.RowHeight = pictHeight;
