@@ -39,6 +39,12 @@ namespace BriteMex
         /// <summary>
         /// AutoCad® 2018.
         /// </summary>
-        AutoCad2018 = 6
+        AutoCad2018 = 6,
+        R14 = 7,
+        R2000 = AutoCad2000,
+        R2004 = AutoCad2004,
+        R2007 = AutoCad2007,
+        R2010 = AutoCad2010,
+        R2013 = AutoCad2013,
     }
 }

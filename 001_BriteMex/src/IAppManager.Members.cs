@@ -59,8 +59,13 @@ namespace BriteMex
 
   internal static partial class EomReleaseInvoker
   {
-    /// <summary>The same release for pointers typed through the application core's IUnknown.</summary>
+    /// <summary>The same release for pointers typed through the application core's IUnknown names.</summary>
     internal unsafe static void InvokeRelease(App.Core.IUnknown* pObj)
+    {
+      InvokeRelease((eom.IUnknown*)pObj);
+    }
+
+    internal unsafe static void InvokeRelease(pelvitor.eom.IUnknown* pObj)
     {
       InvokeRelease((eom.IUnknown*)pObj);
     }

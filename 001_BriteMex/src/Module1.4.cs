@@ -116,6 +116,7 @@ internal partial class Module1
     amjy((OdGeEntity3d*) _this);
   }
 
+  [System.Obsolete("Please use class Block.")]
   internal static Block GetBlockOrNull(IBlock pBlock)
   {
     return pBlock != null ? pBlock.GetBlock() : (Block) null;

@@ -198,6 +198,8 @@ namespace BriteMex
         [Obsolete("See Material.Metallic.", true), EditorBrowsable(EditorBrowsableState.Never)] Metal = 4,
         [Obsolete("See Material.Metallic.", true), EditorBrowsable(EditorBrowsableState.Never)] MetalPolished = 5,
         Illuminant = 6,
+        Liquid = 7,
+        Emissive = Illuminant,
     }
 
     [Serializable]

@@ -35,7 +35,7 @@ namespace BriteMex
     /// <summary>
     /// The one native handle behind every getter. It is disposed only on the explicit Dispose path.
     /// </summary>
-    private readonly MaterialInfoHandle mImpl;
+    private readonly Pelvitor.Plugin.MaterialInfoHandle mImpl;
 
     public unsafe string Manufacturer
     {

@@ -58,4 +58,40 @@ internal unsafe partial class Module1
     Engine.FeaturesChanged += handler;
     return (pelvitor.events.IEventListener*)NewListener(() => Engine.FeaturesChanged -= handler);
   }
+
+  private static readonly Dictionary<string, IntPtr> sInfoStrings = new Dictionary<string, IntPtr>();
+
+  /// <summary>The material info of a material: the same native object.</summary>
+  internal static brametra.dwg.MaterialInfo* ToDwgMaterialInfo(pelvitor.mdl.MaterialInfo* info)
+  {
+    return (brametra.dwg.MaterialInfo*)info;
+  }
+
+  internal static App.Interop.NativeString* GetManufacturer(brametra.dwg.MaterialInfo* info) { return InfoString(info, "Manufacturer"); }
+  internal static App.Interop.NativeString* GetSeries(brametra.dwg.MaterialInfo* info) { return InfoString(info, "Series"); }
+  internal static App.Interop.NativeString* GetMaterialId(brametra.dwg.MaterialInfo* info) { return InfoString(info, "MaterialId"); }
+  internal static App.Interop.NativeString* GetLink(brametra.dwg.MaterialInfo* info) { return InfoString(info, "Link"); }
+
+  /// <summary>
+  /// A field of the engine object behind a material info as a native string that the info owns
+  /// (one per object and field, refreshed on each read).
+  /// </summary>
+  private static App.Interop.NativeString* InfoString(void* info, string field)
+  {
+    EngineObject obj = Engine.FromImpl(info);
+    string key = (obj != null ? obj.Handle : 0UL) + ":" + field;
+    IntPtr memory;
+    lock (sInfoStrings)
+    {
+      if (!sInfoStrings.TryGetValue(key, out memory))
+      {
+        memory = (IntPtr)eomCalloc(1, 32);
+        sInfoStrings[key] = memory;
+      }
+      else StringFree((void*)memory);
+    }
+    byte[] text = System.Text.Encoding.UTF8.GetBytes(obj != null ? obj.Get(field, "") : "");
+    fixed (byte* chars = text) StringInit((void*)memory, (sbyte*)chars, (ulong)text.Length);
+    return (App.Interop.NativeString*)memory;
+  }
 }

@@ -1054,10 +1054,6 @@ public partial struct MaterialClassHandle
 {
 }
 [System.Runtime.CompilerServices.NativeCppClass]
-public partial struct MaterialInfoHandle
-{
-}
-[System.Runtime.CompilerServices.NativeCppClass]
 public partial struct MutexAllocator
 {
 }

@@ -286,27 +286,27 @@ namespace pelvitor.ospray.process
                 Random random = new Random(1);
                 for (int pass = 0; ; pass++)
                 {
-                if (version != mSceneVersion)
-                {
-                lock (mLock)
-                {
-                    version = mSceneVersion;
-                    samples = 0;
-                    settings = mSettings;
-                    raster = new Rasterizer(mWidth, mHeight);
-                    SetUpCamera(raster);
-                    foreach (MeshEntry mesh in mMeshes.Values)
+                    if (version != mSceneVersion)
                     {
-                        Material material;
-                        mMaterials.TryGetValue(mesh.MaterialId, out material);
-                        if (mesh.IsLines)
-                            raster.DrawLines(mesh.Vertices, mesh.Indices, material);
-                        else
-                            raster.DrawMesh(mesh.Vertices, mesh.Normals, mesh.Indices, material);
+                        lock (mLock)
+                        {
+                            version = mSceneVersion;
+                            samples = 0;
+                            settings = mSettings;
+                            raster = new Rasterizer(mWidth, mHeight);
+                            SetUpCamera(raster);
+                            foreach (MeshEntry mesh in mMeshes.Values)
+                            {
+                                Material material;
+                                mMaterials.TryGetValue(mesh.MaterialId, out material);
+                                if (mesh.IsLines)
+                                    raster.DrawLines(mesh.Vertices, mesh.Indices, material);
+                                else
+                                    raster.DrawMesh(mesh.Vertices, mesh.Normals, mesh.Indices, material);
+                            }
+                            raster.Shade(new List<Light>(mLights.Values));
+                        }
                     }
-                    raster.Shade(new List<Light>(mLights.Values));
-                }
-                }
                     bool warmUp = samples == 0;
                     WaitHandle.WaitAny(new WaitHandle[] { mRunning, mAbort });
                     Callback(cb => cb.PassStarting(warmUp, pass == 0));
