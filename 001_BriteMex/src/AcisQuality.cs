@@ -23,6 +23,11 @@ namespace BriteMex
         Medium = 2,
 
         /// <summary>
+        /// The normal quality: medium.
+        /// </summary>
+        Normal = Medium,
+
+        /// <summary>
         /// Creates an exported 3d model of high quality.
         /// </summary>
         High = 3,

@@ -10,7 +10,7 @@ using brametra.eai.dsr;
 
 namespace BriteMex
 {
-    internal sealed class CatalogHandle : IDisposable
+    internal sealed partial class CatalogHandle : IDisposable
     {
         unsafe private ICatalog3* mRef;
         unsafe void Release()

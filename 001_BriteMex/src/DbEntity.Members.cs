@@ -154,7 +154,14 @@ namespace BriteMex
 				ConstructorInfo byId = type.GetConstructor(flags, null, new[] { typeof(OdDbObjectId*) }, null);
 				if (byId != null)
 				{
-					return (DbEntity)byId.Invoke(new object[] { Pointer.Box(impl, typeof(OdDbObjectId*)) });
+					// Reflection cannot pass a pointer argument on every runtime, so the constructor
+					// is called through a small method that takes the address as IntPtr.
+					var method = new System.Reflection.Emit.DynamicMethod("wrap" + type.Name, typeof(DbEntity), new[] { typeof(IntPtr) }, typeof(DbEntity), true);
+					var il = method.GetILGenerator();
+					il.Emit(System.Reflection.Emit.OpCodes.Ldarg_0);
+					il.Emit(System.Reflection.Emit.OpCodes.Newobj, byId);
+					il.Emit(System.Reflection.Emit.OpCodes.Ret);
+					return ((Func<IntPtr, DbEntity>)method.CreateDelegate(typeof(Func<IntPtr, DbEntity>)))((IntPtr)impl);
 				}
 				ConstructorInfo plain = type.GetConstructor(flags, null, Type.EmptyTypes, null);
 				if (plain != null)

@@ -940,7 +940,7 @@ namespace BriteMex
     /// name, zero sizes, RGBA32, and null bitmap and data. Callers should check ActualImage or
     /// Width before using the pixels.
     /// </summary>
-    public sealed class IImage : IDisposable
+    public sealed partial class IImage : IDisposable
     {
         
         private Image mImpl;

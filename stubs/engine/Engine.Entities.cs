@@ -9,12 +9,12 @@ namespace PelvitorEngine
 {
   public static partial class Engine
   {
-    /// <summary>Every live object of any kind, in the order they were made.</summary>
+    /// <summary>Every live object of the planning, in the order they were made.</summary>
     public static List<EngineObject> AllLive()
     {
       lock (sLock)
       {
-        return sObjects.Values.Where(o => !o.Erased).OrderBy(o => o.Handle).ToList();
+        return sObjects.Values.Where(o => !o.Erased && DocumentKinds.Contains(o.Kind)).OrderBy(o => o.Handle).ToList();
       }
     }
   }

@@ -67,6 +67,11 @@ namespace PelvitorEngine
   {
     public const string ModelSpace = "*Model_Space";
 
+    /// <summary>The kinds of object that make up a planning: what save writes and a new planning drops.</summary>
+    public static readonly HashSet<string> DocumentKinds = new HashSet<string> {
+      "entity", "block", "layer", "article", "ofmlobject", "camera", "cameraanimation", "cameranode",
+      "light", "material", "document", "settings" };
+
     private static readonly object sLock = new object();
     private static ulong sNextHandle = 1;
     private static readonly Dictionary<ulong, EngineObject> sObjects = new Dictionary<ulong, EngineObject>();
@@ -192,12 +197,20 @@ namespace PelvitorEngine
       }
     }
 
-    /// <summary>Drops every object: a new, empty planning.</summary>
+    /// <summary>Drops every object of the planning: a new, empty planning.</summary>
     public static void Clear()
     {
       lock (sLock)
       {
-        foreach (EngineObject obj in sObjects.Values) obj.Erased = true;
+        // The objects are forgotten; their native memory stays (wrappers may still point at it)
+        // with its first word cleared, so it maps back to no object.
+        foreach (EngineObject obj in sObjects.Values.Where(o => DocumentKinds.Contains(o.Kind)).ToList())
+        {
+          obj.Erased = true;
+          Marshal.WriteInt64(obj.Impl, 0);
+          sObjects.Remove(obj.Handle);
+          sByImpl.Remove(obj.Impl);
+        }
         sSelection.Clear();
       }
       DocumentPath = "";
@@ -248,17 +261,20 @@ namespace PelvitorEngine
       }
     }
 
-    /// <summary>Saves the whole planning.</summary>
+    /// <summary>Saves the whole planning (the objects of the document kinds).</summary>
     public static void Save(string pPath, string pFormat)
     {
       List<EngineObject> objects;
-      lock (sLock) { objects = sObjects.Values.Where(o => !o.Erased).OrderBy(o => o.Handle).ToList(); }
+      lock (sLock) { objects = sObjects.Values.Where(o => !o.Erased && DocumentKinds.Contains(o.Kind)).OrderBy(o => o.Handle).ToList(); }
       Write(pPath, pFormat, objects);
       DocumentPath = pPath;
       Modified = false;
     }
 
-    /// <summary>Reads objects written by Write/Save; with pReplace the planning is replaced, else they are inserted.</summary>
+    /// <summary>
+    /// Reads objects written by Write/Save; with pReplace the planning is replaced, else they are
+    /// inserted (with new handles: references by handle inside inserted objects are not renewed).
+    /// </summary>
     public static List<EngineObject> Load(string pPath, bool pReplace)
     {
       string[] lines = File.ReadAllLines(pPath, Encoding.UTF8);
@@ -277,7 +293,11 @@ namespace PelvitorEngine
           obj = new EngineObject { Kind = head[1], Type = head.Length > 2 ? head[2] : "" };
           lock (sLock)
           {
-            obj.Handle = sNextHandle++;
+            // A loaded planning keeps its handles, so what refers to an object by handle still
+            // finds it; inserted objects get new ones.
+            ulong saved = ulong.Parse(head[0], CultureInfo.InvariantCulture);
+            obj.Handle = pReplace && !sObjects.ContainsKey(saved) ? saved : sNextHandle;
+            sNextHandle = Math.Max(sNextHandle, obj.Handle) + 1;
             Register(obj);
           }
           loaded.Add(obj);

@@ -1,5 +1,5 @@
 /*
- * Wraps a native catalog interface pointer in a CatalogWrapper held in mImpl, which only the
+ * Wraps a native catalog interface pointer in a CatalogHandle held in mImpl, which only the
  * private constructor creates, and releases its resources on disposal.
  */
 #region
@@ -15,7 +15,7 @@ namespace BriteMex.Articles
   /// </summary>
   public sealed partial class Catalog : IDisposable
   {
-    private CatalogWrapper mImpl;
+    private CatalogHandle mImpl;
     private bool? mOpen;
 
     /// <summary>
@@ -23,7 +23,7 @@ namespace BriteMex.Articles
     /// </summary>
     private unsafe Catalog(brametra.eai.product.ICatalog3* pImpl)
     {
-      mImpl = new CatalogWrapper(pImpl);
+      mImpl = new CatalogHandle(pImpl);
     }
 
     /// <summary>

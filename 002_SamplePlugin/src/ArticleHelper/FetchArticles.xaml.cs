@@ -18,7 +18,7 @@ namespace SamplePlugin.ArticleHelper
     /// <summary>
     /// Interaction logic for FetchArticles.xaml
     /// </summary>
-    public partial class FetchArticles : Window
+    public partial class FetchArticles : System.Windows.Window
     {
         /************************************
          * View Model which is binding to the UI

@@ -16,7 +16,7 @@ namespace pelvitor
     /// the host's module provider, then reads one command a line from standard input and runs it
     /// through the host's action manager. At the end of input the plug-ins are finalised.
     /// </summary>
-    internal static class Program
+    internal static unsafe class Program
     {
         private static readonly InternalActionManager sActions = new InternalActionManager(null);
         private static readonly InternalUndoManager sUndo = new InternalUndoManager();
