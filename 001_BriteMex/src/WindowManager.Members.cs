@@ -72,12 +72,22 @@ namespace BriteMex
     /// <summary>Disposes every window; each removes itself from the list as it goes.</summary>
     private void DisposeManaged()
     {
+      // Windows hold WPF content; a runtime without WPF loads that type only when there is a
+      // window to dispose.
+      if (mWindowDict.Count > 0)
+      {
+        DisposeWindows();
+      }
+      mWidgetDict.Clear();
+    }
+
+    private void DisposeWindows()
+    {
       foreach (Window window in new List<Window>(mWindowDict.Values))
       {
         window.Dispose();
       }
       mWindowDict.Clear();
-      mWidgetDict.Clear();
     }
   }
 }

@@ -134,9 +134,9 @@ namespace pelvitor.ospray
 
 			mOptions = new ExportOptions ();
 
-			// Factor for converting document length units to renderer units: the length of one
-			// document unit.
-			mScaleFactor = mMain.GetUtils ().convertLengthUnit (1, mMain.Document.DocumentLengthUnit, LengthUnit.OSPRay);
+			// Factor for converting document length units to renderer units (meters): the length of
+			// one document unit.
+			mScaleFactor = mMain.GetUtils ().convertLengthUnit (1, mMain.Document.DocumentLengthUnit, LengthUnit.Meter);
 
 			BriteMex.View view = mMain.Viewer.SelectedView;
 			mView = view;
@@ -402,7 +402,8 @@ namespace pelvitor.ospray
 			if (mat == null) {
 				return false;
 			}
-			return null != mat.GetTextureImage(TextureType.Diffuse) || null != mat.GetTextureImage (TextureType.Specular) || null != mat.GetTextureImage(TextureType.Displacement) || null != mat.GetTextureImage(TextureType.Opacity);
+			// Any texture ConvertMaterial sends needs texture coordinates.
+			return null != mat.GetTextureImage(TextureType.BaseColor) || null != mat.GetTextureImage (TextureType.Metallic) || null != mat.GetTextureImage (TextureType.Roughness) || null != mat.GetTextureImage(TextureType.Normal) || null != mat.GetTextureImage(TextureType.Opacity);
 		}
 
 		private long GetOrCreateColorMaterial(System.Drawing.Color pColor) {
@@ -453,8 +454,7 @@ namespace pelvitor.ospray
 			switch (pType) {
 			case BriteMex.MaterialType.Glass:
 				return MaterialType.Glass;
-			case BriteMex.MaterialType.Metal:
-				return MaterialType.Metal;
+			// Metals are Common materials with Metallic set; ConvertMaterial sends Metallic.
 			default:
 				return MaterialType.Default;
 			}
@@ -469,7 +469,7 @@ namespace pelvitor.ospray
 		}
 
 		private void ExportLights() {
-			System.Collections.Generic.IList<BriteMex.DbLight.Instance> lights = BriteMex.DbLight.GetAllActiveInstances (RenderingCategory.OSPRay);
+			System.Collections.Generic.IList<BriteMex.DbLight.Instance> lights = BriteMex.DbLight.GetAllActiveInstances (RenderingCategory.Offline);
 			if (lights != null)
 			{
 				foreach (BriteMex.DbLight.Instance light in lights)
@@ -507,7 +507,7 @@ namespace pelvitor.ospray
 				return LightType.Spot;
 			case BriteMex.LightType.Directional:
 				return LightType.Directional;
-			case BriteMex.LightType.PolygonArea:
+			case BriteMex.LightType.Area:
 				return LightType.Area;
 			default:
 				return LightType.Point;

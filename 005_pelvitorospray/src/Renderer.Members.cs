@@ -559,7 +559,7 @@ namespace pelvitor.ospray
             {
                 return null;
             }
-            return new ChoicePropertyValue(pCondition.ToString(), pCondition.ToString(), "", "", ChoiceValueType.SubVistick);
+            return new ChoicePropertyValue(pCondition.ToString(), pCondition.ToString(), "", "", ChoiceValueType.String);
         }
 
         private ChoicePropertyValue GetChoicePropValue(LightSamplesByFraction pFraction)
@@ -569,7 +569,7 @@ namespace pelvitor.ospray
                 return null;
             }
             string text = pFraction == LightSamplesByFraction.lsMinimal ? "Minimal" : ((int)pFraction + " %");
-            return new ChoicePropertyValue(pFraction.ToString(), text, "", "", ChoiceValueType.SubVistick);
+            return new ChoicePropertyValue(pFraction.ToString(), text, "", "", ChoiceValueType.String);
         }
 
         private ChoicePropertyValue GetChoicePropValue(ToneMappingOperator pOperator)
@@ -578,7 +578,7 @@ namespace pelvitor.ospray
             {
                 return null;
             }
-            return new ChoicePropertyValue(pOperator.ToString(), pOperator.ToString().Substring(2), "", "", ChoiceValueType.SubVistick);
+            return new ChoicePropertyValue(pOperator.ToString(), pOperator.ToString().Substring(2), "", "", ChoiceValueType.String);
         }
 
         #endregion

@@ -331,9 +331,10 @@ namespace pelvitor.ospray
 
             PropertyState result = readOnly ? PropertyState.ReadOnly : 0;
 
-            if (varThreshDisable || tmDisable || polylineDisable)
+            // A property is enabled unless one of the rules above disables it.
+            if (!(varThreshDisable || tmDisable || polylineDisable))
             {
-                result |= PropertyState.Disabled;
+                result |= PropertyState.Enabled;
             }
 
             return result;
@@ -1148,7 +1149,7 @@ namespace pelvitor.ospray
                     // Only the five known filters produce a choice value; any other value gives
                     // null.
                     string empty = "";
-                    return new ChoicePropertyValue(pFilter.ToString(), pFilter.ToString(), empty, empty, ChoiceValueType.SubVistick);
+                    return new ChoicePropertyValue(pFilter.ToString(), pFilter.ToString(), empty, empty, ChoiceValueType.String);
                 default :
                     return null;
             }
