@@ -415,22 +415,22 @@ namespace BriteMex
 		}
 
 		/// <summary>
-		/// Boolean operations need the geometry kernel of the application, which this engine does
-		/// not have; they throw NotSupportedException.
+		/// Boolean operations make a new solid in pOwner (null: this entity's block) that records
+		/// the operation and both operands (see Modeling.Csg); both operands stay as they are.
 		/// </summary>
 		public DbEntity Cut2(DbEntity pEntity, Block pOwner)
 		{
-			throw new NotSupportedException("boolean operations need a geometry kernel");
+			return BriteMex.Modeling.Csg.Boolean("Cut", this, pEntity, pOwner);
 		}
 
 		public DbEntity Common2(DbEntity pEntity, Block pOwner)
 		{
-			throw new NotSupportedException("boolean operations need a geometry kernel");
+			return BriteMex.Modeling.Csg.Boolean("Common", this, pEntity, pOwner);
 		}
 
 		public DbEntity Fuse2(DbEntity pEntity, Block pOwner)
 		{
-			throw new NotSupportedException("boolean operations need a geometry kernel");
+			return BriteMex.Modeling.Csg.Boolean("Fuse", this, pEntity, pOwner);
 		}
 	}
 }

@@ -5,7 +5,7 @@ using RemObjects.Hydra;
 
 namespace BriteMex
 {
-	public sealed class IUtilities
+	public sealed partial class IUtilities
 	{
 		internal IUtilities()
 		{

@@ -372,7 +372,7 @@ namespace BriteMex.Modeling
   /// <summary>
   /// Performs Constructive Solid Geometry operations.
   /// </summary>
-  public class Csg
+  public partial class Csg
   {
     /// <summary>
     /// This method has been replaced with <see cref="DbEntity::Cut2">DbEntity::Cut2</see>.

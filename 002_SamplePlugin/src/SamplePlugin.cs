@@ -193,7 +193,7 @@ namespace SamplePlugin
         private void Load()
         {
             // Load and Save share this path; ExportDwg also writes to it with
-            // DocumentFileFormat.DWG, so each of them replaces whatever the others last saved
+            // DocumentFileFormat.AutoCad2013, so each of them replaces whatever the others last saved
             // there.
             string filename = GetDesktopDir() + "/test.dwg";
             bool ret = Document.LoadPlanning(filename);
@@ -210,7 +210,7 @@ namespace SamplePlugin
         private void Save()
         {
             string filename = GetDesktopDir() + "/test.dwg";
-            bool ret = Document.SavePlanning(filename, DocumentFileFormat.Drawing, false);
+            bool ret = Document.SavePlanning(filename, DocumentFileFormat.AutoCad2013, false);
             if (ret)
             {
                 MessageBox.Show("Successfully saved " + filename);
@@ -239,7 +239,7 @@ namespace SamplePlugin
         {
             Export3dsParams param = new Export3dsParams();
             param.AcisQuality = AcisQuality.Normal;
-            param.CompatLevel = Export3DSCompatLevel.Version4_3DS_2_0;
+            param.CompatLevel = Export3DSCompatLevel.Meshes;
             param.DefaultEdgeSmoothness = 19.8;
             param.DefaultNormalSmoothness = 19.8;
             param.SingleSided = false;
@@ -305,7 +305,7 @@ namespace SamplePlugin
             param.DefaultEdgeSmoothness = 19.8;
             param.DefaultNormalSmoothness = 19.8;
             param.ExportMaterials = true;
-            param.FormatVersion = SkpFormatVersion.Version2020;
+            param.FormatVersion = SkpFormatVersion.Skp2020;
 
             Geometry.ExportSkp(GetDesktopDir() + "/ExportSkpAll.skp", param);
             param.Entities = GetEntityIds(Document.GetSelection());
@@ -314,7 +314,7 @@ namespace SamplePlugin
 
         void ExportDwg()
         {
-            Document.SavePlanning(GetDesktopDir() + "/test.dwg", DocumentFileFormat.DWG, false);
+            Document.SavePlanning(GetDesktopDir() + "/test.dwg", DocumentFileFormat.AutoCad2013, false);
         }
 
         void ExportPec()
@@ -343,7 +343,7 @@ namespace SamplePlugin
                 BriteMex.IO.GltfExport gltfExport = new BriteMex.IO.GltfExport();
                 gltfExport.AcisQuality = AcisQuality.Normal;
                 gltfExport.DuplicateDoubleSided = false;
-                gltfExport.FormatVersion = BriteMex.IO.GltfFormatVersion.Version2;
+                gltfExport.FormatVersion = BriteMex.IO.GltfFormatVersion.Gltf2Binary;
                 gltfExport.ExportDocument(saveFileDialog.FileName);
             }
         }
@@ -376,7 +376,7 @@ namespace SamplePlugin
                 var entities = Document.ModelSpace.GetEntities();
                 // Pairs components and entities by index, so it requires GetGeometrySeparated to
                 // return at most one component per entity, in the same order as the entities.
-                IList<GeComponent> components = Geometry.GetGeometrySeparated(entities, GeometryCollectFlags.All);
+                IList<GeComponent> components = Geometry.GetGeometrySeparated(entities, GeometryCollectFlags.Collect2D3D);
                 GeComponent root = new GeComponent();
                 root.Instances = new List<GeComponentInstance>();
                 for (int i = 0; i < components.Count; ++i)
@@ -491,7 +491,7 @@ namespace SamplePlugin
             var epp = e.GetPropertyProvider();
             var epc = epp.GetProperty("pelvitor_room::CeilingGrid::ceilingtype");
             if (epc != null)
-                epc.SetValue(new ChoicePropertyValue("1"));
+                epc.SetValue(new ChoicePropertyValue("1"), true);
             else
                 Log.WriteToLog("Missing Ceiling Property: \"pelvitor_room::CeilingGrid::ceilingtype\"");
 
@@ -527,7 +527,7 @@ namespace SamplePlugin
                 return;
             var epd1p = epd1.GetProperty("pelvitor_room::door::LeafType_0");
             if (epd1p != null)
-                epd1p.SetValue(new ChoicePropertyValue("2"));
+                epd1p.SetValue(new ChoicePropertyValue("2"), true);
             else
                 Log.WriteToLog("Missing Door Property: \"pelvitor_room::door::LeafType_0\"");
 
@@ -555,12 +555,12 @@ namespace SamplePlugin
             }
             var eppr = eppp.GetProperty("pelvitor_room::glasspanel::RowCount");
             if (eppr != null)
-                eppr.SetValue(new IntPropertyValue(2));
+                eppr.SetValue(new IntPropertyValue(2), true);
             else
                 Log.WriteToLog("Missing glass panel Property: \"pelvitor_room::glasspanel::RowCount\"");
             var eppc = eppp.GetProperty("pelvitor_room::glasspanel::ColumnCount");
             if (eppc != null)
-                eppc.SetValue(new IntPropertyValue(4));
+                eppc.SetValue(new IntPropertyValue(4), true);
             else
                 Log.WriteToLog("Missing glass panel Property: \"pelvitor_room::glasspanel::ColumnCount\"");
 

@@ -41,5 +41,6 @@ namespace Pelvitor.Tests
     }
 
     public DocumentManager Doc { get { return Document; } }
+    public IArticleManager Articles { get { return PelvitorArticles; } }
   }
 }

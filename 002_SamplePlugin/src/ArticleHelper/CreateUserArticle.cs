@@ -21,7 +21,7 @@ namespace SamplePlugin.ArticleHelper
         {
             public override bool GetInsertScale(GeBoundingBox3d pBounds, ref LengthUnit pUnit, ref double pCustomScale)
             {
-                pUnit = LengthUnit.Meters;
+                pUnit = LengthUnit.Meter;
                 pCustomScale = 1.0d;
                 return true;
             }

@@ -72,7 +72,9 @@ namespace SamplePlugin.ArticleHelper
 
         private IBasket MakeBasket()
         {
-            BasketGenerationFlags flags = BasketGenerationFlags.BasketTitle | BasketGenerationFlags.BasketArticlesOnly | BasketGenerationFlags.BasketNoRecalc | BasketGenerationFlags.BasketResolveTempArticle;
+            // Folders without articles are left out; the basket is not recalculated, as no
+            // Prepare* flag is given.
+            BasketGenerationFlags flags = BasketGenerationFlags.IgnoreEmptyFolders;
             List<string> layoutIDs = new List<string>();
             return PelvitorArticles.GenerateBasket(flags, layoutIDs.AsReadOnly());
         }
@@ -123,7 +125,7 @@ namespace SamplePlugin.ArticleHelper
             {
                 //weird!? we cant find the reference in ModelSpace
                 string msg = "BasketID " + basketID + " not found in ModelSpace";
-                BriteMex.MessageBox.Show(BriteMex.MessageBox.Icon.Sign, msg);
+                BriteMex.MessageBox.Show(BriteMex.MessageBox.Icon.Warning, msg);
                 return;
             }
             
@@ -214,7 +216,7 @@ namespace SamplePlugin.ArticleHelper
             {
                 Position = item.Position,
                 ImageSrc = image,
-                DisplayText = item.GetDescription(BasketArtDescrType.ArtDescrSalesText, basket?.AvailableLanguages?.First()),
+                DisplayText = item.GetDescription(BasketArtDescrType.Default, basket?.AvailableLanguages?.First()),
                 PricePerPiece = pricePerPiece,
                 Amount = amount.ToString("N"),
                 BasketID = item.Id

@@ -59,7 +59,7 @@ namespace SamplePlugin.SceneExplorer
                 blockItem.Header = blockName;
                 blockItem.Selected += BlockItem_Selected;
 
-                Block b = mDocument.Blocks.GetBlock(blockName);
+                BriteMex.Block b = mDocument.Blocks.GetBlock(blockName);
                 foreach (DbEntity e1 in b.GetEntities())
                 {
                     // The id comes first and is followed by a space, which EntityItem_Selected
