@@ -51,18 +51,23 @@ namespace BriteMex
 		}
 
 		/// <summary>
-		/// Gets or sets the insertion point; (0, 0, 0) until one is set.
+		/// Gets or sets the insertion point: the translation of the reference's transform, so the
+		/// block is drawn there; (0, 0, 0) until one is set.
 		/// </summary>
 		public GeVec3d Position
 		{
 			get
 			{
-				string text = getValidObject().Get("Position");
-				return text == null ? new GeVec3d() : GeometryManager.parseVec3d(text);
+				double[] m = GetTransform().Get();
+				return new GeVec3d(m[12], m[13], m[14]);
 			}
 			set
 			{
-				getValidObject().Set("Position", GeometryManager.formatVec3d(value));
+				double[] m = GetTransform().Get();
+				m[12] = value.x;
+				m[13] = value.y;
+				m[14] = value.z;
+				GeometryManager.setStoredTransform(getValidObject(), new GeMatrix(m));
 			}
 		}
 

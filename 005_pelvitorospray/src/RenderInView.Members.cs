@@ -13,6 +13,12 @@ namespace pelvitor.ospray
 		Thread mRenderThread;
 
 		/// <summary>
+		/// The view of the last start, which shows the images; it keeps the last one after the
+		/// rendering ended.
+		/// </summary>
+		View mOverlayView;
+
+		/// <summary>
 		/// Starts progressive rendering of the selected view into an image overlay of that
 		/// view. Camera moves are pushed to OSPRay after a short delay (commit timer). Does
 		/// nothing while a rendering runs.
@@ -31,7 +37,9 @@ namespace pelvitor.ospray
 				return;
 			}
 			cleanUpRendering();
+			removeOverlay();
 			mView = view;
+			mOverlayView = view;
 			ICamera camera = view.AssignedCameraEntity != null ? (ICamera)view.AssignedCameraEntity : view.Camera;
 			mRenderer.Camera.CopyFrom(camera);
 			mRenderer.Callback = this;
@@ -55,8 +63,8 @@ namespace pelvitor.ospray
 		}
 
 		/// <summary>
-		/// Takes the overlay and the timers down and stops listening to the view. Safe to call
-		/// more than once.
+		/// Takes the timers down and stops listening to the view. The overlay keeps showing the
+		/// last image until the next start or a camera move. Safe to call more than once.
 		/// </summary>
 		void cleanUpRendering()
 		{
@@ -81,18 +89,24 @@ namespace pelvitor.ospray
 				view.CameraChanged -= OnCameraChanged;
 				view.Resize -= OnResize;
 			}
+			if (mRenderer.Callback == this)
+			{
+				mRenderer.Callback = null;
+			}
+			mCameraLocked = false;
+		}
+
+		/// <summary>
+		/// Takes the image overlay out of its view.
+		/// </summary>
+		void removeOverlay()
+		{
 			OverlayImage2d overlay = mRenderOverlay;
 			mRenderOverlay = null;
 			if (overlay != null)
 			{
 				overlay.Dispose();
 			}
-			if (mRenderer.Callback == this)
-			{
-				mRenderer.Callback = null;
-			}
-			mShowOverlayOnNextUpdate = false;
-			mCameraLocked = false;
 		}
 
 		/// <summary>
@@ -129,7 +143,7 @@ namespace pelvitor.ospray
 		/// </summary>
 		void ShowImage(Object pImage)
 		{
-			View view = mView;
+			View view = mOverlayView;
 			if (view == null)
 			{
 				return;
@@ -155,6 +169,8 @@ namespace pelvitor.ospray
 			System.Timers.Timer timer = mCommitChangesTimer;
 			if (timer != null && !mCameraLocked)
 			{
+				// the image no longer matches the view; the next image after the commit shows again
+				removeOverlay();
 				mRenderer.Camera.CopyFrom(mView.AssignedCameraEntity != null ? (ICamera)mView.AssignedCameraEntity : mView.Camera);
 				timer.Stop();
 				timer.Start();

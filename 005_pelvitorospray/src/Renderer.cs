@@ -507,11 +507,12 @@ namespace pelvitor.ospray
                 if (value != mStoppingCondition && RequestRestart())
                 {
                     // When switching to Custom the threshold starts from the previous preset;
-                    // Draft has threshold 0, so 5.0 is used instead.
+                    // Draft and Preview have threshold 0, so 5.0 is used instead.
                     if (value == QualityStoppingCondition.Custom)
                     {
                         switch (mStoppingCondition)
                         {
+                            case QualityStoppingCondition.Preview :
                             case QualityStoppingCondition.Draft :
                                 mCustomVarianceThreshold = 5.0;
                                 break;
@@ -1158,10 +1159,11 @@ namespace pelvitor.ospray
         private void StoppingConditionToRenderSettings()
         {
             // MaxSamples 0 leaves the sample count unbounded and VarianceThreshold 0 disables the
-            // variance stop; Draft relies only on 20 samples, the default case on neither, so it
-            // never stops on its own.
+            // variance stop; Draft (and Preview, the same preset) relies only on 20 samples, the
+            // default case on neither, so it never stops on its own.
             switch (mStoppingCondition)
             {
+                case QualityStoppingCondition.Preview :
                 case QualityStoppingCondition.Draft :
                     mRenderSettings.MaxSamples = 20;
                     mRenderSettings.VarianceThreshold = 0;

@@ -1,7 +1,7 @@
 using BriteMex;
 
 namespace BriteMex.Room {
-	public class Door : WallElement {
+	public partial class Door : WallElement {
 		unsafe private DoorHandle mDoorGeom;
 		
 		unsafe internal Door( pelvitor.room.IWallElement* pWallElement , pelvitor.room.IDoor* pDoorGeom ) : base ( pWallElement ) {

@@ -1,7 +1,7 @@
 using BriteMex;
 
 namespace BriteMex.Room {
-	public class GlassPanel : WallElement {
+	public partial class GlassPanel : WallElement {
 		unsafe private GlassPanelHandle mGlassPanelGeom;
 		
 		unsafe internal GlassPanel( pelvitor.room.IWallElement* pWallElement , pelvitor.room.IGlassPanel* pWindowGeom ) : base ( pWallElement ) {

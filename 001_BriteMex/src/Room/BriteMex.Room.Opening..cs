@@ -1,7 +1,7 @@
 using BriteMex;
 
 namespace BriteMex.Room {
-	public class Opening : WallElement {
+	public partial class Opening : WallElement {
 		unsafe private OpeningHandle mOpeningGeom;
 		
 		unsafe internal Opening( pelvitor.room.IWallElement* pWallElement , pelvitor.room.IOpening* pOpeningGeom ) : base ( pWallElement ) {

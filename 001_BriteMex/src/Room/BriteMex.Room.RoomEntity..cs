@@ -3,7 +3,7 @@ using BriteMex;
 using System.Runtime.InteropServices;
 
 namespace BriteMex.Room {
-	public abstract class RoomEntity {
+	public abstract partial class RoomEntity {
 		abstract public string Id { get; }
 
         [return: MarshalAs(UnmanagedType.U1)]

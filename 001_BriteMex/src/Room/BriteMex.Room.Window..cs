@@ -1,7 +1,7 @@
 using BriteMex;
 
 namespace BriteMex.Room {
-	public class Window : WallElement {
+	public partial class Window : WallElement {
 		unsafe private WindowHandle mWindowGeom;
 		
 		unsafe internal Window( pelvitor.room.IWallElement* pWallElement , pelvitor.room.IWindow* pWindowGeom ) : base ( pWallElement ) {

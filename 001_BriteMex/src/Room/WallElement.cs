@@ -9,7 +9,7 @@ namespace BriteMex.Room
     /// <summary>
     /// Base class of the elements placed in a wall.
     /// </summary>
-    public abstract class WallElement : RoomEntity
+    public abstract partial class WallElement : RoomEntity
     {
         private WallElementHandle mWallElement;
 

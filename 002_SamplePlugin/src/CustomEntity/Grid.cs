@@ -241,6 +241,10 @@ namespace SamplePlugin.CustomEntity
         /// </summary>
         private void RedrawGrid()
         {
+            // The constructor stores the rows before the columns; until both are set, a cell size
+            // would divide by zero and put lines at NaN, so the geometry drawn so far stays.
+            if (this.Rows <= 0 || this.Columns <= 0)
+                return;
             // The reference's bounds under an identity matrix give the grid's current size, so a
             // redraw keeps its width and height.
             Block b = parentDocument.Blocks.GetBlock(gridEntity.Block);

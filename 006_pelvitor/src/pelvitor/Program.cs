@@ -60,7 +60,7 @@ namespace pelvitor
             Guard("load " + pPath, () =>
             {
                 Assembly assembly = Assembly.LoadFrom(pPath);
-                foreach (Type type in assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(BriteMex.Plugin)) && !t.IsAbstract))
+                foreach (Type type in LoadableTypes(assembly).Where(t => t.IsSubclassOf(typeof(BriteMex.Plugin)) && !t.IsAbstract))
                 {
                     var plugin = (BriteMex.Plugin)Activator.CreateInstance(type, true);
                     plugin.Internal_Initialize(new ModuleProvider(plugin, sActions, sUndo, sUtils));
@@ -70,6 +70,22 @@ namespace pelvitor
                     sUtils.GetSynchronizationContext().ProcessCallbacks();
                 }
             });
+        }
+
+        /// <summary>
+        /// The types of a plug-in assembly that load here; types resting on what this runtime lacks
+        /// (WPF windows on Mono) are left out, the plug-in class loads without them.
+        /// </summary>
+        private static IEnumerable<Type> LoadableTypes(Assembly pAssembly)
+        {
+            try
+            {
+                return pAssembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                return e.Types.Where(t => t != null);
+            }
         }
 
         private static void RunCommand(string pLine)
