@@ -15,6 +15,7 @@ namespace Pelvitor.Tests
       int finalized = TestPlugin.Finalized;
       try
       {
+        BriteMex.MessageBox.CustomMessageBox = null;
         Console.SetIn(new StringReader("test::Polyline first\ntest::Box hello\nno::Such key\nlist\n"));
         Console.SetOut(captured);
         PelvitorEngine.Engine.Output = Console.WriteLine;
