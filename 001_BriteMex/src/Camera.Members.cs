@@ -13,9 +13,10 @@ namespace BriteMex
     public partial class Camera
     {
         /// <summary>
-        /// Creates a camera of its own, not listed among the document's cameras.
+        /// Creates a camera of its own, not listed among the document's cameras: it is no part
+        /// of the planning, so saving leaves it out and loading another planning keeps it.
         /// </summary>
-        public unsafe Camera() : this((pelvitor.util.ICamera*)Module1.CreateSceneObject("camera", "Camera", ""))
+        public unsafe Camera() : this((pelvitor.util.ICamera*)Module1.CreateSceneObject("hostcamera", "Camera", ""))
         {
         }
 

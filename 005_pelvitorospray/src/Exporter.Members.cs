@@ -170,9 +170,9 @@ namespace pelvitor.ospray
 		}
 
 		/// <summary>
-		/// Converts a placed document light: position and direction from the instance
-		/// transform (the light points along its local -Z), positions in renderer units,
-		/// intensity and angles (degrees) as set on the light.
+		/// Converts a placed document light: its position and target moved by the instance
+		/// transform, positions in renderer units, intensity and angles (degrees) as set on the
+		/// light. A light whose target is its position points down (-Z).
 		/// </summary>
 		private static Light ConvertLight(DbLight.Instance pInstance, double pScaleFactor) {
 			if (pInstance == null || pInstance.Light == null) {
@@ -180,8 +180,11 @@ namespace pelvitor.ospray
 			}
 			DbLight source = pInstance.Light;
 			GeMatrix transform = pInstance.Transform;
-			GeVec3d position = new GeVec3d (0, 0, 0);
-			GeVec3d target = new GeVec3d (0, 0, -1);
+			GeVec3d position = source.Position;
+			GeVec3d target = source.Target;
+			if (target.x == position.x && target.y == position.y && target.z == position.z) {
+				target = new GeVec3d (position.x, position.y, position.z - 1);
+			}
 			if ((object)transform != null) {
 				position = transform.Transform (position);
 				target = transform.Transform (target);

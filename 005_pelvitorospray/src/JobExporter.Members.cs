@@ -29,9 +29,10 @@ namespace pelvitor.ospray
 			[DataMember] public RenderSettings RenderSettings;
 			[DataMember] public List<JobCamera> Cameras = new List<JobCamera>();
 			[DataMember] public List<JobMesh> Meshes = new List<JobMesh>();
-			[DataMember] public Dictionary<long, Material> Materials = new Dictionary<long, Material>();
-			[DataMember] public Dictionary<long, Light> Lights = new Dictionary<long, Light>();
-			[DataMember] public Dictionary<long, ImageBuffer> Textures = new Dictionary<long, ImageBuffer>();
+			// keyed by the id as text: the simple dictionary format writes the keys as names
+			[DataMember] public Dictionary<string, Material> Materials = new Dictionary<string, Material>();
+			[DataMember] public Dictionary<string, Light> Lights = new Dictionary<string, Light>();
+			[DataMember] public Dictionary<string, ImageBuffer> Textures = new Dictionary<string, ImageBuffer>();
 		}
 
 		[DataContract]
@@ -68,6 +69,8 @@ namespace pelvitor.ospray
 			public JobCamera LastCamera;
 			long mNextId = 1;
 
+			static string Key(long pId) { return pId.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+
 			public bool Init() { return true; }
 			public bool NewScene() { return true; }
 			public long CreateMesh(float[] pVertices, float[] pNormals, float[] pTexCoords, uint[] pIndices, long pMaterialId)
@@ -78,8 +81,8 @@ namespace pelvitor.ospray
 			{
 				return AddMesh(true, pRadius, pMaterialId, pVertices, null, null, pIndices);
 			}
-			public long CreateMaterial(Material pMaterial) { long id = NextId(); Job.Materials[id] = pMaterial; return id; }
-			public void UpdateMaterial(long pId, Material pMaterial) { Job.Materials[pId] = pMaterial; }
+			public long CreateMaterial(Material pMaterial) { long id = NextId(); Job.Materials[Key(id)] = pMaterial; return id; }
+			public void UpdateMaterial(long pId, Material pMaterial) { Job.Materials[Key(pId)] = pMaterial; }
 			public long CreateTexture(ImageBuffer pImage)
 			{
 				long id = NextId();
@@ -91,12 +94,12 @@ namespace pelvitor.ospray
 				stored.Format = pImage.Format;
 				stored.SizeInBytes = pImage.SizeInBytes;
 				stored.Name = name;
-				Job.Textures[id] = stored;
+				Job.Textures[Key(id)] = stored;
 				return id;
 			}
-			public long CreateLight(Light pLight) { long id = NextId(); Job.Lights[id] = pLight; return id; }
-			public void UpdateLight(long pId, Light pLight) { Job.Lights[pId] = pLight; }
-			public void EraseLight(long pId) { Job.Lights.Remove(pId); }
+			public long CreateLight(Light pLight) { long id = NextId(); Job.Lights[Key(id)] = pLight; return id; }
+			public void UpdateLight(long pId, Light pLight) { Job.Lights[Key(pId)] = pLight; }
+			public void EraseLight(long pId) { Job.Lights.Remove(Key(pId)); }
 			public void SetCamera(Vector3f pPosition, Vector3f pDirection, Vector3f pUp, float pFovY, float pHeight, bool pOrthographic, bool pArchitectural)
 			{
 				LastCamera = new JobCamera { Position = pPosition, Direction = pDirection, Up = pUp, FovY = pFovY, Height = pHeight, Orthographic = pOrthographic, Architectural = pArchitectural };

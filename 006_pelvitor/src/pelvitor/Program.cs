@@ -37,7 +37,7 @@ namespace pelvitor
             {
                 LoadPlugin(Path.GetFullPath(path));
             }
-            Console.WriteLine("ready: type ACTIONKEY [arguments], 'select all|none|HANDLE...', 'list' or 'undo'/'redo'");
+            Console.WriteLine("ready: type ACTIONKEY [arguments], 'select all|none|HANDLE...', 'list', 'view W H', 'wait MS' or 'undo'/'redo'");
             string line;
             while ((line = Console.ReadLine()) != null)
             {
@@ -122,6 +122,14 @@ namespace pelvitor
                 {
                     Console.WriteLine(entity.Handle + " " + entity.Type + (entity.CustomType != null ? " " + entity.CustomType : "") + " layer=" + entity.Layer);
                 }
+            }
+            else if (key == "view")
+            {
+                SetViewSize(arguments);
+            }
+            else if (key == "wait")
+            {
+                Wait(arguments);
             }
             else if (key == "undo")
             {
@@ -217,6 +225,40 @@ namespace pelvitor
             foreach (BriteMex.Plugin plugin in sPlugins)
             {
                 Guard(plugin.PelvitorGetName(), () => plugin.PelvitorEvent(EventType.DocumentSelectionChanged, null));
+            }
+        }
+
+        /// <summary>
+        /// Stands in for resizing the host's window: "W H" pixels for the selected view.
+        /// </summary>
+        private static void SetViewSize(string pArguments)
+        {
+            double[] size = ParsePoint(pArguments);
+            if (size == null || size.Length != 2 || sPlugins.Count == 0)
+            {
+                Console.WriteLine("usage: view WIDTH HEIGHT");
+                return;
+            }
+            sPlugins[0].Viewer.SelectedView.SetSize((int)size[0], (int)size[1]);
+        }
+
+        /// <summary>
+        /// Lets time pass as it does while the user looks at the host: for the milliseconds given,
+        /// the plug-ins' queued callbacks run as they arrive.
+        /// </summary>
+        private static void Wait(string pArguments)
+        {
+            int milliseconds;
+            if (!int.TryParse(pArguments, out milliseconds))
+            {
+                Console.WriteLine("usage: wait MILLISECONDS");
+                return;
+            }
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < milliseconds)
+            {
+                DeliverEvents();
+                System.Threading.Thread.Sleep(10);
             }
         }
 
