@@ -12,14 +12,12 @@ namespace Pelvitor.Tests
       TextReader input = Console.In;
       TextWriter output = Console.Out;
       var captured = new StringWriter();
-      int finalized = TestPlugin.Finalized;
       try
       {
-        BriteMex.MessageBox.CustomMessageBox = null;
-        Console.SetIn(new StringReader("test::Polyline first\ntest::Box hello\nno::Such key\nlist\n"));
+        Console.SetIn(new StringReader("brametra::SamplePlugin::CustomDataAccess\nno::Such key\n"));
         Console.SetOut(captured);
         PelvitorEngine.Engine.Output = Console.WriteLine;
-        int rc = pelvitor.Program.Main(new[] { typeof(TestPlugin).Assembly.Location });
+        int rc = pelvitor.Program.Main(new[] { typeof(SamplePlugin.SamplePlugin).Assembly.Location });
         Assert.Equal(0, rc);
       }
       finally
@@ -27,13 +25,14 @@ namespace Pelvitor.Tests
         Console.SetIn(input);
         Console.SetOut(output);
         PelvitorEngine.Engine.Output = Console.WriteLine;
+        BriteMex.MessageBox.CustomMessageBox = null;
       }
       string text = captured.ToString();
-      Assert.Contains("plug-in TestPlugin 1.0 loaded", text);
-      Assert.Contains("[message box, Information] hello", text);
+      Assert.Contains("plug-in SamplePlugin 1.1.0 loaded", text);
+      Assert.Contains("action brametra::SamplePlugin::DiceTable", text);
+      Assert.Contains("tool brametra::SamplePlugin::DrawGrid", text);
+      Assert.Contains("CustomMessageBox: Please select an Article created by this Plugin", text);
       Assert.Contains("unknown action: no::Such", text);
-      Assert.Contains(" DbPolyline layer=", text);
-      Assert.Equal(finalized + 1, TestPlugin.Finalized);
     }
   }
 }

@@ -37,6 +37,14 @@ namespace pelvitor
             {
                 LoadPlugin(Path.GetFullPath(path));
             }
+            foreach (string key in sActions.getRegisteredActions().Keys)
+            {
+                Console.WriteLine("action " + key);
+            }
+            foreach (string key in sActions.getRegisteredTools().Keys)
+            {
+                Console.WriteLine("tool " + key);
+            }
             Console.WriteLine("ready: type ACTIONKEY [arguments], 'select all|none|HANDLE...', 'list', 'view W H', 'wait MS' or 'undo'/'redo'");
             string line;
             while ((line = Console.ReadLine()) != null)
