@@ -45,7 +45,7 @@ namespace pelvitor
             {
                 Console.WriteLine("tool " + key);
             }
-            Console.WriteLine("ready: type ACTIONKEY [arguments], 'select all|none|HANDLE...', 'list', 'view W H', 'wait MS' or 'undo'/'redo'");
+            Console.WriteLine("ready: type ACTIONKEY [arguments], 'select all|none|HANDLE...', 'list', 'view W H' or 'wait MS'");
             string line;
             while ((line = Console.ReadLine()) != null)
             {
@@ -138,14 +138,6 @@ namespace pelvitor
             else if (key == "wait")
             {
                 Wait(arguments);
-            }
-            else if (key == "undo")
-            {
-                sUndo.Undo();
-            }
-            else if (key == "redo")
-            {
-                sUndo.Redo();
             }
             else
             {
