@@ -237,6 +237,8 @@ namespace Pelvitor.Tests
 
       Assert.Null(new MeshOptimizer().GetOptimizedMesh(new MeshOptimizer.Mesh { Vertices = new[] { a, a, a } }));
       Assert.Null(new MeshOptimizer().GetOptimizedMesh(null));
+      // The vertices are read as a flat triangle list: a count that is no multiple of three is refused.
+      Assert.Throws<IndexOutOfRangeException>(() => new MeshOptimizer().GetOptimizedMesh(new MeshOptimizer.Mesh { Vertices = new[] { a, b, c, d } }));
     }
 
     [Fact]
