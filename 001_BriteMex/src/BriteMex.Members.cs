@@ -164,15 +164,8 @@ namespace BriteMex
 		/// </summary>
 		public GeVec3d Position
 		{
-			get
-			{
-				string text = getValidObject().Get("Position");
-				return text == null ? new GeVec3d() : GeometryManager.parseVec3d(text);
-			}
-			set
-			{
-				getValidObject().Set("Position", GeometryManager.formatVec3d(value));
-			}
+			get { return getVectorField("Position"); }
+			set { setVectorField("Position", value); }
 		}
 	}
 

@@ -24,15 +24,8 @@ namespace BriteMex
         /// </summary>
         public GeVec3d Center
         {
-            get
-            {
-                string text = getValidObject().Get("Center");
-                return text == null ? new GeVec3d() : GeometryManager.parseVec3d(text);
-            }
-            set
-            {
-                getValidObject().Set("Center", GeometryManager.formatVec3d(value));
-            }
+            get { return getVectorField("Center"); }
+            set { setVectorField("Center", value); }
         }
 
         /// <summary>
@@ -40,15 +33,8 @@ namespace BriteMex
         /// </summary>
         public GeVec3d Normal
         {
-            get
-            {
-                string text = getValidObject().Get("Normal");
-                return text == null ? new GeVec3d() : GeometryManager.parseVec3d(text);
-            }
-            set
-            {
-                getValidObject().Set("Normal", GeometryManager.formatVec3d(value));
-            }
+            get { return getVectorField("Normal"); }
+            set { setVectorField("Normal", value); }
         }
 
         /// <summary>

@@ -49,6 +49,20 @@ namespace BriteMex
 		}
 
 		/// <summary>
+		/// A vector field of the entity ("x y z"); (0, 0, 0) until it is set.
+		/// </summary>
+		internal GeVec3d getVectorField(string pField)
+		{
+			string text = getValidObject().Get(pField);
+			return text == null ? new GeVec3d() : GeometryManager.parseVec3d(text);
+		}
+
+		internal void setVectorField(string pField, GeVec3d pValue)
+		{
+			getValidObject().Set(pField, GeometryManager.formatVec3d(pValue));
+		}
+
+		/// <summary>
 		/// Like getObject, but throws when the entity is gone, for the members that need one.
 		/// </summary>
 		internal EngineObject getValidObject()

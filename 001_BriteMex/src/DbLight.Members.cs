@@ -87,14 +87,14 @@ namespace BriteMex
 
 		public GeVec3d Position
 		{
-			get { return getVector("Position"); }
-			set { setVector("Position", value); }
+			get { return getVectorField("Position"); }
+			set { setVectorField("Position", value); }
 		}
 
 		public GeVec3d Target
 		{
-			get { return getVector("Target"); }
-			set { setVector("Target", value); }
+			get { return getVectorField("Target"); }
+			set { setVectorField("Target", value); }
 		}
 
 		/// <summary>
@@ -102,8 +102,8 @@ namespace BriteMex
 		/// </summary>
 		public GeVec3d Size
 		{
-			get { return getVector("Size"); }
-			set { setVector("Size", value); }
+			get { return getVectorField("Size"); }
+			set { setVectorField("Size", value); }
 		}
 
 		// ----- METHODS
@@ -205,23 +205,6 @@ namespace BriteMex
 				result.AddRange(placementsOf(obj.Block, reference.GetTransform().PreMult(pInner), pDepth + 1));
 			}
 			return result;
-		}
-
-		private GeVec3d getVector(string pField)
-		{
-			string text = getValidObject().Get(pField);
-			if (text == null)
-				return new GeVec3d(0.0, 0.0, 0.0);
-			string[] parts = text.Split(' ');
-			return new GeVec3d(
-				double.Parse(parts[0], CultureInfo.InvariantCulture),
-				double.Parse(parts[1], CultureInfo.InvariantCulture),
-				double.Parse(parts[2], CultureInfo.InvariantCulture));
-		}
-
-		private void setVector(string pField, GeVec3d pValue)
-		{
-			getValidObject().Set(pField, string.Format(CultureInfo.InvariantCulture, "{0:R} {1:R} {2:R}", pValue.x, pValue.y, pValue.z));
 		}
 
 		private bool getFlag(string pField, RenderingCategory pCategory, bool pDefault)
