@@ -191,14 +191,14 @@ namespace BriteMex
 
         /// <summary>
         /// Inserts the planning in pFileName into this one and returns the inserted top-level
-        /// entities, or null when the file is missing or not a planning. Blocks and layers whose
+        /// entities, or an empty list when the file is missing or not a planning. Blocks and layers whose
         /// names exist already are kept from this planning; the inserted document data is dropped.
         /// </summary>
         public IList<DbEntity> InsertPlanning(string pFileName, [MarshalAs(UnmanagedType.U1)] bool pInteractive)
         {
             if (string.IsNullOrEmpty(pFileName) || !File.Exists(pFileName) || !isPlanning(pFileName))
             {
-                return null;
+                return new List<DbEntity>();
             }
             HashSet<string> blocks = new HashSet<string>(Engine.All("block").Select(o => o.Name));
             HashSet<string> layers = new HashSet<string>(Engine.All("layer").Select(o => o.Name));

@@ -318,9 +318,9 @@ namespace pelvitor.ospray
                 mExportMutex.ReleaseMutex();
             }
 
-            // Outside sequence rendering and while not aborting, properties are read-only; with an
-            // active exporter only the line settings stay editable.
-            bool readOnly = !mInSequenceRendering && !isAborting;
+            // During a sequence rendering and while an abort runs, properties are read-only; with an
+            // active exporter the line settings stay editable.
+            bool readOnly = mInSequenceRendering || isAborting;
             if (readOnly && mExporter != null)
             {
                 readOnly = !pKey.Equals("ospray:Special:LinesEnabled") &&

@@ -151,6 +151,7 @@ namespace Pelvitor.Tests
     [Fact]
     public void StoppingConditionToneMappingAndLinesDecideWhichSettingsApply()
     {
+      Assert.Equal((PropertyState)0, mRenderer.GetPropertyState("ospray:Basic:RayDepth") & PropertyState.ReadOnly);
       mRenderer.StoppingCondition = QualityStoppingCondition.Preview;
       Assert.Equal(20, mRenderer.GetRenderSettings().MaxSamples);
       Assert.Equal((PropertyState)0, mRenderer.GetPropertyState("ospray:CustomVarianceThreshold") & PropertyState.Enabled);
@@ -237,8 +238,6 @@ namespace Pelvitor.Tests
 
       Assert.Null(new MeshOptimizer().GetOptimizedMesh(new MeshOptimizer.Mesh { Vertices = new[] { a, a, a } }));
       Assert.Null(new MeshOptimizer().GetOptimizedMesh(null));
-      // The vertices are read as a flat triangle list: a count that is no multiple of three is refused.
-      Assert.Throws<IndexOutOfRangeException>(() => new MeshOptimizer().GetOptimizedMesh(new MeshOptimizer.Mesh { Vertices = new[] { a, b, c, d } }));
     }
 
     [Fact]

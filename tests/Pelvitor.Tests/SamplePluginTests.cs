@@ -110,6 +110,11 @@ namespace Pelvitor.Tests
       IBasket basket = articles.GenerateBasket(BasketGenerationFlags.NoFlags, new ReadOnlyCollection<string>(new string[0]));
       var article = (IBasketArticleItem)Assert.Single(basket.RootFolder.Children);
       Assert.Equal(300m, article.Calculation.SalesPrice.Single.Value);
+
+      // a picked file that is no planning inserts nothing, so LoadEntities skips it
+      string text = Path.Combine(mDesktop, "notes.txt");
+      File.WriteAllText(text, "no planning");
+      Assert.Empty(mPlugin.Document.InsertPlanning(text, false));
     }
 
     [Fact]

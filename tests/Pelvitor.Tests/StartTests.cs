@@ -14,7 +14,7 @@ namespace Pelvitor.Tests
       var captured = new StringWriter();
       try
       {
-        Console.SetIn(new StringReader("brametra::SamplePlugin::CustomDataAccess\nno::Such key\n"));
+        Console.SetIn(new StringReader("brametra::SamplePlugin::CustomDataAccess\nselect abc\nno::Such key\n"));
         Console.SetOut(captured);
         PelvitorEngine.Engine.Output = Console.WriteLine;
         int rc = pelvitor.Program.Main(new[] { typeof(SamplePlugin.SamplePlugin).Assembly.Location });
@@ -32,6 +32,7 @@ namespace Pelvitor.Tests
       Assert.Contains("action brametra::SamplePlugin::DiceTable", text);
       Assert.Contains("tool brametra::SamplePlugin::DrawGrid", text);
       Assert.Contains("CustomMessageBox: Please select an Article created by this Plugin", text);
+      Assert.Contains("usage: select all|none|HANDLE...", text);
       Assert.Contains("unknown action: no::Such", text);
     }
   }

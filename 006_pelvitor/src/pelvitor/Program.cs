@@ -218,7 +218,14 @@ namespace pelvitor
             }
             else
             {
-                handles = pArguments.Split(' ').Select(h => ulong.Parse(h, CultureInfo.InvariantCulture));
+                ulong handle;
+                string[] parts = pArguments.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                if (parts.Any(h => !ulong.TryParse(h, NumberStyles.Integer, CultureInfo.InvariantCulture, out handle)))
+                {
+                    Console.WriteLine("usage: select all|none|HANDLE...");
+                    return;
+                }
+                handles = parts.Select(h => ulong.Parse(h, CultureInfo.InvariantCulture));
             }
             Engine.SetSelection(handles);
             Console.WriteLine(Engine.Selection.Count + " selected");
