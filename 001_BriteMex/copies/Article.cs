@@ -1,7 +1,7 @@
 // Copies of types that stand fuller elsewhere in 001; out of the build (see README).
 // Moved here from src/Article.cs.
 
-// The built copy: src/Articles/BriteMex.cs:354-438
+// The built copy: src/Articles/BriteMex.cs:339-423
 namespace BriteMex {
     public partial class IArticleInstance
     {
@@ -110,7 +110,7 @@ namespace BriteMex {
     }
 }
 
-// The built copy: src/Articles/BriteMex.cs:496-552
+// The built copy: src/Articles/BriteMex.cs:426-482
 namespace BriteMex {
     /// <summary>
     /// Keeps no copy of the field, so reads always reflect the wrapped CustomTextField and writes

@@ -9,7 +9,7 @@ namespace BriteMex {
     }
 }
 
-// The built copy: src/Entity.cs:135-229
+// The built copy: src/Entity.cs:118-212
 namespace BriteMex {
     // ========================================
     // =========== ODBALIGNEDDIMENSION ========
@@ -43,7 +43,7 @@ namespace BriteMex {
     }
 }
 
-// The built copy: src/Entity.cs:230-321
+// The built copy: src/Entity.cs:213-304
 namespace BriteMex {
     // ========================================
     // =========== ODBARCDIMENSION ============

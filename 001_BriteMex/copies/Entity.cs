@@ -1,7 +1,7 @@
 // Copies of types that stand fuller elsewhere in 001; out of the build (see README).
 // Moved here from src/Entity.cs.
 
-// The built copy: src/DbDimension.cs:14-79
+// The built copy: src/DbDimension.cs:10-75
 namespace BriteMex {
     public partial class DbDimension: DbEntity
     {

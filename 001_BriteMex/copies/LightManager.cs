@@ -1,7 +1,7 @@
 // Copies of types that stand fuller elsewhere in 001; out of the build (see README).
 // Moved here from src/LightManager.cs.
 
-// The built copy: src/ILightManager.cs:204-237
+// The built copy: src/ILightManager.cs:17-50
 namespace BriteMex {
     [Obsolete("Please use class LightManager.", true)]
     [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]

@@ -1,7 +1,7 @@
 // Members of the partial class Module1 declared more than once; the built declaration is named above each; out of the build (see README).
 internal unsafe partial class Module1
 {
-  // The built declaration: src/Module1.11.cs
+  // The built declaration: stubs/engine/Module1.Natives.cs
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     internal static extern void delete(void* p0, ulong p1);

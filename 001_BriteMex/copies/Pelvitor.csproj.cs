@@ -181,7 +181,7 @@ namespace BriteMex.Articles {
     }
 }
 
-// The built copy: src/Articles/Articles.cs:41-54
+// The built copy: src/Articles/Articles.cs:28-41
 namespace BriteMex.Articles {
     [Serializable]
     public enum CatalogItemType
@@ -197,7 +197,7 @@ namespace BriteMex.Articles {
     }
 }
 
-// The built copy: src/Articles/Articles.cs:76-85
+// The built copy: src/Articles/Articles.cs:51-60
 namespace BriteMex.Articles {
     public enum PackageType
     {

@@ -93,7 +93,7 @@ namespace BriteMex {
     }
 }
 
-// The built copy: src/RenderStyleManager.cs:14-30
+// The built copy: src/RenderStyleManager.cs:10-26
 namespace BriteMex {
     /// <summary>
     /// Obsolete with the error flag set, so any use fails to compile, and hidden from editor

@@ -1,7 +1,7 @@
 // Copies of types that stand fuller elsewhere in 001; out of the build (see README).
 // Moved here from src/_Nati-0_0.cs.
 
-// The built copy: src/App/Interop/BriteMex.cs:464-500
+// The built copy: src/App/Interop/BriteMex.cs:135-171
 namespace BriteMex {
     /// <summary>
     /// Holds one text field of a basket article, with its value kept per language. The fields are
@@ -65,7 +65,7 @@ namespace BriteMex {
     }
 }
 
-// The built copy: src/App/Interop/BriteMex.cs:276-358
+// The built copy: src/App/Interop/BriteMex.cs:49-131
 namespace BriteMex {
     public sealed partial class IBasketCalculation
     {
@@ -192,7 +192,7 @@ namespace BriteMex {
     }
 }
 
-// The built copy: src/App/Interop/BriteMex.cs:502-538
+// The built copy: src/App/Interop/BriteMex.cs:173-209
 namespace BriteMex {
     /// <summary>
     /// Each feature has a name and a value, each given as a key and a display text. Visible is

@@ -5,36 +5,36 @@ using System;
 
 namespace BriteMex
 {
-	public partial class FontPropertyValue : IFontPropertyValue
-	{
-		private string mFontName;
+    public partial class FontPropertyValue : IFontPropertyValue
+    {
+        private string mFontName;
 
-		public FontPropertyValue(string pValue)
-		{
-			mFontValue = new FontValueHandle();
-			mFontName = pValue ?? "";
-		}
+        public FontPropertyValue(string pValue)
+        {
+            mFontValue = new FontValueHandle();
+            mFontName = pValue ?? "";
+        }
 
-		public string Value
-		{
-			get { return mFontName; }
-			set { mFontName = value ?? ""; }
-		}
+        public string Value
+        {
+            get { return mFontName; }
+            set { mFontName = value ?? ""; }
+        }
 
-		public override PropertyType Type
-		{
-			get { return PropertyType.Font; }
-		}
+        public override PropertyType Type
+        {
+            get { return PropertyType.Font; }
+        }
 
-		public override string ValueAsString
-		{
-			get { return mFontName; }
-			set { mFontName = value ?? ""; }
-		}
+        public override string ValueAsString
+        {
+            get { return mFontName; }
+            set { mFontName = value ?? ""; }
+        }
 
-		public override IPropertyValue Clone()
-		{
-			return new FontPropertyValue(mFontName);
-		}
-	}
+        public override IPropertyValue Clone()
+        {
+            return new FontPropertyValue(mFontName);
+        }
+    }
 }

@@ -5,45 +5,45 @@ using System;
 
 namespace BriteMex
 {
-	public partial class LengthPropertyValue : ILengthPropertyValue
-	{
-		private double mLength;
+    public partial class LengthPropertyValue : ILengthPropertyValue
+    {
+        private double mLength;
 
-		public LengthPropertyValue(double pValue)
-		{
-			mLengthValue = new LengthValueHandle();
-			mLength = pValue;
-		}
+        public LengthPropertyValue(double pValue)
+        {
+            mLengthValue = new LengthValueHandle();
+            mLength = pValue;
+        }
 
-		public double Value
-		{
-			get { return mLength; }
-			set { mLength = value; }
-		}
+        public double Value
+        {
+            get { return mLength; }
+            set { mLength = value; }
+        }
 
-		public override PropertyType Type
-		{
-			get { return PropertyType.Length; }
-		}
+        public override PropertyType Type
+        {
+            get { return PropertyType.Length; }
+        }
 
-		public override string ValueAsString
-		{
-			get { return FormatDouble(mLength); }
-			set { mLength = ParseDouble(value); }
-		}
+        public override string ValueAsString
+        {
+            get { return FormatDouble(mLength); }
+            set { mLength = ParseDouble(value); }
+        }
 
-		/// <summary>
-		/// Two values of this type compare by number; anything else as PropertyValue does.
-		/// </summary>
-		public override int Compare(IPropertyValue pOther)
-		{
-			LengthPropertyValue other = pOther as LengthPropertyValue;
-			return other != null ? mLength.CompareTo(other.mLength) : base.Compare(pOther);
-		}
+        /// <summary>
+        /// Two values of this type compare by number; anything else as PropertyValue does.
+        /// </summary>
+        public override int Compare(IPropertyValue pOther)
+        {
+            LengthPropertyValue other = pOther as LengthPropertyValue;
+            return other != null ? mLength.CompareTo(other.mLength) : base.Compare(pOther);
+        }
 
-		public override IPropertyValue Clone()
-		{
-			return new LengthPropertyValue(mLength);
-		}
-	}
+        public override IPropertyValue Clone()
+        {
+            return new LengthPropertyValue(mLength);
+        }
+    }
 }

@@ -5,7 +5,8 @@
  * the declaration names one. Plug-ins register IPropertyCallbacks providers on an object; they are
  * kept here for as long as the process runs. Per-object state changes (hidden) go to the object's
  * Fields so they are saved with it. The native plug-in provider wrapper keeps the provider it
- * was made for.
+ * was made for. The room module's properties that the plug-ins use (a door's first leaf type, a
+ * glass panel's rows and columns, a ceiling grid's type) are declared here when the engine starts.
  */
 using System;
 using System.Collections.Generic;
@@ -35,6 +36,15 @@ namespace PelvitorEngine
     private static readonly object sPropertyLock = new object();
     private static readonly Dictionary<string, List<EngineProperty>> sPropertyDeclarations = new Dictionary<string, List<EngineProperty>>(StringComparer.Ordinal);
     private static readonly Dictionary<ulong, List<object>> sPropertyCallbacks = new Dictionary<ulong, List<object>>();
+
+    /// <summary>The room module's properties that the plug-ins use.</summary>
+    private static readonly EngineProperty[] sRoomModuleProperties =
+    {
+      DeclareProperty("Room.Door", "pelvitor_room::door::LeafType_0", pelvitor.prop.PropertyType.pt_choice),
+      DeclareProperty("Room.GlassPanel", "pelvitor_room::glasspanel::RowCount", pelvitor.prop.PropertyType.pt_int),
+      DeclareProperty("Room.GlassPanel", "pelvitor_room::glasspanel::ColumnCount", pelvitor.prop.PropertyType.pt_int),
+      DeclareProperty("Room.Ceiling", "pelvitor_room::CeilingGrid::ceilingtype", pelvitor.prop.PropertyType.pt_choice),
+    };
 
     /// <summary>Raised when an object's properties changed: (object, only values changed).</summary>
     public static event Action<EngineObject, bool> PropertiesChanged;

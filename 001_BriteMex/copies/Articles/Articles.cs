@@ -1,7 +1,7 @@
 // Copies of types that stand fuller elsewhere in 001; out of the build (see README).
 // Moved here from src/Articles/Articles.cs.
 
-// The built copy: src/Pelvitor.csproj.cs:677-685
+// The built copy: src/Pelvitor.csproj.cs:543-551
 namespace BriteMex.Articles {
     [Serializable]
     public enum ArticleNumberType {
@@ -13,7 +13,7 @@ namespace BriteMex.Articles {
     }
 }
 
-// The built copy: src/Pelvitor.csproj.cs:692-697
+// The built copy: src/Pelvitor.csproj.cs:558-563
 namespace BriteMex.Articles {
     [Serializable]
     public enum CatalogImagePurpose {
@@ -22,7 +22,7 @@ namespace BriteMex.Articles {
     }
 }
 
-// The built copy: src/Pelvitor.csproj.cs:712-719
+// The built copy: src/Pelvitor.csproj.cs:566-573
 namespace BriteMex.Articles {
     [Serializable]
     public enum CatalogResourceType {
@@ -33,7 +33,7 @@ namespace BriteMex.Articles {
     }
 }
 
-// The built copy: src/Pelvitor.csproj.cs:721-726
+// The built copy: src/Pelvitor.csproj.cs:575-580
 namespace BriteMex.Articles {
     [Serializable]
     public enum CatalogTextPurpose {

@@ -20,7 +20,7 @@ namespace BriteMex.Articles {
   }
 }
 
-// The built copy: src/Article.cs:124-198
+// The built copy: src/Article.cs:19-93
 namespace BriteMex {
   public class IOfmlArticleInstance : IArticleInstance
   {

@@ -1,7 +1,7 @@
 // Copies of types that stand fuller elsewhere in 001; out of the build (see README).
 // Moved here from src/Tool/SelectRoom.cs.
 
-// The built copy: src/Internal/PELVITOR.cs:195-219
+// The built copy: src/Internal/PELVITOR.cs:31-55
 namespace BriteMex.Tool {
 	public class SelectRoomFinishedEventArgs : EventArgs
 	{

@@ -4,16 +4,16 @@
  */
 namespace BriteMex.Internal
 {
-  public partial class WPFPlugin
-  {
-    public double GetContentWidth()
-    {
-      return mUseInitialClientArea ? mInitialClientWidth : ActualWidth;
-    }
+	public partial class WPFPlugin
+	{
+		public double GetContentWidth()
+		{
+			return mUseInitialClientArea ? mInitialClientWidth : ActualWidth;
+		}
 
-    public double GetContentHeight()
-    {
-      return mUseInitialClientArea ? mInitialClientHeight : ActualHeight;
-    }
-  }
+		public double GetContentHeight()
+		{
+			return mUseInitialClientArea ? mInitialClientHeight : ActualHeight;
+		}
+	}
 }

@@ -13,11 +13,6 @@ namespace BriteMex.Room
     {
         private readonly ulong mHandle;
 
-        static Ceiling()
-        {
-            Engine.DeclareProperty("Room.Ceiling", "pelvitor_room::CeilingGrid::ceilingtype", pelvitor.prop.PropertyType.pt_choice);
-        }
-
         /// <summary>
         /// Creates a ceiling in the model space with the outline pOutline (the corners in order) at
         /// the height pHeight.

@@ -8,11 +8,6 @@ namespace BriteMex.Room
 {
     public partial class Door
     {
-        static Door()
-        {
-            Engine.DeclareProperty("Room.Door", "pelvitor_room::door::LeafType_0", pelvitor.prop.PropertyType.pt_choice);
-        }
-
         /// <summary>
         /// Creates a door in pWall at pPosition (x and y: its place in the plan, z: its distance
         /// to the floor).

@@ -8,12 +8,6 @@ namespace BriteMex.Room
 {
     public partial class GlassPanel
     {
-        static GlassPanel()
-        {
-            Engine.DeclareProperty("Room.GlassPanel", "pelvitor_room::glasspanel::RowCount", pelvitor.prop.PropertyType.pt_int);
-            Engine.DeclareProperty("Room.GlassPanel", "pelvitor_room::glasspanel::ColumnCount", pelvitor.prop.PropertyType.pt_int);
-        }
-
         /// <summary>
         /// Creates a glass panel in pWall at pPosition (x and y: its place in the plan, z: its distance
         /// to the floor).

@@ -30,10 +30,5 @@ namespace BriteMex.Room
                 return result;
             }
         }
-
-        internal unsafe pelvitor.room.IWallElement* getWallElement()
-        {
-            return mWallElement.op_Implicit();
-        }
     }
 }

@@ -3,16 +3,16 @@
  */
 namespace BriteMex.Tool
 {
-  public partial class SelectRoom
-  {
-    /// <summary>Releases the native callback; a second call finds null and does nothing.</summary>
-    private unsafe void ReleaseCallback()
-    {
-      if (mCallback != null)
-      {
-        EomReleaseInvoker.InvokeRelease((eom.IUnknown*)mCallback);
-        mCallback = null;
-      }
-    }
-  }
+	public partial class SelectRoom
+	{
+		/// <summary>Releases the native callback; a second call finds null and does nothing.</summary>
+		private unsafe void ReleaseCallback()
+		{
+			if (mCallback != null)
+			{
+				EomReleaseInvoker.InvokeRelease((eom.IUnknown*)mCallback);
+				mCallback = null;
+			}
+		}
+	}
 }

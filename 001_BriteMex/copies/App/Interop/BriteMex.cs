@@ -184,7 +184,7 @@ namespace BriteMex {
     }
 }
 
-// The built copy: src/_Nati-0_0.cs:1262-1410
+// The built copy: src/_Nati-0_0.cs:1202-1350
 namespace BriteMex {
     public class IBasketItem
     {
@@ -240,7 +240,7 @@ namespace BriteMex {
     }
 }
 
-// The built copy: src/_Nati-0_0.cs:1412-1460
+// The built copy: src/_Nati-0_0.cs:1352-1400
 namespace BriteMex {
     public sealed class IBasketCalcItem
     {
@@ -256,7 +256,7 @@ namespace BriteMex {
     }
 }
 
-// The built copy: src/_Nati-0_0.cs:1586-1619
+// The built copy: src/_Nati-0_0.cs:1403-1436
 namespace BriteMex {
     public sealed class IBasketArticlePriceComponent
     {
@@ -270,7 +270,7 @@ namespace BriteMex {
     }
 }
 
-// The built copy: src/_Nati-0_0.cs:1621-1772
+// The built copy: src/_Nati-0_0.cs:1438-1589
 namespace BriteMex {
     public partial class IBasketArticleCalculation
     {
