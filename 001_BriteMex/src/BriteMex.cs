@@ -409,10 +409,11 @@ namespace BriteMex
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool pDispose)
 		{
-			// The true branch only runs OnDispose; only the false branch reaches ReleaseImpl.
+			// The true branch runs OnDispose first; both branches reach ReleaseImpl.
 			if (pDispose)
 			{
 				OnDispose();
+				ReleaseImpl();
 				return;
 			}
 			ReleaseImpl();
