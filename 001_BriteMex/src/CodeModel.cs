@@ -34,15 +34,17 @@ namespace BriteMex
 
     #region misc
     /// <summary>
-    /// Equality rests on GetHashCode, which is derived from the native pointer, so two distinct
-    /// Material instances wrapping the same native object are equal; a null argument is never
-    /// equal.
+    /// Equality compares the native pointers, so two distinct Material instances wrapping the same
+    /// native object are equal; a null argument or an object of another type is never equal.
     /// </summary>
     public override bool Equals(object pOther)
     {
-      if (pOther is null)
+      if (!(pOther is Material other))
         return false;
-      return GetHashCode() == pOther.GetHashCode();
+      unsafe
+      {
+        return (void*)mImpl.get() == (void*)other.mImpl.get();
+      }
     }
 
     /// <summary>
