@@ -27,7 +27,7 @@ namespace BriteMex
 			get
 			{
 				bool BilinearFiltering = false;
-				if (!Valid) return true;
+				if (!Valid) return BilinearFiltering;
 				
 				BilinearFiltering = Module1.GetImageBilinearFiltering((OdDbObjectId*)this.getImpl());
 				
