@@ -183,23 +183,30 @@ namespace BriteMex
             mImpl = pImpl;
         }
 
+        private static unsafe ICameraEntity Wrap(CameraEntity pCamera)
+        {
+            if (pCamera == null)
+                return null;
+            return pCamera as ICameraEntity ?? new ICameraEntity(pCamera.getCamera());
+        }
+
         public ReadOnlyCollection<ICameraEntity> GetAllCameras() 
         {
             var cameras = mImpl.GetAllCameras();
             var icameras = new List<ICameraEntity>();
             foreach (var camera in cameras)
-                icameras.Add(camera as ICameraEntity);
+                icameras.Add(Wrap(camera));
             return icameras.AsReadOnly();
         }
 
         public ICameraEntity GetCameraByName(string pName) 
         {
-            return mImpl.GetCameraByName(pName) as ICameraEntity;
+            return Wrap(mImpl.GetCameraByName(pName));
         }
 
         public ICameraEntity CreateCamera() 
         {
-            return mImpl.CreateCamera() as ICameraEntity;
+            return Wrap(mImpl.CreateCamera());
         }
 
         public void DeleteCamera(ICameraEntity pCamera) 
