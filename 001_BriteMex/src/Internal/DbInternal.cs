@@ -14,9 +14,9 @@ namespace BriteMex.Internal
 
         public unsafe static void* getEntityImpl( DbEntity pEntity )
         {
-            int* Impl = (int*)( pEntity.getImpl() );
+            void** Impl = (void**)( pEntity.getImpl() );
 
-            void* p = (void*)(Impl[ 1 ]);
+            void* p = Impl[ 1 ];
 
             return p;
         }
