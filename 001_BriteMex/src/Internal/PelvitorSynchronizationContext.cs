@@ -35,12 +35,14 @@ namespace BriteMex.Internal
         throw new ArgumentNullException("pCallback is null");
       }
 
-      ManualResetEvent completed = new ManualResetEvent(false /*initialState*/);
-      var wrapper = Tuple.Create<SendOrPostCallback, Object, ManualResetEvent>(pCallback, pParam, completed);
-      // Send must not be called on the thread that runs ProcessCallbacks, because WaitOne would
-      // then wait for work only that same thread can do.
-      Post(SendOrPostCallback_BlockingWrapper, wrapper);
-      completed.WaitOne();
+      using (ManualResetEvent completed = new ManualResetEvent(false /*initialState*/))
+      {
+        var wrapper = Tuple.Create<SendOrPostCallback, Object, ManualResetEvent>(pCallback, pParam, completed);
+        // Send must not be called on the thread that runs ProcessCallbacks, because WaitOne would
+        // then wait for work only that same thread can do.
+        Post(SendOrPostCallback_BlockingWrapper, wrapper);
+        completed.WaitOne();
+      }
     }
 
     public void ProcessCallbacks()
