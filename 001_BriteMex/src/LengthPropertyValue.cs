@@ -41,6 +41,11 @@ namespace BriteMex
             this.DisposeCore();
         }
 
+        ~LengthValueHandle()
+        {
+            this.Dispose(false);
+        }
+
         [HandleProcessCorruptedStateExceptions]
         protected void Dispose([MarshalAs(UnmanagedType.U1)] bool pDisposing)
         {
