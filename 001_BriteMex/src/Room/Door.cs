@@ -10,7 +10,7 @@ namespace BriteMex.Room
     /// <summary>
     /// Doors can be added to one or more <see cref="Wall"/>s.
     /// </summary>
-    public class Door : WallElement
+    public partial class Door : WallElement
     {
         private DoorHandle mDoorGeom;
 
