@@ -27,6 +27,7 @@ namespace msclr.interop {
       // A zero _ip means no buffer was allocated, so FreeHGlobal is skipped.
       if (_ip != System.IntPtr.Zero) {
         System.Runtime.InteropServices.Marshal.FreeHGlobal(_ip);
+        _ip = System.IntPtr.Zero;
       }
     }
     /// <summary>
