@@ -54,35 +54,44 @@ namespace SamplePlugin.ArticleHelper
 			// The default behavior of the App scales entities with a heuristic
 			// The unit detection can also fail, e.g. when the eaten AutoCAD file has no unit header
 			// Can be overriden (which also can fail, e.g. when it's a 2D file)
+			var previousDialogOverride = PelvitorApp.DialogOverride;
 			PelvitorApp.DialogOverride = new CustomDialogOverride();
 
-			fileDialog.Title = I18N._("Select 2D Geometrics");
-			if (fileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			try
 			{
-				if (!Document.Layers.GetAllLayerNames().Contains(CustomLayerName_2_dimensional))
+				fileDialog.Title = I18N._("Select 2D Geometrics");
+				if (fileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
-					Document.Layers.CreateLayer(CustomLayerName_2_dimensional);
-				}
+					if (!Document.Layers.GetAllLayerNames().Contains(CustomLayerName_2_dimensional))
+					{
+						Document.Layers.CreateLayer(CustomLayerName_2_dimensional);
+					}
 
-				var entityRef = LoadEntities(fileDialog.FileName, CustomLayerName_2_dimensional);
-				if (entityRef != null)
+					var entityRef = LoadEntities(fileDialog.FileName, CustomLayerName_2_dimensional);
+					if (entityRef != null)
+					{
+						entityReferences.Add(entityRef);
+					}
+				}
+				fileDialog.Title = I18N._("Select 3D Geometrics");
+				if (fileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
-					entityReferences.Add(entityRef);
+					if (!Document.Layers.GetAllLayerNames().Contains(CustomLayerName_3_dimensional))
+					{
+						Document.Layers.CreateLayer(CustomLayerName_3_dimensional);
+					}
+
+					var entityRef = LoadEntities(fileDialog.FileName, CustomLayerName_3_dimensional);
+					if (entityRef != null)
+					{
+						entityReferences.Add(entityRef);
+					}
 				}
 			}
-			fileDialog.Title = I18N._("Select 3D Geometrics");
-			if (fileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			finally
 			{
-				if (!Document.Layers.GetAllLayerNames().Contains(CustomLayerName_3_dimensional))
-				{
-					Document.Layers.CreateLayer(CustomLayerName_3_dimensional);
-				}
-
-				var entityRef = LoadEntities(fileDialog.FileName, CustomLayerName_3_dimensional);
-				if (entityRef != null)
-				{
-					entityReferences.Add(entityRef);
-				}
+				PelvitorApp.DialogOverride = previousDialogOverride;
+				fileDialog.Dispose();
 			}
 
 			// Neither of the selected files was succesfully opened
