@@ -76,6 +76,7 @@ namespace SamplePlugin.ArticleHelper
 
             // customize plugin dialog to scale entities
             IAppDialogOverride customDialogovverride = new CustomDialogOverride();
+            IAppDialogOverride previousDialogOverride = PelvitorApp.DialogOverride;
             // This is set before either InsertPlanning call, so both imports go through the
             // override.
             PelvitorApp.DialogOverride = customDialogovverride;
@@ -102,6 +103,8 @@ namespace SamplePlugin.ArticleHelper
                 if (block != null)
                     blockRefs.Add(block);
             }
+            PelvitorApp.DialogOverride = previousDialogOverride;
+            ofd.Dispose();
 
             //no geometry  selected, this is not usefull, we could create a empty article but i prefer to end this process here
             if (blockRefs.Count == 0)
