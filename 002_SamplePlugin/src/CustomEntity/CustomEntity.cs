@@ -91,6 +91,11 @@ namespace SamplePlugin.CustomEntity
 
         public void Abort()
         {
+            if (mRect != null)
+            {
+                mRect.Dispose();
+                mRect = null;
+            }
         }
 
         public void Finish()
@@ -363,6 +368,11 @@ namespace SamplePlugin.CustomEntity
 
         void RedrawGrid()
         {
+            if (Rows == 0 || Columns == 0)
+            {
+                return;
+            }
+
             Block referencedBlock = parentDocument.Blocks.GetBlock(gridEntity.Block);
 
             var bounds = gridEntity.GetBoundingBox(GeMatrix.Identity);
