@@ -52,7 +52,11 @@ namespace SamplePlugin.CustomEntity
 
         public void Abort()
         {
-
+            if (mRect != null)
+            {
+                mRect.Dispose();
+                mRect = null;
+            }
         }
 
         public void Finish()
