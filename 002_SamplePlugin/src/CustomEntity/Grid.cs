@@ -245,8 +245,9 @@ namespace SamplePlugin.CustomEntity
             // would divide by zero and put lines at NaN, so the geometry drawn so far stays.
             if (this.Rows <= 0 || this.Columns <= 0)
                 return;
-            // The reference's bounds under an identity matrix give the grid's current size, so a
-            // redraw keeps its width and height.
+            // The reference's bounds under an identity matrix give the grid's current size when it
+            // is drawn as lines; for points the size comes from the cell centers, so a redraw keeps
+            // its width and height.
             Block b = parentDocument.Blocks.GetBlock(gridEntity.Block);
             GeBoundingBox3d bounds = gridEntity.GetBoundingBox(GeMatrix.Identity);
             //remove all polylines and points
@@ -256,12 +257,21 @@ namespace SamplePlugin.CustomEntity
                 // the other style behind.
                 l.Delete();
             }
+            bool hasPoints = false;
+            double minX = 0, maxX = 0, minY = 0, maxY = 0;
             foreach (DbPoint p in b.GetEntities<DbPoint>())
             {
+                GeVec3d pos = p.Position;
+                minX = hasPoints ? Math.Min(minX, pos.x) : pos.x;
+                maxX = hasPoints ? Math.Max(maxX, pos.x) : pos.x;
+                minY = hasPoints ? Math.Min(minY, pos.y) : pos.y;
+                maxY = hasPoints ? Math.Max(maxY, pos.y) : pos.y;
+                hasPoints = true;
                 p.Delete();
             }
             //create new grid
-            GeVec3d dims = bounds.Max - bounds.Min;
+            // Cell centers lie half a cell in from each edge, so first plus last center gives the full size.
+            GeVec3d dims = hasPoints ? new GeVec3d(minX + maxX, minY + maxY, 0) : bounds.Max - bounds.Min;
             // Example: bounds 100 by 50 with 5 rows and 10 columns give rowHeight 10 and
             // columnWidth 10.
             double rowHeight = dims.y / this.Rows;
