@@ -62,7 +62,7 @@ namespace SamplePlugin
         private void WriteComponent(GeComponent component, StringBuilder sb)
         {
             if (!string.IsNullOrEmpty(component.Name))
-                sb.AppendLine("<name>" + component.Name + "</name>");
+                sb.AppendLine("<name>" + System.Security.SecurityElement.Escape(component.Name) + "</name>");
             if (component.Instances != null)
             {
                 foreach (GeComponentInstance instance in component.Instances)
@@ -107,7 +107,7 @@ namespace SamplePlugin
             // Expects Get to return at least 16 values; each one is followed by a comma, the last
             // one included.
             for (int i = 0; i < 16; i++)
-                sb.Append(transform[i] + ",");
+                sb.Append(transform[i].ToString(System.Globalization.CultureInfo.InvariantCulture) + ",");
             sb.AppendLine("</transform>");
             sb.AppendLine("</componentInstance>");
         }
@@ -142,7 +142,7 @@ namespace SamplePlugin
                 {
                     // Each vertex becomes "x;y;z;", so a mesh with two vertices yields six values
                     // and six semicolons; a null vertex list leaves the element empty.
-                    pStringBuilder.Append(vertex.x + ";" + vertex.y + ";" + vertex.z + ";");
+                    pStringBuilder.Append(vertex.x.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";" + vertex.y.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";" + vertex.z.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";");
                 }
             }
             pStringBuilder.AppendLine("</vertices>");
