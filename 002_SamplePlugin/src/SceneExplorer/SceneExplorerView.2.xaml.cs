@@ -73,7 +73,15 @@ namespace SamplePlugin.SceneExplorer
             string id = (sender as TreeViewItem).Header.ToString().Split(' ')[0];
             mSceneExplorer.EntitySelected(id);
 
-            DbBlockReference lEntity = DbEntity.FromId(id) as DbBlockReference;
+            DbBlockReference lEntity = null;
+            try
+            {
+                lEntity = DbEntity.FromId(id) as DbBlockReference;
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
             TagItem(lEntity != null ? lEntity.Block : "");
         }
 
