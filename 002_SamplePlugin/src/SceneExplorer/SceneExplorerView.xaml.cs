@@ -122,12 +122,12 @@ namespace SamplePlugin.SceneExplorer
         /// <param name="pHeader"></param>
         private void TagItem(string pHeader)
         {
-            // Earlier tags are reset to black before a new one is set, so at most one item is red
-            // at a time.
+            // Earlier tags are reset to the default text color before a new one is set, so at most
+            // one item is red at a time.
             foreach (TreeViewItem it in mTaggedItems)
             {
                 TreeViewItem itemToFormat = it;
-                itemToFormat.Foreground = Brushes.Black;
+                itemToFormat.ClearValue(Control.ForegroundProperty);
             }
             mTaggedItems.Clear();
 
