@@ -192,8 +192,10 @@ namespace MSOExport
                 {
                     // Passing "-debug" on the host's command line keeps Excel visible and leaves
                     // the workbook open after saving.
-                    MSOExport.WrapExcel.File file = new MSOExport.WrapExcel.File(basket, Environment.GetCommandLineArgs().Contains("-debug"), progress);
-                    file.Write(outputFile);
+                    using (MSOExport.WrapExcel.File file = new MSOExport.WrapExcel.File(basket, Environment.GetCommandLineArgs().Contains("-debug"), progress))
+                    {
+                        file.Write(outputFile);
+                    }
                 }
             }
         }

@@ -60,9 +60,9 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// Drops the workbook without saving; using it afterwards throws.
+        /// Drops the workbook without saving, whatever SaveChanges says; using it afterwards throws.
         /// </summary>
-        public void Close()
+        public void Close(object SaveChanges = null)
         {
             if (mBook != null)
             {

@@ -2,8 +2,9 @@
  * Starts its own Excel instance by CLSID and builds a new workbook with three sheets in the
  * constructor: cost calculation on the default sheet, then article list and form. Both are added
  * with no position, so each goes before the active sheet. Write saves to the given path and,
- * outside debug mode, closes the workbook and quits Excel. Dispose disposes the sheet wrappers and
- * then releases the workbook and application wrappers.
+ * outside debug mode, closes the workbook and quits Excel. Dispose disposes the sheet wrappers,
+ * closes and quits as Write does when Write has not, and then releases the workbook and application
+ * wrappers; a constructor that fails closes and quits before it throws.
  */
 using System;
 using System.Runtime.InteropServices;
@@ -22,6 +23,7 @@ namespace MSOExport.WrapExcel
         private readonly Sheet.Formular formular;
         private readonly Sheet.ArticleList articleList;
         private readonly Sheet.HeadCalculation headCalc;
+        private bool closed;
 
         public File(IBasket basket, bool debug = false, ProgressWrapper progressWrapper = null)
         {
@@ -42,10 +44,22 @@ namespace MSOExport.WrapExcel
                 app.Visible = false;
             }
 
-            workbook = app.Workbooks.Add();
-            headCalc = new Sheet.HeadCalculation(basket, workbook.ActiveSheet, this.progressWrapper);
-            articleList = new Sheet.ArticleList(basket, workbook.Sheets.Add(Type.Missing, Type.Missing, 1), this.progressWrapper);
-            formular = new Sheet.Formular(basket, workbook.Sheets.Add(Type.Missing, Type.Missing, 1), this.progressWrapper);
+            try
+            {
+                workbook = app.Workbooks.Add();
+                headCalc = new Sheet.HeadCalculation(basket, workbook.ActiveSheet, this.progressWrapper);
+                articleList = new Sheet.ArticleList(basket, workbook.Sheets.Add(Type.Missing, Type.Missing, 1), this.progressWrapper);
+                formular = new Sheet.Formular(basket, workbook.Sheets.Add(Type.Missing, Type.Missing, 1), this.progressWrapper);
+            }
+            catch
+            {
+                if (!debug)
+                {
+                    workbook?.Close(false);
+                    app.Quit();
+                }
+                throw;
+            }
 
             app.DisplayAlerts = displayAlertsTmp;
         }
@@ -65,6 +79,7 @@ namespace MSOExport.WrapExcel
             {
                 workbook.Close();
                 app.Quit();
+                closed = true;
             }
         }
 
@@ -73,6 +88,13 @@ namespace MSOExport.WrapExcel
             formular?.Dispose();
             articleList?.Dispose();
             headCalc?.Dispose();
+
+            if (!debug && !closed)
+            {
+                closed = true;
+                workbook?.Close(false);
+                app.Quit();
+            }
 
             CommonCommands.ReleaseComObject(this.workbook);
             CommonCommands.ReleaseComObject(this.app);
