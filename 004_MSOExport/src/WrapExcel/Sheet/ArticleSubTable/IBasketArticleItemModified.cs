@@ -99,12 +99,12 @@ namespace MSOExport.WrapExcel.Sheet.ArticleSubTable
 		{
 			// Header discount and surcharge are spread onto each article in proportion to its net
 			// price.
-			return CalculatePercentageValueBasedOnRelative(this.basket.Calculation.HeaderDiscount.Relative, this.Article.Calculation.NetPrice);
+			return CalculatePercentageValueBasedOnRelative(this.basket.Calculation.HeaderDiscount.Relative, this.Article?.Calculation?.NetPrice);
 		}
 
 		IBasketCalcItem CalculateHeadAddCharge()
 		{
-			return CalculatePercentageValueBasedOnRelative(this.basket.Calculation.HeaderAddCharge.Relative, this.Article.Calculation.NetPrice);
+			return CalculatePercentageValueBasedOnRelative(this.basket.Calculation.HeaderAddCharge.Relative, this.Article?.Calculation?.NetPrice);
 		}
 
 		IBasketCalcItem CalculatePercentageValueBasedOnRelative(Currency relative, IBasketCalcItem baseP)
@@ -132,7 +132,7 @@ namespace MSOExport.WrapExcel.Sheet.ArticleSubTable
 			// Adjusted net = article net + header surcharge − header discount, for both single and
 			// total.
 			var single = new Currency(netto?.Single?.Unit, (netto?.Single?.Value ?? 0) + (headAddCharge?.Single?.Value ?? 0) - (headDiscount?.Single?.Value ?? 0));
-			var totals = new Currency(netto.Total.Unit, (netto?.Total?.Value ?? 0) + (headAddCharge?.Total?.Value ?? 0) - (headDiscount?.Total?.Value ?? 0));
+			var totals = new Currency(netto?.Total?.Unit, (netto?.Total?.Value ?? 0) + (headAddCharge?.Total?.Value ?? 0) - (headDiscount?.Total?.Value ?? 0));
 			return new IBasketCalcItem()
 			{
 				Relative = null,
@@ -151,8 +151,8 @@ namespace MSOExport.WrapExcel.Sheet.ArticleSubTable
 				return new IBasketCalcItem()
 				{
 					Relative = new Currency("%", 0),
-					Single = new Currency(purch.Single.Unit, 0),
-					Total = new Currency(purch.Total.Unit, 0)
+					Single = new Currency(purch?.Single?.Unit, 0),
+					Total = new Currency(purch?.Total?.Unit, 0)
 				};
 			var mrg = (nett?.Total?.Value ?? 0) - (purch?.Total?.Value ?? 0);
 			// Margin percent is relative to purchase: net 120 over purchase 100 gives 20.
