@@ -32,12 +32,12 @@ namespace MSOExport.WrapExcel.Sheet.ArticleSubTable
 			ret[i++] = calc?.PurchasePrice?.Total?.Value ?? 0;
 			ret[i++] = calc?.SalesPrice?.Single?.Value ?? 0;
 			ret[i++] = calc?.SalesPrice?.Total?.Value ?? 0;
-			// Unlike HeadDiscounts, article percentages are written as stored, without dividing by
-			// 100, before the percentage format is applied.
-			ret[i++] = calc?.ArticleDiscount?.Relative?.Value ?? 0;
+			// As with HeadDiscounts, article percentages are divided by 100 before the percentage
+			// format is applied.
+			ret[i++] = (calc?.ArticleDiscount?.Relative?.Value ?? 0) / 100;
 			ret[i++] = calc?.ArticleDiscount?.Single?.Value ?? 0;
 			ret[i++] = calc?.ArticleDiscount?.Total?.Value ?? 0;
-			ret[i++] = calc?.ArticleAddCharge?.Relative?.Value ?? 0;
+			ret[i++] = (calc?.ArticleAddCharge?.Relative?.Value ?? 0) / 100;
 			ret[i++] = calc?.ArticleAddCharge?.Single?.Value ?? 0;
 			ret[i++] = calc?.ArticleAddCharge?.Total?.Value ?? 0;
 			ret[i++] = calc?.NetPrice?.Single?.Value ?? 0;
