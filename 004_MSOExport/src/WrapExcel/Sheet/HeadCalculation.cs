@@ -125,10 +125,9 @@ namespace MSOExport.WrapExcel.Sheet
             var ret = new BriteMex.IBasketCalcItem()
             {
                 Relative = new BriteMex.Currency("%", discount),
-                Single = new BriteMex.Currency(basePrice.Unit, basePriceValue)
+                Single = new BriteMex.Currency(basePrice.Unit, basePriceValue - (afterDiscountPrice?.Value ?? basePriceValue))
             };
-            // Total is a copy of Single, so both hold the base price rather than the discount
-            // amount.
+            // Total is a copy of Single, so both hold the discount amount.
             ret.Total = new BriteMex.Currency(ret.Single);
             return ret;
         }
