@@ -20,6 +20,7 @@ namespace pelvitor.ospray
       {
          TimerCallback cb = new TimerCallback( OnUpdateTimer);
          int interval = cUpdateInterval;
+         mTimerDisposed = false;
          mUpdateTimer = new System.Threading.Timer( cb, null, interval, interval);
       }
 
@@ -38,6 +39,7 @@ namespace pelvitor.ospray
                mTimerDisposed = true;
                }
             imageUpdateDisposed.WaitOne();
+            imageUpdateDisposed.Close();
             mUpdateTimer = null;
             }
       }
