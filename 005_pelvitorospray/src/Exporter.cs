@@ -279,7 +279,7 @@ namespace pelvitor.ospray
 
 			//we need two entries in our material cache, because the document might have 
 			//the same material name for two different materials - a room one and an entity one
-			if (mMaterialCache.TryGetValue (key, out id) || id == 0) {
+			if (mMaterialCache.TryGetValue (key, out id) && id != 0) {
 				BriteMex.Material matPhys = mMain.Document.Materials.GetMaterial2 (pName);
 				if (matPhys == null) {
 					return;
@@ -294,7 +294,7 @@ namespace pelvitor.ospray
 
 			id = 0;
 			key.IsRoomMaterial = true;
-			if (mMaterialCache.TryGetValue (key, out id) || id == 0) {
+			if (mMaterialCache.TryGetValue (key, out id) && id != 0) {
 				BriteMex.Material matRoom = mMain.Document.Materials.GetMaterial2 (pName);
 				if (matRoom != null) {
 					Material mat = ConvertMaterial (matRoom, key.MeshColor, true);
