@@ -30,14 +30,8 @@ namespace pelvitor.ospray
 				int result = 0;
 				// Overflow is fine, just wrap
 				unchecked {
-					if (Vertices != null) {
-						result = Vertices.GetHashCode ();
-					}
-					if (Normals != null) {
-						result = Normals.GetHashCode () + result * 31;
-					}
-					if (TexCoords != null) {
-						result = TexCoords.GetHashCode () + result * 31;
+					if (geMesh != null) {
+						result = geMesh.GetHashCode ();
 					}
 				}
 
@@ -55,7 +49,7 @@ namespace pelvitor.ospray
 		}
 
 		public IndexedMesh GetOptimizedMesh(Mesh pMesh) {
-			if (pMesh == null || pMesh.Vertices == null) {
+			if (pMesh == null || pMesh.Vertices == null || pMesh.Vertices.Length == 0) {
 				return null;
 			}
 
@@ -281,8 +275,8 @@ namespace pelvitor.ospray
 				indexedMesh.TexCoords = new GeVec2f[vertexCount];
 			}
 
-			// allVertices[0] is read without a length check, so an empty vertex array would throw
-			// here.
+			// allVertices[0] is read without a length check; GetOptimizedMesh passes no empty vertex
+			// array.
 			VertexData previous = allVertices [0];
 			uint cleanedIndex = 0;
 			allVertices[0].NewIndex = 0;
