@@ -186,7 +186,7 @@ namespace pelvitor.ospray
          // If no record reaches half the time, the mean stays 0.
          foreach (RenderProgressRecord rec in mProgressData)
          {
-            if (rec.time >= halfTime)
+            if (rec.time >= halfTime && rec.time > 0)
             {
                //... and estimate the measured average samples per pixel
                meanSamplesPerPixel = (double)rec.samples * finalTime / rec.time;
@@ -199,8 +199,8 @@ namespace pelvitor.ospray
          message += "file:" + mPlugin.Document.DocumentName + '\n';
          message += "variance threshold: " + mRenderer.GetRenderSettings().VarianceThreshold + '\n';
          message += "total: " + finalTime + '\n';
-         message += "average samples per pixel: " + meanSamplesPerPixel;
-         // The message has no trailing newline, so the next entry starts on the same line.
+         message += "average samples per pixel: " + meanSamplesPerPixel + '\n';
+         // The message ends with a newline, so the next entry starts on its own line.
          System.IO.File.AppendAllText(
             System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop) + "\\ospray.log",
             message);
