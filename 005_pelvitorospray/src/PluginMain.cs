@@ -212,6 +212,7 @@ namespace pelvitor.ospray
                 if (!mOSPRay.Init())
                 {
                     HandleError("Failed to initialize OSPRay Render.");
+                    ExitOSPRayProcess();
                     return null;
                 }
 
@@ -219,6 +220,7 @@ namespace pelvitor.ospray
                 if (!exporter.Initialize())
                 {
                     HandleError("Failed to initialize Exporter.");
+                    ExitOSPRayProcess();
                     return null;
                 }
                 return exporter;
@@ -226,8 +228,8 @@ namespace pelvitor.ospray
             catch (Exception e)
             {
                 HandleError(e);
-                // Failures that throw also end the render process. The early returns above only
-                // show a message and leave any started process as it is.
+                // Failures that throw also end the render process, as do the initialization
+                // failures above.
                 ExitOSPRayProcess();
                 return null;
             }
