@@ -26,6 +26,7 @@ namespace pelvitor.ospray
       {
          TimerCallback cb = new TimerCallback(OnUpdateTimer);
          int interval = cUpdateInterval;
+         mTimerDisposed = false;
          mUpdateTimer = new System.Threading.Timer(cb, null, interval, interval);
       }
 
@@ -40,6 +41,7 @@ namespace pelvitor.ospray
                mTimerDisposed = true;
             }
             imageUpdateDisposed.WaitOne();
+            imageUpdateDisposed.Dispose();
             mUpdateTimer = null;
          }
       }
