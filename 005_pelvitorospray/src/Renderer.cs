@@ -392,7 +392,7 @@ namespace pelvitor.ospray
             }
 
             // Bit 1 requests the color buffer and is set on every update.
-            mPendingImageUpdateFlags = 1; // color is always set
+            mPendingImageUpdateFlags |= 1; // color is always set
             if (pAllowDenoising && DenoisingEnabled)
             {
                 // if denoising is enabled, we need all render buffers to do it
