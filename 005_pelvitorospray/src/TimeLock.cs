@@ -18,16 +18,22 @@ namespace pelvitor.ospray
          // A time of zero or less leaves the lock unchanged.
          if (pTime > 0)
             {
-            Timer unlockTimer = mUnlockTimer;
-            if (unlockTimer != null)
+            lock (mSync)
                {
-               // The earlier timer is stopped so it cannot clear the lock before the new time runs
-               // out.
-               unlockTimer.Change(Timeout.Infinite, Timeout.Infinite);
+               Timer unlockTimer = mUnlockTimer;
+               if (unlockTimer != null)
+                  {
+                  // The earlier timer is stopped and released so it cannot clear the lock before the
+                  // new time runs out.
+                  unlockTimer.Dispose();
+                  }
+               mLocked = true;
+               Timer timer = null;
+               TimerCallback cb = new TimerCallback( s => OnUnlockTimer(timer));
+               timer = new Timer(cb, null, Timeout.Infinite, Timeout.Infinite);
+               mUnlockTimer = timer;
+               timer.Change(pTime, Timeout.Infinite);
                }
-            mLocked = true;
-            TimerCallback cb = new TimerCallback( OnUnlockTimer);
-            mUnlockTimer = new Timer(cb, null, pTime, Timeout.Infinite);
             }
          }
 
@@ -41,10 +47,18 @@ namespace pelvitor.ospray
 
       private void OnUnlockTimer(Object stateInfo)
       {
-         mUnlockTimer = null;
-         mLocked = false;
+         lock (mSync)
+            {
+            if (stateInfo == mUnlockTimer)
+               {
+               mUnlockTimer = null;
+               mLocked = false;
+               }
+            }
+         ((Timer)stateInfo).Dispose();
       }
 
+      private readonly Object mSync = new Object();
       System.Threading.Timer mUnlockTimer;
       bool mLocked;
       }
