@@ -36,7 +36,7 @@ namespace MSOExport.WrapExcel.Sheet.ArticleSubTable
 			ret[3] = bItemMod?.AdjustedNetto?.Total?.Value ?? 0;
 			ret[4] = bItemMod?.AdjustedMargin?.Single?.Value ?? 0;
 			ret[5] = bItemMod?.AdjustedMargin?.Total?.Value ?? 0;
-			ret[6] = bItemMod?.AdjustedMargin?.Relative?.Value ?? 0;
+			ret[6] = (bItemMod?.AdjustedMargin?.Relative?.Value ?? 0) / 100;
 		}
 
 		public override void SetFormatingOnColumnsAfterAddingItems(int startRow, int endRow, int startColumn, Worksheet sheet)
