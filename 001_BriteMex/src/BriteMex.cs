@@ -762,7 +762,7 @@ namespace BriteMex
 		}
 
 		/// <summary>
-		/// An invalid entity reads as true but throws on write; the setter calls native code only
+		/// An invalid entity reads as false but throws on write; the setter calls native code only
 		/// when the value differs.
 		/// </summary>
 		public unsafe bool BilinearFiltering
@@ -772,7 +772,7 @@ namespace BriteMex
 			{
 				if (!Valid)
 				{
-					return true;
+					return false;
 				}
 				bool result = Methods.imageBilinearFiltering((OdDbObjectId*)getImpl());
 				GC.KeepAlive(this);
