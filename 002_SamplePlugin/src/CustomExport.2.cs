@@ -46,7 +46,7 @@ namespace SamplePlugin
 		private void WriteComponent( GeComponent component, StringBuilder sb )
 		{
 			if( !string.IsNullOrEmpty(component.Name) )
-				sb.AppendLine("<name>" + component.Name + "</name>");
+				sb.AppendLine("<name>" + System.Security.SecurityElement.Escape(component.Name) + "</name>");
 			
 			if( component.Instances != null )
 			{	// write a sub-hierarchy of child xml component references - instances
@@ -89,7 +89,7 @@ namespace SamplePlugin
 			sb.Append("<transform>");
 			for( int i = 0; i < 16; ++i )
 			{
-				sb.Append(data[i] + ",");
+				sb.Append(data[i].ToString(System.Globalization.CultureInfo.InvariantCulture) + ",");
 			}
 			sb.AppendLine("</transform>");
 			sb.AppendLine("</componentInstance>");
@@ -123,7 +123,7 @@ namespace SamplePlugin
 			{
 				foreach (GeVec3f vertex in pMesh.Vertices)
 				{
-					pStringBuilder.Append(vertex.x + ";" + vertex.y + ";" + vertex.z + ";");
+					pStringBuilder.Append(vertex.x.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";" + vertex.y.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";" + vertex.z.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";");
 				}
 			}
 			pStringBuilder.AppendLine("</vertices>");
