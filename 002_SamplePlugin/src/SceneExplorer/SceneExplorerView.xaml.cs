@@ -107,7 +107,15 @@ namespace SamplePlugin.SceneExplorer
             mSceneExplorer.EntitySelected(entityId);
             // Only a block reference points at another block; that block's name is the header of
             // the top-level item to mark red.
-            DbBlockReference bref = DbEntity.FromId(entityId) as DbBlockReference;
+            DbBlockReference bref = null;
+            try
+            {
+                bref = DbEntity.FromId(entityId) as DbBlockReference;
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
             if (bref != null)
             {
                 TagItem(bref.Block);
