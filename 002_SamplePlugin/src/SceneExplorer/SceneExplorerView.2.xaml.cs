@@ -89,7 +89,7 @@ namespace SamplePlugin.SceneExplorer
         {
             foreach (TreeViewItem lItem in mTaggedItems)
             {
-                lItem.Foreground = Brushes.Black;
+                lItem.ClearValue(Control.ForegroundProperty);
             }
             mTaggedItems.Clear();
 
