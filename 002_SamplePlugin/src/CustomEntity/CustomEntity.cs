@@ -1,4 +1,5 @@
 // Notice that within the grid constructor is where we create the actual geometry.
+using System;
 using System.Collections.Generic;
 using System.IO;
 using BriteMex;
@@ -380,12 +381,21 @@ namespace SamplePlugin.CustomEntity
             {
                 lLine.Delete();
             }
+            bool hasPoints = false;
+            double minX = 0, maxX = 0, minY = 0, maxY = 0;
             foreach (DbPoint lPoint in referencedBlock.GetEntities<DbPoint>())
             {
+                GeVec3d pos = lPoint.Position;
+                minX = hasPoints ? Math.Min(minX, pos.x) : pos.x;
+                maxX = hasPoints ? Math.Max(maxX, pos.x) : pos.x;
+                minY = hasPoints ? Math.Min(minY, pos.y) : pos.y;
+                maxY = hasPoints ? Math.Max(maxY, pos.y) : pos.y;
+                hasPoints = true;
                 lPoint.Delete();
             }
 
-            GeVec3d dim = bounds.Max - bounds.Min;
+            // Cell centers lie half a cell in from each edge, so first plus last center gives the full size.
+            GeVec3d dim = hasPoints ? new GeVec3d(minX + maxX, minY + maxY, 0) : bounds.Max - bounds.Min;
             double rowHeight = dim.y / Rows;
             double columnWidth = dim.x / Columns;
 
