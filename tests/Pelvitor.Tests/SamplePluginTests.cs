@@ -152,6 +152,14 @@ namespace Pelvitor.Tests
       ITool tool = mActions.getRegisteredTools()[Key + "DrawGrid"].Instance;
       var template = new PluginToolTemplate();
       Assert.True(tool.Start("", template));
+      var before = Engine.All("overlay");
+      template.SetPoint(new GeVec3d(0, 0, 0));
+      tool.FinishPoint();
+      EngineObject outline = Assert.Single(Engine.All("overlay").Except(before));
+      tool.Abort();
+      Assert.True(outline.Erased);
+
+      Assert.True(tool.Start("", template));
       foreach (var point in new[] { new GeVec3d(0, 0, 0), new GeVec3d(10, 5, 0) })
       {
         template.SetPoint(point);
@@ -166,6 +174,15 @@ namespace Pelvitor.Tests
       Assert.Equal("10", rows.Value.ValueAsString);
       Assert.True(rows.SetValue(new IntPropertyValue(4), false));
       Assert.Equal("4", grid.GetPropertyProvider().GetProperty("brametra::SamplePlugin::Grid::Rows").Value.ValueAsString);
+
+      // Drawn as points and back as lines, with the rows changed between, the grid keeps its size.
+      IPropertyProvider provider = grid.GetPropertyProvider();
+      Assert.True(provider.GetProperty("brametra::SamplePlugin::Grid::Style").SetValue(new ChoicePropertyValue("Points"), false));
+      Assert.True(provider.GetProperty("brametra::SamplePlugin::Grid::Rows").SetValue(new IntPropertyValue(5), false));
+      Assert.True(provider.GetProperty("brametra::SamplePlugin::Grid::Style").SetValue(new ChoicePropertyValue("Lines"), false));
+      GeBoundingBox3d bounds = grid.GetBoundingBox(GeMatrix.Identity);
+      Assert.Equal(10, bounds.Max.x - bounds.Min.x, 6);
+      Assert.Equal(5, bounds.Max.y - bounds.Min.y, 6);
     }
   }
 }
