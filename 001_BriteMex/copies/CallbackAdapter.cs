@@ -1,7 +1,7 @@
 // Copies of types that stand fuller elsewhere in 001; out of the build (see README).
 // Moved here from src/CallbackAdapter.cs.
 
-// The built copy: src/BriteMex.Renderer.IVectorRenderer.EoRenderer..cs:9-45
+// The built copy: src/BriteMex.Renderer.IVectorRenderer.EoRenderer.cs:9-45
 namespace BriteMex {
     internal sealed partial class RenderCallbackHandle
         : IDisposable
@@ -47,7 +47,7 @@ namespace BriteMex {
     }
 }
 
-// The built copy: src/BriteMex.Renderer.IVectorRenderer.EoRenderer..cs:46-87
+// The built copy: src/BriteMex.Renderer.IVectorRenderer.EoRenderer.cs:46-87
 namespace BriteMex {
     internal sealed class FreeImageHandle
         : IDisposable

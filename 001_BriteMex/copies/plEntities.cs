@@ -1,7 +1,7 @@
 // Copies of types that stand fuller elsewhere in 001; out of the build (see README).
 // Moved here from src/plEntities.cs.
 
-// The built copy: src/_Nati-0_0.cs:24-214
+// The built copy: src/NativeWrappers.cs:24-214
 namespace BriteMex {
 	[EditorBrowsable(EditorBrowsableState.Never), Obsolete("Please use class DocumentManager.", true)]
 	public sealed class IDocumentManager

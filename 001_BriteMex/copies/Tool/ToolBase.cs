@@ -1,7 +1,7 @@
 // Copies of types that stand fuller elsewhere in 001; out of the build (see README).
 // Moved here from src/Tool/ToolBase.cs.
 
-// The built copy: src/Tool/BriteMex.Tool.ToolCallbackEventArgs..cs:6-22
+// The built copy: src/Tool/BriteMex.Tool.ToolCallbackEventArgs.cs:6-22
 namespace BriteMex.Tool {
     /// <summary>
     /// Immutable result of a tool run; an aborted run always carries a null entity.

@@ -1,7 +1,7 @@
 // Copies of types that stand fuller elsewhere in 001; out of the build (see README).
 // Moved here from src/App/Interop/BriteMex.cs.
 
-// The built copy: src/_Nati-0_0.cs:265-327
+// The built copy: src/NativeWrappers.cs:265-327
 namespace BriteMex {
     internal sealed class PropertyHandle : IDisposable
     {
@@ -45,7 +45,7 @@ namespace BriteMex {
     }
 }
 
-// The built copy: src/_Nati-0_0.cs:329-370
+// The built copy: src/NativeWrappers.cs:329-370
 namespace BriteMex {
     internal sealed class DescriptorHandle : IDisposable
     {
@@ -84,7 +84,7 @@ namespace BriteMex {
     }
 }
 
-// The built copy: src/_Nati-0_0.cs:372-395
+// The built copy: src/NativeWrappers.cs:372-395
 namespace BriteMex {
     internal class Win32Window : IWin32Window
     {
@@ -102,7 +102,7 @@ namespace BriteMex {
     }
 }
 
-// The built copy: src/_Nati-0_0.cs:533-577
+// The built copy: src/NativeWrappers.cs:533-577
 namespace BriteMex.Articles {
     public sealed partial class ArticleEntity
     {
@@ -131,7 +131,7 @@ namespace BriteMex.Articles {
     }
 }
 
-// The built copy: src/_Nati-0_0.cs:793-864
+// The built copy: src/NativeWrappers.cs:793-864
 namespace BriteMex {
     public class IArticleEntity
     {
@@ -184,7 +184,7 @@ namespace BriteMex {
     }
 }
 
-// The built copy: src/_Nati-0_0.cs:1202-1350
+// The built copy: src/NativeWrappers.cs:1202-1350
 namespace BriteMex {
     public class IBasketItem
     {
@@ -240,7 +240,7 @@ namespace BriteMex {
     }
 }
 
-// The built copy: src/_Nati-0_0.cs:1352-1400
+// The built copy: src/NativeWrappers.cs:1352-1400
 namespace BriteMex {
     public sealed class IBasketCalcItem
     {
@@ -256,7 +256,7 @@ namespace BriteMex {
     }
 }
 
-// The built copy: src/_Nati-0_0.cs:1403-1436
+// The built copy: src/NativeWrappers.cs:1403-1436
 namespace BriteMex {
     public sealed class IBasketArticlePriceComponent
     {
@@ -270,7 +270,7 @@ namespace BriteMex {
     }
 }
 
-// The built copy: src/_Nati-0_0.cs:1438-1589
+// The built copy: src/NativeWrappers.cs:1438-1589
 namespace BriteMex {
     public partial class IBasketArticleCalculation
     {

@@ -1,5 +1,5 @@
 // Copies of types that stand fuller elsewhere in 001; out of the build (see README).
-// Moved here from src/_Nati-0_0.cs.
+// Moved here from src/NativeWrappers.cs.
 
 // The built copy: src/App/Interop/BriteMex.cs:135-171
 namespace BriteMex {

@@ -1,5 +1,5 @@
 // Copies of types that stand fuller elsewhere in 001; out of the build (see README).
-// Moved here from src/BriteMex.Renderer.IVectorRenderer.EoRenderer..cs.
+// Moved here from src/BriteMex.Renderer.IVectorRenderer.EoRenderer.cs.
 
 // The built copy: src/IVectorRenderer.cs:17-125
 namespace BriteMex {
