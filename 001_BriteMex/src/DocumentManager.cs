@@ -235,21 +235,21 @@ namespace BriteMex
         /// </summary>
         internal void HandleLayersChanged(string pLayerName, [MarshalAs(UnmanagedType.U1)] bool pLayersListChanged)
         {
-            EventHandler<LayersChangedEventArgs> tmp1640;
-            Layer tmp1641;
+            EventHandler<LayersChangedEventArgs> handler;
+            Layer layer;
             if (pLayerName != null)
             {
-                tmp1641 = new Layer(pLayerName);
+                layer = new Layer(pLayerName);
             }
             else
             {
-                tmp1641 = null;
+                layer = null;
             }
-            var tmp1642 = new LayersChangedEventArgs(pLayersListChanged, tmp1641);
-            tmp1640 = this.LayersChangedCore;
-            if (tmp1640 != null)
+            var args = new LayersChangedEventArgs(pLayersListChanged, layer);
+            handler = this.LayersChangedCore;
+            if (handler != null)
             {
-                tmp1640(this, tmp1642);
+                handler(this, args);
             }
         }
         private unsafe pelvitor.mdl.IDocumentReactor* mDocReactor;
