@@ -75,11 +75,11 @@ namespace SamplePlugin.ArticleHelper
             List<DbBlockReference> blockRefs = new List<DbBlockReference>();
 
             // customize plugin dialog to scale entities
-            IAppDialogOverride customDialogovverride = new CustomDialogOverride();
+            IAppDialogOverride customDialogOverride = new CustomDialogOverride();
             IAppDialogOverride previousDialogOverride = PelvitorApp.DialogOverride;
             // This is set before either InsertPlanning call, so both imports go through the
             // override.
-            PelvitorApp.DialogOverride = customDialogovverride;
+            PelvitorApp.DialogOverride = customDialogOverride;
 
             //load the 2d
             ofd.Title = I18N._("Select 2D Geometrics");

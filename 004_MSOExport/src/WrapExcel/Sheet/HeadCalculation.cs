@@ -37,22 +37,22 @@ namespace MSOExport.WrapExcel.Sheet
         {
             var calc = basket.Calculation;
             var discount = GetDiscount(calc.SalesPrice, calc.NetArticleTotal);
-            BriteMex.IBasketCalcItem inviertedDiscount;
+            BriteMex.IBasketCalcItem invertedDiscount;
             if (discount.Total.Value < 0m)
             {
-                inviertedDiscount = Invert(discount);
+                invertedDiscount = Invert(discount);
                 discount = NullIBasketCalcItem(discount.Total.Unit);
             }
             else
             {
-                inviertedDiscount = NullIBasketCalcItem(discount.Total.Unit);
+                invertedDiscount = NullIBasketCalcItem(discount.Total.Unit);
             }
             PrintHeaderCommon(writeRow++, I18N._("Sale"), "", "", true);
             PrintRow(writeRow++, I18N._("Base Price"), calc?.PurchasePrice);
             PrintRow(writeRow++, I18N._("Sales Price"), calc?.SalesPrice, true);
             // Discount is shown negated to read as a deduction from the sales price.
             PrintRow(writeRow++, I18N._("Percentage Discount"), discount, false, true);
-            PrintRow(writeRow++, I18N._("Percentage Add Charge"), inviertedDiscount);
+            PrintRow(writeRow++, I18N._("Percentage Add Charge"), invertedDiscount);
             PrintRow(writeRow++, I18N._("Net Article Total"), calc?.NetArticleTotal, true);
         }
 
