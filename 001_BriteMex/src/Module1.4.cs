@@ -16,14 +16,14 @@ internal partial class Module1
   internal static unsafe amr* AssignFromBaseObject(amr* _this, OdBaseObjectPtr* p)
   {
     *(void**) _this = null;
-    aaej(_this, *(OdRxObject**) p);
+    QueryAlignedDimension(_this, *(OdRxObject**) p);
     return _this;
   }
 
   internal static unsafe amr* AssignFromRxObject(amr* _this, OdRxObjectPtr* p)
   {
     *(void**) _this = null;
-    aaej(_this, *(OdRxObject**) p);
+    QueryAlignedDimension(_this, *(OdRxObject**) p);
     return _this;
   }
 
@@ -35,7 +35,7 @@ internal partial class Module1
   internal static unsafe NativeWord025* AssignDimension(NativeWord025* _this, OdBaseObjectPtr* p)
   {
     *(void**) _this = null;
-    aael(_this, *(OdRxObject**) p);
+    QueryDimension(_this, *(OdRxObject**) p);
     return _this;
   }
 
@@ -479,14 +479,14 @@ internal partial class Module1
   internal static unsafe NativeWord058* AssignRasterImage(NativeWord058* _this, OdBaseObjectPtr* p)
   {
     *(void**) _this = null;
-    aapr(_this, *(OdRxObject**) p);
+    QueryRasterImage(_this, *(OdRxObject**) p);
     return _this;
   }
 
   internal static unsafe NativeWord058* AssignRasterImageFromRx(NativeWord058* _this, OdRxObjectPtr* p)
   {
     *(void**) _this = null;
-    aapr(_this, *(OdRxObject**) p);
+    QueryRasterImage(_this, *(OdRxObject**) p);
     return _this;
   }
 
@@ -498,7 +498,7 @@ internal partial class Module1
   internal static unsafe NativeWord059* AssignRasterImageDef(NativeWord059* _this, OdBaseObjectPtr* p)
   {
     *(void**) _this = null;
-    aapt(_this, *(OdRxObject**) p);
+    QueryRasterImageDef(_this, *(OdRxObject**) p);
     return _this;
   }
 
@@ -510,7 +510,7 @@ internal partial class Module1
   internal static unsafe NativeWord053* AssignPointCloudDef(NativeWord053* _this, OdBaseObjectPtr* p)
   {
     *(void**) _this = null;
-    aapv(_this, *(OdRxObject**) p);
+    QueryPointCloudDef(_this, *(OdRxObject**) p);
     return _this;
   }
 
@@ -527,14 +527,14 @@ internal partial class Module1
   internal static unsafe NativeWord051* AssignPoint(NativeWord051* _this, OdBaseObjectPtr* p)
   {
     *(void**) _this = null;
-    aapx(_this, *(OdRxObject**) p);
+    QueryPoint(_this, *(OdRxObject**) p);
     return _this;
   }
 
   internal static unsafe NativeWord051* AssignPointFromRx(NativeWord051* _this, OdRxObjectPtr* p)
   {
     *(void**) _this = null;
-    aapx(_this, *(OdRxObject**) p);
+    QueryPoint(_this, *(OdRxObject**) p);
     return _this;
   }
 
@@ -546,7 +546,7 @@ internal partial class Module1
   internal static unsafe NativeWord039* AssignLightEntity(NativeWord039* _this, OdRxObjectPtr* p)
   {
     *(void**) _this = null;
-    aapz(_this, *(OdRxObject**) p);
+    QueryLight(_this, *(OdRxObject**) p);
     return _this;
   }
 
@@ -563,14 +563,14 @@ internal partial class Module1
   internal static unsafe atj* AssignAttributeDefinition(atj* _this, OdBaseObjectPtr* p)
   {
     *(void**) _this = null;
-    aaqb(_this, *(OdRxObject**) p);
+    QueryAttributeDefinition(_this, *(OdRxObject**) p);
     return _this;
   }
 
   internal static unsafe atj* AssignAttributeDefinitionFromRx(atj* _this, OdRxObjectPtr* p)
   {
     *(void**) _this = null;
-    aaqb(_this, *(OdRxObject**) p);
+    QueryAttributeDefinition(_this, *(OdRxObject**) p);
     return _this;
   }
 
@@ -587,14 +587,14 @@ internal partial class Module1
   internal static unsafe amb* AssignAttribute(amb* _this, OdBaseObjectPtr* p)
   {
     *(void**) _this = null;
-    aaqd(_this, *(OdRxObject**) p);
+    QueryAttribute(_this, *(OdRxObject**) p);
     return _this;
   }
 
   internal static unsafe amb* AssignAttributeFromRx(amb* _this, OdRxObjectPtr* p)
   {
     *(void**) _this = null;
-    aaqd(_this, *(OdRxObject**) p);
+    QueryAttribute(_this, *(OdRxObject**) p);
     return _this;
   }
 
@@ -626,7 +626,7 @@ internal partial class Module1
   internal static unsafe NativeWord052* AssignPointCloud(NativeWord052* _this, OdBaseObjectPtr* p)
   {
     *(void**) _this = null;
-    aaqn(_this, *(OdRxObject**) p);
+    QueryPointCloud(_this, *(OdRxObject**) p);
     return _this;
   }
 
@@ -643,14 +643,14 @@ internal partial class Module1
   internal static unsafe NativeWord041* AssignMText(NativeWord041* _this, OdBaseObjectPtr* p)
   {
     *(void**) _this = null;
-    aaqp(_this, *(OdRxObject**) p);
+    QueryMText(_this, *(OdRxObject**) p);
     return _this;
   }
 
   internal static unsafe NativeWord041* AssignMTextFromRx(NativeWord041* _this, OdRxObjectPtr* p)
   {
     *(void**) _this = null;
-    aaqp(_this, *(OdRxObject**) p);
+    QueryMText(_this, *(OdRxObject**) p);
     return _this;
   }
 
@@ -667,14 +667,14 @@ internal partial class Module1
   internal static unsafe NativeWord005* AssignBlockReference(NativeWord005* _this, OdBaseObjectPtr* p)
   {
     *(void**) _this = null;
-    aaqs(_this, *(OdRxObject**) p);
+    QueryBlockReference(_this, *(OdRxObject**) p);
     return _this;
   }
 
   internal static unsafe NativeWord005* AssignBlockReferenceFromRx(NativeWord005* _this, OdRxObjectPtr* p)
   {
     *(void**) _this = null;
-    aaqs(_this, *(OdRxObject**) p);
+    QueryBlockReference(_this, *(OdRxObject**) p);
     return _this;
   }
 
@@ -722,14 +722,14 @@ internal partial class Module1
   internal static unsafe NativeWord067* AssignSubDMesh(NativeWord067* _this, OdBaseObjectPtr* p)
   {
     *(void**) _this = null;
-    aarq(_this, *(OdRxObject**) p);
+    QuerySubDMesh(_this, *(OdRxObject**) p);
     return _this;
   }
 
   internal static unsafe NativeWord067* AssignSubDMeshFromRx(NativeWord067* _this, OdRxObjectPtr* p)
   {
     *(void**) _this = null;
-    aarq(_this, *(OdRxObject**) p);
+    QuerySubDMesh(_this, *(OdRxObject**) p);
     return _this;
   }
 
@@ -763,7 +763,7 @@ internal partial class Module1
 
   internal static unsafe NativeWord031* AssignDbEntity(NativeWord031* _this, OdDbEntity* p)
   {
-    aarr(_this, p);
+    AssignEntityPointer(_this, p);
     return _this;
   }
 

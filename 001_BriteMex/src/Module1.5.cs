@@ -536,7 +536,7 @@ internal partial class Module1
 	internal static unsafe NativeWord079* AssignViewportFromObject(NativeWord079* handle, OdBaseObjectPtr* pObject)
 	{
 		*(long*)handle = 0L;
-		abea(handle, *(long*)pObject);
+		QueryViewport(handle, *(long*)pObject);
 		return handle;
 	}
 

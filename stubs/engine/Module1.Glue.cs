@@ -174,21 +174,21 @@ internal unsafe partial class Module1
   internal static void Query3PointAngularDimension(PointAngularDimensionHolder* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
   internal static void Query3dPolyline(Polyline3dHolder* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
   internal static void QueryArcDimension(ArcDimensionHolder* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
-  internal static void aaej(amr* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
-  internal static void aael(NativeWord025* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
-  internal static void aapr(NativeWord058* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
-  internal static void aapt(NativeWord059* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
-  internal static void aapv(NativeWord053* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
-  internal static void aapx(NativeWord051* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
-  internal static void aapz(NativeWord039* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
-  internal static void aaqb(atj* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
-  internal static void aaqd(amb* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
-  internal static void aaqn(NativeWord052* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
-  internal static void aaqp(NativeWord041* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
-  internal static void aaqs(NativeWord005* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
-  internal static void aarq(NativeWord067* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
-  internal static void aarr(NativeWord031* pHolder, OdDbEntity* pEntity) { AssignWord(pHolder, pEntity); }
-  internal static void abea(NativeWord079* pHolder, long pObject) { AssignWord(pHolder, (void*)pObject); }
+  internal static void QueryAlignedDimension(amr* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
+  internal static void QueryDimension(NativeWord025* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
+  internal static void QueryRasterImage(NativeWord058* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
+  internal static void QueryRasterImageDef(NativeWord059* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
+  internal static void QueryPointCloudDef(NativeWord053* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
+  internal static void QueryPoint(NativeWord051* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
+  internal static void QueryLight(NativeWord039* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
+  internal static void QueryAttributeDefinition(atj* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
+  internal static void QueryAttribute(amb* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
+  internal static void QueryPointCloud(NativeWord052* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
+  internal static void QueryMText(NativeWord041* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
+  internal static void QueryBlockReference(NativeWord005* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
+  internal static void QuerySubDMesh(NativeWord067* pHolder, OdRxObject* pObject) { AssignWord(pHolder, pObject); }
+  internal static void AssignEntityPointer(NativeWord031* pHolder, OdDbEntity* pEntity) { AssignWord(pHolder, pEntity); }
+  internal static void QueryViewport(NativeWord079* pHolder, long pObject) { AssignWord(pHolder, (void*)pObject); }
   internal static void MoveDictionaryFrom(NativeWord020* pHolder, OdDbDictionary* pDictionary) { AssignWord(pHolder, pDictionary); }
 
   /// <summary>OdError copy: shares the error context of pSource.</summary>
