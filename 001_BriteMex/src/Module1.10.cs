@@ -8,12 +8,12 @@ internal partial class Module1
 {
     internal static unsafe void Release(App.Interop.cdd* self)
     {
-        aiws(self);
+        TidyCddVector(self);
     }
 
     internal static unsafe void Release(App.Interop.RecordBlock53* self)
     {
-        aiwy(self);
+        TidyRecordBlock53Vector(self);
     }
 
     internal static unsafe void Release(App.Interop.ccu* self)
@@ -47,7 +47,7 @@ internal partial class Module1
         ulong num;
         if ((num = (ulong)(*(long*)self)) != 0u)
         {
-            aiwy(num);
+            FreeGcRootHandle(num);
         }
     }
 
@@ -365,12 +365,12 @@ internal partial class Module1
 
     internal static unsafe void Add(App.Interop.RecordBlock52* self, NativeBlock8_089* _Val)
     {
-        ajcs(self, _Val);
+        PushBackRecordBlock52Element(self, _Val);
     }
 
     internal static unsafe void Release(App.Interop.RecordBlock52* self)
     {
-        ajee(self);
+        TidyRecordBlock52Vector(self);
     }
 
     internal static unsafe pelvitor.prop.IProperty* GetValue(NativeBlock8_089* self)

@@ -223,12 +223,12 @@ internal unsafe partial class Module1
 
     internal static void ReleaseChvBuffer(chv* buffer)
     {
-        ajtf(buffer);
+        TidyChvVector(buffer);
     }
 
     internal static void ReleaseChwBuffer(chw* buffer)
     {
-        ajtj(buffer);
+        TidyChwVector(buffer);
     }
 
     internal static void ReleaseCibConnection(boost.OpaqueBlock40A* connection)
@@ -373,7 +373,7 @@ internal unsafe partial class Module1
 
     internal static void ReleaseCjcBuffer(cjc* buffer)
     {
-        ajuw(buffer);
+        TidyCjcVector(buffer);
     }
 
     internal static boost.detail.function.cix* ClearFunctionFlag(boost.OpaqueBlock40A* function)
@@ -666,7 +666,7 @@ internal unsafe partial class Module1
 
     internal static pelvitor.gui.View** AllocateViewRange(chx* value, pelvitor.gui.View** first, pelvitor.gui.View** last, pelvitor.gui.View** destination)
     {
-        return akaf(first, last, destination, (cim*)value);
+        return UninitializedCopyViewPointers(first, last, destination, (cim*)value);
     }
 
     internal static boost.OpaqueBlock24B* IdentityCgr(boost.OpaqueBlock24B* pointer)

@@ -222,7 +222,7 @@ internal partial class Module1
 
   internal static unsafe void ClearBuffer(Interop.NativeHandleBlock* _this)
   {
-    aaph((Interop.auk*) _this);
+    TidyHandleBlockVector((Interop.auk*) _this);
   }
 
   internal static unsafe pelvitor.db.TextInterface* GetTextInterface(osg.auj* _this)
@@ -266,7 +266,7 @@ internal partial class Module1
 
   internal static unsafe void ClearBlockBuffer(Interop.auk* _this)
   {
-    aaph(_this);
+    TidyHandleBlockVector(_this);
   }
 
   internal static unsafe pelvitor.mdl.ILightManager* GetLightManager(NativeBlock8_059* _this)
@@ -610,12 +610,12 @@ internal partial class Module1
 
   internal static unsafe void AppendCloudPoint(Interop.aue* _this, pelvitor.db.CloudPoint* _Val)
   {
-    aana(_this, _Val);
+    PushBackCloudPoint(_this, _Val);
   }
 
   internal static unsafe void ClearCloudPoints(Interop.aue* _this)
   {
-    aaql(_this);
+    TidyCloudPointVector(_this);
   }
 
   internal static unsafe OdDbPointCloud* GetPointCloud(NativeWord052* _this)
@@ -1202,12 +1202,12 @@ internal partial class Module1
 
   internal static unsafe void MoveCloudPoints(Interop.aue* _this, pelvitor.db.CloudPoint* _First, pelvitor.db.CloudPoint* _Last, pelvitor.db.CloudPoint* _Dest)
   {
-    aaym(_First, _Last, _Dest, (Interop.axv*) _this);
+    UninitializedCopyCloudPoints(_First, _Last, _Dest, (Interop.axv*) _this);
   }
 
   internal static unsafe pelvitor.db.CloudPoint* MoveCloudPointsToEnd(Interop.aue* _this, pelvitor.db.CloudPoint* _First, pelvitor.db.CloudPoint* _Last, pelvitor.db.CloudPoint* _Dest)
   {
-    return aaym(_First, _Last, _Dest, (Interop.axv*) _this);
+    return UninitializedCopyCloudPoints(_First, _Last, _Dest, (Interop.axv*) _this);
   }
 
   internal static unsafe ulong GetMaxCloudPointCount(Interop.aue* _this)
@@ -1277,6 +1277,6 @@ internal partial class Module1
 
   internal static unsafe void MoveCloudPointsWithTag(Interop.aue* _this, pelvitor.db.CloudPoint* _First, pelvitor.db.CloudPoint* _Last, pelvitor.db.CloudPoint* _Dest, Interop.CopyTag tag)
   {
-    aaym(_First, _Last, _Dest, (Interop.axv*) _this);
+    UninitializedCopyCloudPoints(_First, _Last, _Dest, (Interop.axv*) _this);
   }
 }

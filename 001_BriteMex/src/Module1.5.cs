@@ -893,12 +893,12 @@ internal partial class Module1
 
 	internal static unsafe void SetLayerPointerAt(App.Interop.bcu* handle, pelvitor.mdl.ILayer** _Val)
 	{
-		abmk(handle, _Val);
+		PushBackLayerPointer(handle, _Val);
 	}
 
 	internal static unsafe void ReleaseLayerList(App.Interop.bcu* handle)
 	{
-		abub(handle);
+		TidyLayerPointerVector(handle);
 	}
 
 	internal static unsafe pelvitor.IApplicationSettings* ReadApplicationSettings(NativeBlock8_014* handle)
@@ -1210,12 +1210,12 @@ internal partial class Module1
 
 	internal static unsafe void SetVisibilityContextAt(App.Interop.bcd* handle, pelvitor.mdl.VisibilityContext** _Val)
 	{
-		abqw(handle, _Val);
+		PushBackVisibilityContextPointer(handle, _Val);
 	}
 
 	internal static unsafe void ReleaseVisibilityList(App.Interop.bcd* handle)
 	{
-		abvz(handle);
+		TidyVisibilityContextVector(handle);
 	}
 
 	internal static unsafe pelvitor.io.GeComponent* ReadComponent(osg.BclHandle* handle)
@@ -1293,6 +1293,6 @@ internal partial class Module1
 
 	internal static unsafe void SetComponentPointerAt(App.Interop.RecordBlock114* handle, osg.BcpHandle* _Val)
 	{
-		abrj(handle, _Val);
+		PushBackComponentPointer(handle, _Val);
 	}
 }

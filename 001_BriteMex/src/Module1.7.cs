@@ -444,7 +444,7 @@ internal unsafe partial class Module1
 
     internal static sbyte* FillSByteRange(RecordBlock120* container, sbyte* _Dest, ulong _Count, sbyte* _Val)
     {
-        return agjb(_Dest, _Count, _Val, (ByteAllocator2*)container);
+        return UninitializedFillSByte(_Dest, _Count, _Val, (ByteAllocator2*)container);
     }
 
     internal static ByteAllocator2* GetSByteRebindAllocator(ByteAllocator2* allocator)
@@ -459,7 +459,7 @@ internal unsafe partial class Module1
 
     internal static short* FillShortRange(RecordBlock119* container, short* _Dest, ulong _Count, short* _Val)
     {
-        return agjc(_Dest, _Count, _Val, (ShortAllocator*)container);
+        return UninitializedFillInt16(_Dest, _Count, _Val, (ShortAllocator*)container);
     }
 
     internal static ShortAllocator* GetShortRebindAllocator(ShortAllocator* allocator)
@@ -474,7 +474,7 @@ internal unsafe partial class Module1
 
     internal static float* FillFloatRange(RecordBlock62* container, float* _Dest, ulong _Count, float* _Val)
     {
-        return agjd(_Dest, _Count, _Val, (FloatAllocator*)container);
+        return UninitializedFillFloat(_Dest, _Count, _Val, (FloatAllocator*)container);
     }
 
     internal static FloatAllocator* GetFloatRebindAllocator(FloatAllocator* allocator)
@@ -489,7 +489,7 @@ internal unsafe partial class Module1
 
     internal static double* FillDoubleRange(RecordBlock61* container, double* _Dest, ulong _Count, double* _Val)
     {
-        return agje(_Dest, _Count, _Val, (DoubleAllocator*)container);
+        return UninitializedFillDouble(_Dest, _Count, _Val, (DoubleAllocator*)container);
     }
 
     internal static DoubleAllocator* GetDoubleRebindAllocator(DoubleAllocator* allocator)
@@ -804,7 +804,7 @@ internal unsafe partial class Module1
 
     internal static osg.Matrixf* FillMatrixFloatRange(RecordBlock69* container, osg.Matrixf* _Dest, ulong _Count, osg.Matrixf* _Val)
     {
-        return agjz(_Dest, _Count, _Val, (FloatMatrixPointer*)container);
+        return UninitializedFillMatrixf(_Dest, _Count, _Val, (FloatMatrixPointer*)container);
     }
 
     internal static FloatMatrixPointer* GetMatrixFloatRebindAllocator(FloatMatrixPointer* allocator)
@@ -819,7 +819,7 @@ internal unsafe partial class Module1
 
     internal static ulong* FillUlongRange(ULongStore* container, ulong* _Dest, ulong _Count, ulong* _Val)
     {
-        return agka(_Dest, _Count, _Val, (ULongAllocator*)container);
+        return UninitializedFillUInt64(_Dest, _Count, _Val, (ULongAllocator*)container);
     }
 
     internal static ULongAllocator* GetUlongRebindAllocator(ULongAllocator* allocator)
@@ -834,7 +834,7 @@ internal unsafe partial class Module1
 
     internal static long* FillLongRange(RecordBlock58* container, long* _Dest, ulong _Count, long* _Val)
     {
-        return agkb(_Dest, _Count, _Val, (LongAllocator*)container);
+        return UninitializedFillInt64(_Dest, _Count, _Val, (LongAllocator*)container);
     }
 
     internal static LongAllocator* GetLongRebindAllocator(LongAllocator* allocator)
@@ -849,7 +849,7 @@ internal unsafe partial class Module1
 
     internal static int* FillIntRange(RecordBlock63* container, int* _Dest, ulong _Count, int* _Val)
     {
-        return agkc(_Dest, _Count, _Val, (IntAllocator*)container);
+        return UninitializedFillInt32(_Dest, _Count, _Val, (IntAllocator*)container);
     }
 
     internal static IntAllocator* GetIntRebindAllocator(IntAllocator* allocator)
@@ -877,7 +877,7 @@ internal unsafe partial class Module1
 
     internal static osg.Matrixd* FillMatrixDoubleRange(RecordBlock68* container, osg.Matrixd* _Dest, ulong _Count, osg.Matrixd* _Val)
     {
-        return agkd(_Dest, _Count, _Val, (ItemAllocatorA*)container);
+        return UninitializedFillMatrixd(_Dest, _Count, _Val, (ItemAllocatorA*)container);
     }
 
     internal static osg.Vec2d* FillVector2DoubleRange(RecordBlock77* container, osg.Vec2d* _Dest, ulong _Count, osg.Vec2d* _Val)
@@ -891,7 +891,7 @@ internal unsafe partial class Module1
 
     internal static ushort* FillUshortRange(UShortStore* container, ushort* _Dest, ulong _Count, ushort* _Val)
     {
-        return agkf(_Dest, _Count, _Val, (UShortAllocator*)container);
+        return UninitializedFillUInt16(_Dest, _Count, _Val, (UShortAllocator*)container);
     }
 
     internal static UShortAllocator* GetUshortRebindAllocator(UShortAllocator* allocator)
@@ -906,7 +906,7 @@ internal unsafe partial class Module1
 
     internal static byte* FillByteRange(ByteAllocator* container, byte* _Dest, ulong _Count, byte* _Val)
     {
-        return agkg(_Dest, _Count, _Val, (ByteAllocator3*)container);
+        return UninitializedFillByte(_Dest, _Count, _Val, (ByteAllocator3*)container);
     }
 
     internal static ByteAllocator3* GetByteRebindAllocator(ByteAllocator3* allocator)

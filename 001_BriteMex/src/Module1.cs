@@ -46,7 +46,7 @@ internal partial class Module1
 
 	internal static unsafe void ClearContainer(RecordBlock54* container)
 	{
-		xza(container);
+		TidyObjectIdVector(container);
 	}
 
 	internal static unsafe pelvitor.action.IActionManager* GetActionManager(NativeBlock8_015* holder)
@@ -819,7 +819,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyULongStore(ULongStore* store)
 	{
-		yjs(store);
+		TidyULongVector(store);
 	}
 
 	internal static unsafe brametra.eai.edwg.IEdwgEntity* GetEdwgEntity(EdwgEntityPointer* holder)

@@ -510,24 +510,24 @@ internal unsafe partial class Module1
     return (T*)p;
   }
 
-  internal static void xza(App.Interop.RecordBlock54* pVector) { VectorTidy(pVector, 8, null); }
-  internal static void yjs(ULongStore* pVector) { VectorTidy(pVector, 8, null); }
-  internal static void aiwy(App.Interop.RecordBlock53* pVector) { VectorTidy(pVector, 8, null); }
-  internal static void aiws(App.Interop.cdd* pVector) { VectorTidy(pVector, 8, null); }
-  internal static void ajee(App.Interop.RecordBlock52* pVector) { VectorTidy(pVector, 8, null); }
-  internal static void ajcs(App.Interop.RecordBlock52* pVector, NativeBlock8_089* pValue) { VectorPush(pVector, pValue, 8); }
-  internal static void aana(App.Interop.aue* pVector, pelvitor.db.CloudPoint* pValue) { VectorPush(pVector, pValue, 24); }
-  internal static void aaql(App.Interop.aue* pVector) { VectorTidy(pVector, 24, null); }
-  internal static void aaph(App.Interop.auk* pVector) { VectorTidy(pVector, 8, null); }
-  internal static void abmk(App.Interop.bcu* pVector, pelvitor.mdl.ILayer** pValue) { VectorPush(pVector, pValue, 8); }
-  internal static void abub(App.Interop.bcu* pVector) { VectorTidy(pVector, 8, null); }
-  internal static void abqw(App.Interop.bcd* pVector, pelvitor.mdl.VisibilityContext** pValue) { VectorPush(pVector, pValue, 8); }
-  internal static void abvz(App.Interop.bcd* pVector) { VectorTidy(pVector, 8, null); }
-  internal static void abrj(App.Interop.RecordBlock114* pVector, osg.BcpHandle* pValue) { VectorPush(pVector, pValue, 8); }
+  internal static void TidyObjectIdVector(App.Interop.RecordBlock54* pVector) { VectorTidy(pVector, 8, null); }
+  internal static void TidyULongVector(ULongStore* pVector) { VectorTidy(pVector, 8, null); }
+  internal static void TidyRecordBlock53Vector(App.Interop.RecordBlock53* pVector) { VectorTidy(pVector, 8, null); }
+  internal static void TidyCddVector(App.Interop.cdd* pVector) { VectorTidy(pVector, 8, null); }
+  internal static void TidyRecordBlock52Vector(App.Interop.RecordBlock52* pVector) { VectorTidy(pVector, 8, null); }
+  internal static void PushBackRecordBlock52Element(App.Interop.RecordBlock52* pVector, NativeBlock8_089* pValue) { VectorPush(pVector, pValue, 8); }
+  internal static void PushBackCloudPoint(App.Interop.aue* pVector, pelvitor.db.CloudPoint* pValue) { VectorPush(pVector, pValue, 24); }
+  internal static void TidyCloudPointVector(App.Interop.aue* pVector) { VectorTidy(pVector, 24, null); }
+  internal static void TidyHandleBlockVector(App.Interop.auk* pVector) { VectorTidy(pVector, 8, null); }
+  internal static void PushBackLayerPointer(App.Interop.bcu* pVector, pelvitor.mdl.ILayer** pValue) { VectorPush(pVector, pValue, 8); }
+  internal static void TidyLayerPointerVector(App.Interop.bcu* pVector) { VectorTidy(pVector, 8, null); }
+  internal static void PushBackVisibilityContextPointer(App.Interop.bcd* pVector, pelvitor.mdl.VisibilityContext** pValue) { VectorPush(pVector, pValue, 8); }
+  internal static void TidyVisibilityContextVector(App.Interop.bcd* pVector) { VectorTidy(pVector, 8, null); }
+  internal static void PushBackComponentPointer(App.Interop.RecordBlock114* pVector, osg.BcpHandle* pValue) { VectorPush(pVector, pValue, 8); }
   
-  internal static void ajtf(chv* pVector) { VectorTidy(pVector, 8, null); }
-  internal static void ajtj(chw* pVector) { VectorTidy(pVector, 8, null); }
-  internal static void ajuw(cjc* pVector) { VectorTidy(pVector, 8, null); }
+  internal static void TidyChvVector(chv* pVector) { VectorTidy(pVector, 8, null); }
+  internal static void TidyChwVector(chw* pVector) { VectorTidy(pVector, 8, null); }
+  internal static void TidyCjcVector(cjc* pVector) { VectorTidy(pVector, 8, null); }
 
   /// <summary>Drops the component reference a holder keeps.</summary>
   internal static void abty(App.Interop.RecordBlock113* pHolder) { ReleaseWord(pHolder); }
@@ -536,7 +536,7 @@ internal unsafe partial class Module1
   internal static void ajtm(void* pBlock) { delete(pBlock, 0); }
 
   /// <summary>A gcroot's destructor: frees the handle of the managed object it kept.</summary>
-  internal static void aiwy(ulong pHandle)
+  internal static void FreeGcRootHandle(ulong pHandle)
   {
     if (pHandle != 0) GCHandle.FromIntPtr((IntPtr)(long)pHandle).Free();
   }
@@ -570,14 +570,14 @@ internal unsafe partial class Module1
 
   internal static NativeBlock8_095* aiyg(NativeBlock8_095* pFirst, NativeBlock8_095* pLast, NativeBlock8_095* pDest, App.Interop.cdk* pAllocator) { return CopyElements(pFirst, pLast, pDest); }
   internal static NativeBlock8_089* ajgs(NativeBlock8_089* pFirst, NativeBlock8_089* pLast, NativeBlock8_089* pDest, App.Interop.cep* pAllocator) { return CopyElements(pFirst, pLast, pDest); }
-  internal static pelvitor.gui.View** akaf(pelvitor.gui.View** pFirst, pelvitor.gui.View** pLast, pelvitor.gui.View** pDest, cim* pAllocator) { return (pelvitor.gui.View**)CopyElements((byte*)pFirst, (byte*)pLast, (byte*)pDest); }
+  internal static pelvitor.gui.View** UninitializedCopyViewPointers(pelvitor.gui.View** pFirst, pelvitor.gui.View** pLast, pelvitor.gui.View** pDest, cim* pAllocator) { return (pelvitor.gui.View**)CopyElements((byte*)pFirst, (byte*)pLast, (byte*)pDest); }
   internal static boost.OpaqueBlock24B* akaz(boost.OpaqueBlock24B* pFirst, boost.OpaqueBlock24B* pLast, boost.OpaqueBlock24B* pDest, ciq* pAllocator) { return CopyElements(pFirst, pLast, pDest); }
-  internal static pelvitor.db.CloudPoint* aaym(pelvitor.db.CloudPoint* pFirst, pelvitor.db.CloudPoint* pLast, pelvitor.db.CloudPoint* pDest, App.Interop.axv* pAllocator) { return CopyElements(pFirst, pLast, pDest); }
+  internal static pelvitor.db.CloudPoint* UninitializedCopyCloudPoints(pelvitor.db.CloudPoint* pFirst, pelvitor.db.CloudPoint* pLast, pelvitor.db.CloudPoint* pDest, App.Interop.axv* pAllocator) { return CopyElements(pFirst, pLast, pDest); }
 
-  internal static sbyte* agjb(sbyte* pDest, ulong pCount, sbyte* pValue, App.Interop.ByteAllocator2* pAllocator) { return FillElements(pDest, pCount, pValue, 1); }
-  internal static short* agjc(short* pDest, ulong pCount, short* pValue, App.Interop.ShortAllocator* pAllocator) { return FillElements(pDest, pCount, pValue, 2); }
-  internal static float* agjd(float* pDest, ulong pCount, float* pValue, App.Interop.FloatAllocator* pAllocator) { return FillElements(pDest, pCount, pValue, 4); }
-  internal static double* agje(double* pDest, ulong pCount, double* pValue, App.Interop.DoubleAllocator* pAllocator) { return FillElements(pDest, pCount, pValue, 8); }
+  internal static sbyte* UninitializedFillSByte(sbyte* pDest, ulong pCount, sbyte* pValue, App.Interop.ByteAllocator2* pAllocator) { return FillElements(pDest, pCount, pValue, 1); }
+  internal static short* UninitializedFillInt16(short* pDest, ulong pCount, short* pValue, App.Interop.ShortAllocator* pAllocator) { return FillElements(pDest, pCount, pValue, 2); }
+  internal static float* UninitializedFillFloat(float* pDest, ulong pCount, float* pValue, App.Interop.FloatAllocator* pAllocator) { return FillElements(pDest, pCount, pValue, 4); }
+  internal static double* UninitializedFillDouble(double* pDest, ulong pCount, double* pValue, App.Interop.DoubleAllocator* pAllocator) { return FillElements(pDest, pCount, pValue, 8); }
   internal static osg.Vec2b* agjf(osg.Vec2b* pDest, ulong pCount, osg.Vec2b* pValue, ByteVector2Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 2); }
   internal static osg.Vec3b* agjg(osg.Vec3b* pDest, ulong pCount, osg.Vec3b* pValue, ByteVector3Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 3); }
   internal static osg.Vec4b* agjh(osg.Vec4b* pDest, ulong pCount, osg.Vec4b* pValue, ByteVector4Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 4); }
@@ -598,14 +598,14 @@ internal unsafe partial class Module1
   internal static osg.Vec4ui* agjw(osg.Vec4ui* pDest, ulong pCount, osg.Vec4ui* pValue, UIntVector4Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 16); }
   internal static osg.Vec4f* agjx(osg.Vec4f* pDest, ulong pCount, osg.Vec4f* pValue, FloatVector4Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 16); }
   internal static osg.Vec4d* agjy(osg.Vec4d* pDest, ulong pCount, osg.Vec4d* pValue, DoubleVector4Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 32); }
-  internal static osg.Matrixf* agjz(osg.Matrixf* pDest, ulong pCount, osg.Matrixf* pValue, App.Interop.FloatMatrixPointer* pAllocator) { return FillElements(pDest, pCount, pValue, 64); }
-  internal static ulong* agka(ulong* pDest, ulong pCount, ulong* pValue, App.Interop.ULongAllocator* pAllocator) { return FillElements(pDest, pCount, pValue, 8); }
-  internal static long* agkb(long* pDest, ulong pCount, long* pValue, App.Interop.LongAllocator* pAllocator) { return FillElements(pDest, pCount, pValue, 8); }
-  internal static int* agkc(int* pDest, ulong pCount, int* pValue, App.Interop.IntAllocator* pAllocator) { return FillElements(pDest, pCount, pValue, 4); }
-  internal static osg.Matrixd* agkd(osg.Matrixd* pDest, ulong pCount, osg.Matrixd* pValue, App.Interop.ItemAllocatorA* pAllocator) { return FillElements(pDest, pCount, pValue, 128); }
+  internal static osg.Matrixf* UninitializedFillMatrixf(osg.Matrixf* pDest, ulong pCount, osg.Matrixf* pValue, App.Interop.FloatMatrixPointer* pAllocator) { return FillElements(pDest, pCount, pValue, 64); }
+  internal static ulong* UninitializedFillUInt64(ulong* pDest, ulong pCount, ulong* pValue, App.Interop.ULongAllocator* pAllocator) { return FillElements(pDest, pCount, pValue, 8); }
+  internal static long* UninitializedFillInt64(long* pDest, ulong pCount, long* pValue, App.Interop.LongAllocator* pAllocator) { return FillElements(pDest, pCount, pValue, 8); }
+  internal static int* UninitializedFillInt32(int* pDest, ulong pCount, int* pValue, App.Interop.IntAllocator* pAllocator) { return FillElements(pDest, pCount, pValue, 4); }
+  internal static osg.Matrixd* UninitializedFillMatrixd(osg.Matrixd* pDest, ulong pCount, osg.Matrixd* pValue, App.Interop.ItemAllocatorA* pAllocator) { return FillElements(pDest, pCount, pValue, 128); }
   internal static osg.Vec2d* agke(osg.Vec2d* pDest, ulong pCount, osg.Vec2d* pValue, App.Interop.ItemAllocatorB* pAllocator) { return FillElements(pDest, pCount, pValue, 16); }
-  internal static ushort* agkf(ushort* pDest, ulong pCount, ushort* pValue, App.Interop.UShortAllocator* pAllocator) { return FillElements(pDest, pCount, pValue, 2); }
-  internal static byte* agkg(byte* pDest, ulong pCount, byte* pValue, App.Interop.ByteAllocator3* pAllocator) { return FillElements(pDest, pCount, pValue, 1); }
+  internal static ushort* UninitializedFillUInt16(ushort* pDest, ulong pCount, ushort* pValue, App.Interop.UShortAllocator* pAllocator) { return FillElements(pDest, pCount, pValue, 2); }
+  internal static byte* UninitializedFillByte(byte* pDest, ulong pCount, byte* pValue, App.Interop.ByteAllocator3* pAllocator) { return FillElements(pDest, pCount, pValue, 1); }
   internal static osg.Vec3d* agkh(osg.Vec3d* pDest, ulong pCount, osg.Vec3d* pValue, DoubleVector3Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 24); }
 
   // ---- lists { head, size }, node { next, prev, value }
