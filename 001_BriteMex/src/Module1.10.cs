@@ -18,7 +18,7 @@ internal partial class Module1
 
     internal static unsafe void Release(App.Interop.ccu* self)
     {
-        aixc(self);
+        TidyCcuList(self);
     }
 
     [SecuritySafeCritical]
@@ -350,7 +350,7 @@ internal partial class Module1
 
     internal static unsafe void Release(App.Interop.RecordBlock19* self)
     {
-        ajfg((App.Interop.ceq*)self, (App.Interop.ces*)self);
+        TidyXStringTree((App.Interop.ceq*)self, (App.Interop.ces*)self);
     }
 
     internal static unsafe pelvitor.prop.IDescriptor* GetValue(NativeBlock8_082* self)
@@ -396,7 +396,7 @@ internal partial class Module1
 
     internal static unsafe void Release(App.Interop.NativeBlock16_42* self)
     {
-        ajfg((App.Interop.ceq*)self, (App.Interop.ces*)self);
+        TidyXStringTree((App.Interop.ceq*)self, (App.Interop.ces*)self);
     }
 
     [SecuritySafeCritical]
@@ -525,7 +525,7 @@ internal partial class Module1
 
     internal static unsafe void CreateHead(App.Interop.NativeBlock16_42* self)
     {
-        *(long*)self = (long)ajfl((App.Interop.ces*)self);
+        *(long*)self = (long)CreateXStringTreeHead((App.Interop.ces*)self);
     }
 
     internal static unsafe uint* AsUIntPointer(App.Interop.RecordBlock11* _Pr)
@@ -747,7 +747,7 @@ internal partial class Module1
 
     internal static unsafe void Release(App.Interop.cfj* self)
     {
-        ajhh((App.Interop.cfg*)self);
+        TidyCfgTree((App.Interop.cfg*)self);
     }
 
     internal static unsafe ulong GetMaxSize(App.Interop.NativeBlock16_42* self)

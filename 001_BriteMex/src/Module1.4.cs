@@ -93,7 +93,7 @@ internal partial class Module1
 
   internal static unsafe void ClearAssociativeList(Interop.ass* _this)
   {
-    aavc((Interop.axj*) _this, (Interop.ayb*) _this);
+    TidyRecordBlock05Tree((Interop.axj*) _this, (Interop.ayb*) _this);
   }
 
   internal static unsafe pelvitor.db.AcisReaderWriter* GetAcisReaderWriter()
@@ -164,7 +164,7 @@ internal partial class Module1
 
   internal static unsafe void ClearPointList(Interop.RecordBlock14* _this)
   {
-    aaup((Interop.axh*) _this, (Interop.axm*) _this);
+    TidyPointList((Interop.axh*) _this, (Interop.axm*) _this);
   }
 
   internal static ReadOnlyCollection<string> ToIdList(IList<DbEntity> pEntities)
@@ -350,13 +350,13 @@ internal partial class Module1
 
   internal static unsafe Interop.RecordBlock14* AssignPointList(Interop.RecordBlock14* _this, Interop.RecordBlock14* _Right)
   {
-    aapp((Interop.NativeBlock16_37*) _this, (Interop.NativeBlock16_37*) _Right);
+    CopyPointListNodes((Interop.NativeBlock16_37*) _this, (Interop.NativeBlock16_37*) _Right);
     return _this;
   }
 
   internal static unsafe void ClearListNodes(Interop.NativeBlock16_37* _this)
   {
-    aaup((Interop.axh*) _this, (Interop.axm*) _this);
+    TidyPointList((Interop.axh*) _this, (Interop.axm*) _this);
   }
 
   internal static unsafe ENTITY* TakeEntity(pelvitor.db.att* _this)
@@ -600,7 +600,7 @@ internal partial class Module1
 
   internal static unsafe void ClearNodeList(Interop.NativeBlock16_27* _this)
   {
-    aaur((Interop.axn*) _this, (Interop.axo*) _this);
+    TidyAzhTree((Interop.axn*) _this, (Interop.axo*) _this);
   }
 
   internal static unsafe pelvitor.db.CloudPoint* GetCloudPointAt(Interop.aue* _this, ulong _Pos)
@@ -685,28 +685,28 @@ internal partial class Module1
 
   internal static unsafe OdGeVector3d* GetVector3dAt(aub* _this, uint index)
   {
-    aaqw(_this, index);
-    aaqx(_this);
+    CheckVector3dArrayIndex(_this, index);
+    UnshareVector3dArrayBuffer(_this);
     return (OdGeVector3d*) (*(byte**) _this + index * 24UL);
   }
 
   internal static unsafe int* GetIntAt(aua* _this, uint index)
   {
-    aarc(_this, index);
-    aard(_this);
+    CheckIntArrayIndex(_this, index);
+    UnshareIntArrayBuffer(_this);
     return (int*) (*(byte**) _this + index * 4UL);
   }
 
   internal static unsafe OdGePoint3d* GetPoint3dAt(atz* _this, uint index)
   {
-    aari(_this, index);
-    aarj(_this);
+    CheckPoint3dArrayIndex(_this, index);
+    UnsharePoint3dArrayBuffer(_this);
     return (OdGePoint3d*) (*(byte**) _this + index * 24UL);
   }
 
   internal static unsafe void ClearVectorBuffer(Interop.NativeBlock16_31* _this)
   {
-    aavc((Interop.axj*) _this, (Interop.ayb*) _this);
+    TidyRecordBlock05Tree((Interop.axj*) _this, (Interop.ayb*) _this);
   }
 
   internal static unsafe OdDbSubDMesh* GetSubDMesh(NativeWord067* _this)

@@ -313,7 +313,7 @@ internal partial class Module1
 
 	internal static unsafe App.Interop.aza* CopyEntriesFromAllocator(App.Interop.NativeBlock16_27* handle, App.Interop.azh* _Val, App.Interop.NativeBlock16_27._Copy_tag copyTag, App.Interop.MatrixCopyTag matrixTag)
 	{
-		return abbo((App.Interop.axo*)handle, *(long*)handle, _Val);
+		return CreateAzhTreeNode((App.Interop.axo*)handle, *(long*)handle, _Val);
 	}
 
 	internal static unsafe App.Interop.azh* ForwardKeyHandle(App.Interop.azh* _Val)
@@ -323,7 +323,7 @@ internal partial class Module1
 
 	internal static unsafe App.Interop.axi* CopyItemsFromCollection(App.Interop.NativeBlock16_31* handle, App.Interop.RecordBlock05* _Val, App.Interop.NativeBlock16_31._Copy_tag copyTag, App.Interop.MatrixCopyTag matrixTag)
 	{
-		return abbq((App.Interop.ayb*)handle, *(long*)handle, _Val);
+		return CreateRecordBlock05TreeNode((App.Interop.ayb*)handle, *(long*)handle, _Val);
 	}
 
 	internal static unsafe App.Interop.aza** ForwardEntryPointer(App.Interop.aza** _Val)
@@ -362,12 +362,12 @@ internal partial class Module1
 
 	internal static unsafe App.Interop.aza* CopyKeysFromAllocator(App.Interop.NativeBlock16_27* handle, App.Interop.azh* source)
 	{
-		return abbo((App.Interop.axo*)handle, *(long*)handle, source);
+		return CreateAzhTreeNode((App.Interop.axo*)handle, *(long*)handle, source);
 	}
 
 	internal static unsafe App.Interop.axi* CopyValuesFromCollection(App.Interop.NativeBlock16_31* handle, App.Interop.RecordBlock05* source)
 	{
-		return abbq((App.Interop.ayb*)handle, *(long*)handle, source);
+		return CreateRecordBlock05TreeNode((App.Interop.ayb*)handle, *(long*)handle, source);
 	}
 
 	internal static unsafe App.Interop.azh* ForwardKeyArg(App.Interop.azh* _Arg)
@@ -382,7 +382,7 @@ internal partial class Module1
 
 	internal static unsafe void CopyKeyRange(App.Interop.axo* allocator, App.Interop.azh* _Ptr, App.Interop.azh* source)
 	{
-		abch(_Ptr, source);
+		CopyConstructAzhValue(_Ptr, source);
 	}
 
 	internal static unsafe void AssignEntryPointerAlt(App.Interop.aza** _Obj, App.Interop.aza** source)
@@ -735,12 +735,12 @@ internal partial class Module1
 
 	internal static unsafe void ResetUserDataContainer(pelvitor.io.GeUserDataContainer* container)
 	{
-		acen((App.Interop.po*)container, (App.Interop.MutexAllocator*)container);
+		TidyMutexAllocatorTree((App.Interop.po*)container, (App.Interop.MutexAllocator*)container);
 	}
 
 	internal static unsafe void ResetMapHandle(App.Interop.mb* handle)
 	{
-		acen((App.Interop.po*)handle, (App.Interop.MutexAllocator*)handle);
+		TidyMutexAllocatorTree((App.Interop.po*)handle, (App.Interop.MutexAllocator*)handle);
 	}
 
 	internal static unsafe BriteMex.GeMatrix ToGeMatrix(osg.Matrixd* pM)
@@ -1043,17 +1043,17 @@ internal partial class Module1
 
 	internal static unsafe void ClearCollectionHandle(App.Interop.ItemViewBase* handle)
 	{
-		abvd(handle);
+		OrphanCollectionIterators(handle);
 	}
 
 	internal static unsafe void AssignCollectionValue(App.Interop.ItemViewBase* handle, osg.BckHandle* _Val)
 	{
-		accu(handle, _Val);
+		PushBackCollectionReference(handle, _Val);
 	}
 
 	internal static unsafe void ReleaseCollectionProxy(App.Interop.ItemViewBase* handle)
 	{
-		abvd(handle);
+		OrphanCollectionIterators(handle);
 		App.Interop._Container_proxy* proxy = *(App.Interop._Container_proxy**)handle;
 		*(long*)handle = 0L;
 		@delete(proxy, 16uL);
@@ -1061,17 +1061,17 @@ internal partial class Module1
 
 	internal static unsafe void ClearSetHandle(App.Interop.NodeViewB* handle)
 	{
-		abvj(handle);
+		OrphanSetIterators(handle);
 	}
 
 	internal static unsafe void AssignSetValue(App.Interop.NodeViewB* handle, osg.BcjHandle* _Val)
 	{
-		acda(handle, _Val);
+		PushBackSetReference(handle, _Val);
 	}
 
 	internal static unsafe void ReleaseSetProxy(App.Interop.NodeViewB* handle)
 	{
-		abvj(handle);
+		OrphanSetIterators(handle);
 		App.Interop._Container_proxy* proxy = *(App.Interop._Container_proxy**)handle;
 		*(long*)handle = 0L;
 		@delete(proxy, 16uL);
@@ -1079,17 +1079,17 @@ internal partial class Module1
 
 	internal static unsafe void ClearMapHandle(App.Interop.NodeViewD* handle)
 	{
-		abvp(handle);
+		OrphanMapIterators(handle);
 	}
 
 	internal static unsafe void AssignMapValue(App.Interop.NodeViewD* handle, osg.BciHandle* _Val)
 	{
-		acdd(handle, _Val);
+		PushBackMapReference(handle, _Val);
 	}
 
 	internal static unsafe void ReleaseMapProxy(App.Interop.NodeViewD* handle)
 	{
-		abvp(handle);
+		OrphanMapIterators(handle);
 		App.Interop._Container_proxy* proxy = *(App.Interop._Container_proxy**)handle;
 		*(long*)handle = 0L;
 		@delete(proxy, 16uL);
@@ -1097,12 +1097,12 @@ internal partial class Module1
 
 	internal static unsafe void ClearListHandle(App.Interop.NodeViewF* handle)
 	{
-		abvv(handle);
+		OrphanListIterators(handle);
 	}
 
 	internal static unsafe void ReleaseListProxy(App.Interop.NodeViewF* handle)
 	{
-		abvv(handle);
+		OrphanListIterators(handle);
 		App.Interop._Container_proxy* proxy = *(App.Interop._Container_proxy**)handle;
 		*(long*)handle = 0L;
 		@delete(proxy, 16uL);
@@ -1110,7 +1110,7 @@ internal partial class Module1
 
 	internal static unsafe void AssignListValue(App.Interop.NodeViewF* handle, osg.BclHandle* _Val)
 	{
-		acdi(handle, _Val);
+		PushBackListReference(handle, _Val);
 	}
 
 	internal static unsafe pelvitor.io.GePoints* ReadPointsHandle(osg.BcmHandle* handle)

@@ -557,14 +557,14 @@ internal unsafe partial class Module1
     CountReference(*(void**)pValue);
   }
 
-  internal static void abvd(App.Interop.ItemViewBase* pContainer) { OrphanAll(pContainer); }
-  internal static void abvj(App.Interop.NodeViewB* pContainer) { OrphanAll(pContainer); }
-  internal static void abvp(App.Interop.NodeViewD* pContainer) { OrphanAll(pContainer); }
-  internal static void abvv(App.Interop.NodeViewF* pContainer) { OrphanAll(pContainer); }
-  internal static void accu(App.Interop.ItemViewBase* pContainer, osg.BckHandle* pValue) { CheckedPush(pContainer, pValue); }
-  internal static void acda(App.Interop.NodeViewB* pContainer, osg.BcjHandle* pValue) { CheckedPush(pContainer, pValue); }
-  internal static void acdd(App.Interop.NodeViewD* pContainer, osg.BciHandle* pValue) { CheckedPush(pContainer, pValue); }
-  internal static void acdi(App.Interop.NodeViewF* pContainer, osg.BclHandle* pValue) { CheckedPush(pContainer, pValue); }
+  internal static void OrphanCollectionIterators(App.Interop.ItemViewBase* pContainer) { OrphanAll(pContainer); }
+  internal static void OrphanSetIterators(App.Interop.NodeViewB* pContainer) { OrphanAll(pContainer); }
+  internal static void OrphanMapIterators(App.Interop.NodeViewD* pContainer) { OrphanAll(pContainer); }
+  internal static void OrphanListIterators(App.Interop.NodeViewF* pContainer) { OrphanAll(pContainer); }
+  internal static void PushBackCollectionReference(App.Interop.ItemViewBase* pContainer, osg.BckHandle* pValue) { CheckedPush(pContainer, pValue); }
+  internal static void PushBackSetReference(App.Interop.NodeViewB* pContainer, osg.BcjHandle* pValue) { CheckedPush(pContainer, pValue); }
+  internal static void PushBackMapReference(App.Interop.NodeViewD* pContainer, osg.BciHandle* pValue) { CheckedPush(pContainer, pValue); }
+  internal static void PushBackListReference(App.Interop.NodeViewF* pContainer, osg.BclHandle* pValue) { CheckedPush(pContainer, pValue); }
 
   // ---- element ranges (uninitialized copy, move and fill)
 
@@ -639,12 +639,12 @@ internal unsafe partial class Module1
   /// <summary>A new list head for nodes of 40 bytes.</summary>
   internal static App.Interop.NativeBlock40_121* aavn(App.Interop.axm* pAllocator) { return (App.Interop.NativeBlock40_121*)ListHead(40); }
 
-  internal static void aaup(App.Interop.axh* pList, App.Interop.axm* pAllocator) { ListTidy(pList); }
+  internal static void TidyPointList(App.Interop.axh* pList, App.Interop.axm* pAllocator) { ListTidy(pList); }
 
-  internal static void aixc(App.Interop.ccu* pList) { ListTidy(pList); }
+  internal static void TidyCcuList(App.Interop.ccu* pList) { ListTidy(pList); }
 
   /// <summary>List assignment (values of 24 bytes): pTarget becomes a copy of pSource.</summary>
-  internal static void aapp(App.Interop.NativeBlock16_37* pTarget, App.Interop.NativeBlock16_37* pSource)
+  internal static void CopyPointListNodes(App.Interop.NativeBlock16_37* pTarget, App.Interop.NativeBlock16_37* pSource)
   {
     if (pTarget == pSource) return;
     ListTidy(pTarget);
@@ -715,25 +715,25 @@ internal unsafe partial class Module1
   }
 
   /// <summary>A new head for a tree of XStrings (nodes of 64 bytes).</summary>
-  internal static App.Interop.cer* ajfl(App.Interop.ces* pAllocator) { return (App.Interop.cer*)TreeHead(64); }
+  internal static App.Interop.cer* CreateXStringTreeHead(App.Interop.ces* pAllocator) { return (App.Interop.cer*)TreeHead(64); }
 
   /// <summary>Destroys a tree of XStrings.</summary>
-  internal static void ajfg(App.Interop.ceq* pTree, App.Interop.ces* pAllocator) { TreeTidy(pTree, StringFree); }
+  internal static void TidyXStringTree(App.Interop.ceq* pTree, App.Interop.ces* pAllocator) { TreeTidy(pTree, StringFree); }
 
   internal static void ReleaseTreeStorage(TreeAllocator* pAllocator, TreeHead* pTree) { TreeTidy(pTree, null); }
-  internal static void aaur(App.Interop.axn* pTree, App.Interop.axo* pAllocator) { TreeTidy(pTree, null); }
-  internal static void aavc(App.Interop.axj* pTree, App.Interop.ayb* pAllocator) { TreeTidy(pTree, null); }
-  internal static void acen(App.Interop.po* pTree, App.Interop.MutexAllocator* pAllocator) { TreeTidy(pTree, null); }
-  internal static void ajhh(App.Interop.cfg* pTree) { TreeTidy(pTree, null); }
+  internal static void TidyAzhTree(App.Interop.axn* pTree, App.Interop.axo* pAllocator) { TreeTidy(pTree, null); }
+  internal static void TidyRecordBlock05Tree(App.Interop.axj* pTree, App.Interop.ayb* pAllocator) { TreeTidy(pTree, null); }
+  internal static void TidyMutexAllocatorTree(App.Interop.po* pTree, App.Interop.MutexAllocator* pAllocator) { TreeTidy(pTree, null); }
+  internal static void TidyCfgTree(App.Interop.cfg* pTree) { TreeTidy(pTree, null); }
 
   /// <summary>A new node of a map with 40-byte values.</summary>
-  internal static App.Interop.aza* abbo(App.Interop.axo* pAllocator, long pHead, App.Interop.azh* pValue) { return (App.Interop.aza*)TreeNode((void*)pHead, pValue, 40); }
+  internal static App.Interop.aza* CreateAzhTreeNode(App.Interop.axo* pAllocator, long pHead, App.Interop.azh* pValue) { return (App.Interop.aza*)TreeNode((void*)pHead, pValue, 40); }
 
   /// <summary>A new node of a map with 16-byte values.</summary>
-  internal static App.Interop.axi* abbq(App.Interop.ayb* pAllocator, long pHead, App.Interop.RecordBlock05* pValue) { return (App.Interop.axi*)TreeNode((void*)pHead, pValue, 16); }
+  internal static App.Interop.axi* CreateRecordBlock05TreeNode(App.Interop.ayb* pAllocator, long pHead, App.Interop.RecordBlock05* pValue) { return (App.Interop.axi*)TreeNode((void*)pHead, pValue, 16); }
 
   /// <summary>Copy-constructs a 40-byte map value.</summary>
-  internal static void abch(App.Interop.azh* pTarget, App.Interop.azh* pSource) { memmove(pTarget, pSource, 40); }
+  internal static void CopyConstructAzhValue(App.Interop.azh* pTarget, App.Interop.azh* pSource) { memmove(pTarget, pSource, 40); }
 
   // ---- boost (shared counts, signals' slots, exceptions)
 
@@ -818,12 +818,12 @@ internal unsafe partial class Module1
     *(byte**)pArray = copy + 16;
   }
 
-  internal static void aaqw(aub* pArray, uint pIndex) { ArrayCheck(pArray, pIndex); }
-  internal static void aarc(aua* pArray, uint pIndex) { ArrayCheck(pArray, pIndex); }
-  internal static void aari(atz* pArray, uint pIndex) { ArrayCheck(pArray, pIndex); }
-  internal static void aaqx(aub* pArray) { ArrayOwn(pArray, 24); }
-  internal static void aard(aua* pArray) { ArrayOwn(pArray, 4); }
-  internal static void aarj(atz* pArray) { ArrayOwn(pArray, 24); }
+  internal static void CheckVector3dArrayIndex(aub* pArray, uint pIndex) { ArrayCheck(pArray, pIndex); }
+  internal static void CheckIntArrayIndex(aua* pArray, uint pIndex) { ArrayCheck(pArray, pIndex); }
+  internal static void CheckPoint3dArrayIndex(atz* pArray, uint pIndex) { ArrayCheck(pArray, pIndex); }
+  internal static void UnshareVector3dArrayBuffer(aub* pArray) { ArrayOwn(pArray, 24); }
+  internal static void UnshareIntArrayBuffer(aua* pArray) { ArrayOwn(pArray, 4); }
+  internal static void UnsharePoint3dArrayBuffer(atz* pArray) { ArrayOwn(pArray, 24); }
 
   // ---- point cloud
 
