@@ -98,12 +98,12 @@ internal partial class Module1
         void* ptr;
         if (_Count > 2305843009213693951u)
         {
-            yee();
+            ThrowVectorTooLong();
         }
         ulong num;
         if ((num = _Count * 8u) >= 4096u)
         {
-            ptr = yef(num);
+            ptr = AllocateBigBlock(num);
         }
         else if (num != 0u)
         {
@@ -219,12 +219,12 @@ internal partial class Module1
         void* ptr;
         if (_Count > 768614336404564650u)
         {
-            yee();
+            ThrowVectorTooLong();
         }
         ulong num;
         if ((num = _Count * 24u) >= 4096u)
         {
-            ptr = yef(num);
+            ptr = AllocateBigBlock(num);
         }
         else if (num != 0u)
         {
@@ -590,12 +590,12 @@ internal partial class Module1
         void* ptr;
         if (_Count > 2305843009213693951u)
         {
-            yee();
+            ThrowVectorTooLong();
         }
         ulong num;
         if ((num = _Count * 8u) >= 4096u)
         {
-            ptr = yef(num);
+            ptr = AllocateBigBlock(num);
         }
         else if (num != 0u)
         {
@@ -635,12 +635,12 @@ internal partial class Module1
         void* ptr;
         if (_Count > 288230376151711743u)
         {
-            yee();
+            ThrowVectorTooLong();
         }
         ulong num;
         if ((num = _Count * 64u) >= 4096u)
         {
-            ptr = yef(num);
+            ptr = AllocateBigBlock(num);
         }
         else if (num != 0u)
         {

@@ -97,7 +97,7 @@ internal unsafe partial class Module1
 
     internal static void ShutdownOSPRay(BriteMex.OSPRayAdapter* adapter)
     {
-        ajop((BriteMex.EomRendererAdapter*)adapter);
+        ShutdownRendererAdapter((BriteMex.EomRendererAdapter*)adapter);
     }
 
     internal static pelvitor.render.IRenderer* ReadRendererPointer(NativeBlock8_103* handle)
@@ -352,13 +352,13 @@ internal unsafe partial class Module1
     {
         if (count > 2305843009213693951ul)
         {
-            yee();
+            ThrowVectorTooLong();
         }
         ulong size = count * 8ul;
         void* block;
         if (size >= 4096ul)
         {
-            block = yef(size);
+            block = AllocateBigBlock(size);
         }
         else if (size != 0ul)
         {
@@ -559,13 +559,13 @@ internal unsafe partial class Module1
     {
         if (count > 576460752303423487ul)
         {
-            yee();
+            ThrowVectorTooLong();
         }
         ulong size = count * 32ul;
         void* block;
         if (size >= 4096ul)
         {
-            block = yef(size);
+            block = AllocateBigBlock(size);
         }
         else if (size != 0ul)
         {
@@ -640,13 +640,13 @@ internal unsafe partial class Module1
     {
         if (count > 768614336404564650ul)
         {
-            yee();
+            ThrowVectorTooLong();
         }
         ulong size = count * 24ul;
         void* block;
         if (size >= 4096ul)
         {
-            block = yef(size);
+            block = AllocateBigBlock(size);
         }
         else if (size != 0ul)
         {
@@ -750,13 +750,13 @@ internal unsafe partial class Module1
     {
         if (count > 329406144173384850ul)
         {
-            yee();
+            ThrowVectorTooLong();
         }
         ulong size = count * 56ul;
         void* block;
         if (size >= 4096ul)
         {
-            block = yef(size);
+            block = AllocateBigBlock(size);
         }
         else if (size != 0ul)
         {

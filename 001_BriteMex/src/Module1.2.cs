@@ -168,7 +168,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe brametra.eai.basket.VItemId* ReleaseVItemId(brametra.eai.basket.VItemId* self) {
-        alyh((epr.UUID*)self);
+        InitNilUuid((epr.UUID*)self);
         return self;
     }
 
@@ -273,7 +273,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void* DestroyEFSCacheAttr(brametra.eai.util.EFSCacheAttr* self, uint flags) {
-        alzb(self);
+        ReleaseEFSCacheAttrMembers(self);
         if ((flags & 1u) != 0u) {
             delete((void*) self, 16ul);
         }

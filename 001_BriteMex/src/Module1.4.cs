@@ -98,22 +98,22 @@ internal partial class Module1
 
   internal static unsafe pelvitor.db.AcisReaderWriter* GetAcisReaderWriter()
   {
-    return amkj();
+    return GetEngineAcisReaderWriter();
   }
 
   internal static unsafe void DisposePlane(OdGePlane* _this)
   {
-    amjy((OdGeEntity3d*) _this);
+    DestroyGeEntity3d((OdGeEntity3d*) _this);
   }
 
   internal static unsafe void DisposePlanarEntity(OdGePlanarEnt* _this)
   {
-    amjy((OdGeEntity3d*) _this);
+    DestroyGeEntity3d((OdGeEntity3d*) _this);
   }
 
   internal static unsafe void DisposeSurface(OdGeSurface* _this)
   {
-    amjy((OdGeEntity3d*) _this);
+    DestroyGeEntity3d((OdGeEntity3d*) _this);
   }
 
   [System.Obsolete("Please use class Block.")]
@@ -141,13 +141,13 @@ internal partial class Module1
   internal static unsafe OdDbDatabase* GetObjectDatabase(ObjectImpl* _this)
   {
     if (*(void**) _this != null)
-      return amkh((OdDbObjectId*) _this);
-    return ahvj();
+      return GetDatabaseOfObjectId((OdDbObjectId*) _this);
+    return GetEngineDatabase();
   }
 
   internal static unsafe OdDbDatabase* GetDefaultDatabase()
   {
-    return ahvj();
+    return GetEngineDatabase();
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
@@ -159,7 +159,7 @@ internal partial class Module1
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool IsEditableEntity(EntityImpl* _this)
   {
-    return *(void**) _this != null && amdi((OdDbObjectId*) _this) && !amdc((OdDbObjectId*) _this);
+    return *(void**) _this != null && IsObjectIdValid((OdDbObjectId*) _this) && !IsObjectIdErased((OdDbObjectId*) _this);
   }
 
   internal static unsafe void ClearPointList(Interop.RecordBlock14* _this)
@@ -217,7 +217,7 @@ internal partial class Module1
 
   internal static unsafe void DisposeBoundBlock(OdGeBoundBlock3d* _this)
   {
-    amjy((OdGeEntity3d*) _this);
+    DestroyGeEntity3d((OdGeEntity3d*) _this);
   }
 
   internal static unsafe void ClearBuffer(Interop.NativeHandleBlock* _this)
@@ -375,7 +375,7 @@ internal partial class Module1
   {
     ENTITY* entity = *(ENTITY**) _this;
     if (entity != null)
-      amgz(entity);
+      ReleaseAcisEntity(entity);
   }
 
   internal static unsafe pelvitor.db.att* SetEntity(pelvitor.db.att* _this, ENTITY* pEntity)
@@ -797,17 +797,17 @@ internal partial class Module1
 
   internal static unsafe void ReleasePoint3dBuffer(atz.Buffer* _this)
   {
-    alwt((OdRefCounter*) _this);
+    ReleaseSharedArrayBuffer((OdRefCounter*) _this);
   }
 
   internal static unsafe void ReleaseIntBuffer(aua.Buffer* _this)
   {
-    alwt((OdRefCounter*) _this);
+    ReleaseSharedArrayBuffer((OdRefCounter*) _this);
   }
 
   internal static unsafe void ReleaseVector3dBuffer(aub.Buffer* _this)
   {
-    alwt((OdRefCounter*) _this);
+    ReleaseSharedArrayBuffer((OdRefCounter*) _this);
   }
 
   internal static unsafe Interop.atw* SetNodeAndListPointer(Interop.atw* _this, Interop.NativeBlock40_121* _Pnode, Interop.axh* _Plist)
@@ -968,19 +968,19 @@ internal partial class Module1
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool HasMultipleVector3ds(aub* _this)
   {
-    return amax((OdRefCounter*) (*(byte**) _this - 16)) > 1;
+    return GetSharedArrayRefCount((OdRefCounter*) (*(byte**) _this - 16)) > 1;
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool HasMultipleInts(aua* _this)
   {
-    return amax((OdRefCounter*) (*(byte**) _this - 16)) > 1;
+    return GetSharedArrayRefCount((OdRefCounter*) (*(byte**) _this - 16)) > 1;
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool HasMultiplePoint3ds(atz* _this)
   {
-    return amax((OdRefCounter*) (*(byte**) _this - 16)) > 1;
+    return GetSharedArrayRefCount((OdRefCounter*) (*(byte**) _this - 16)) > 1;
   }
 
   internal static unsafe Interop.ayb* GetVectorBase(Interop.ayj* _this)
@@ -1043,8 +1043,8 @@ internal partial class Module1
 
   internal static unsafe OdGeMatrix3d* SetMatrixFromMatrixd(OdGeMatrix3d* _this, osg.Matrixd* pFrom)
   {
-    amkm(_this);
-    amaw(pFrom, _this);
+    InitIdentityGeMatrix3d(_this);
+    TransposeMatrixdToGeMatrix3d(pFrom, _this);
     return _this;
   }
 
@@ -1183,11 +1183,11 @@ internal partial class Module1
   internal static unsafe Interop.NativeBlock40_121* AllocateMapNodes(Interop.axm* _this, ulong _Count)
   {
     if (_Count > ulong.MaxValue / 40UL)
-      yee();
+      ThrowVectorTooLong();
     ulong size = _Count * 40UL;
     void* memory;
     if (size >= 4096UL)
-      memory = yef(size);
+      memory = AllocateBigBlock(size);
     else if (size != 0UL)
       memory = @new(size);
     else
@@ -1218,11 +1218,11 @@ internal partial class Module1
   internal static unsafe pelvitor.db.CloudPoint* AllocateCloudPoints(Interop.axv* _this, ulong _Count)
   {
     if (_Count > ulong.MaxValue / 24UL)
-      yee();
+      ThrowVectorTooLong();
     ulong size = _Count * 24UL;
     void* memory;
     if (size >= 4096UL)
-      memory = yef(size);
+      memory = AllocateBigBlock(size);
     else if (size != 0UL)
       memory = @new(size);
     else
@@ -1243,11 +1243,11 @@ internal partial class Module1
   internal static unsafe Interop.axi* AllocateVectorNodes(Interop.ayb* _this, ulong _Count)
   {
     if (_Count > ulong.MaxValue / 48UL)
-      yee();
+      ThrowVectorTooLong();
     ulong size = _Count * 48UL;
     void* memory;
     if (size >= 4096UL)
-      memory = yef(size);
+      memory = AllocateBigBlock(size);
     else if (size != 0UL)
       memory = @new(size);
     else

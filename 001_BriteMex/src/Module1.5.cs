@@ -126,7 +126,7 @@ internal partial class Module1
 	{
 		if (_Count > 768614336404564650uL)
 		{
-			yee();
+			ThrowVectorTooLong();
 		}
 		return _Count * 24;
 	}
@@ -152,13 +152,13 @@ internal partial class Module1
 	{
 		if (_Count > 256204778801521550uL)
 		{
-			yee();
+			ThrowVectorTooLong();
 		}
 		ulong size = _Count * 72;
 		void* block;
 		if (size >= 4096)
 		{
-			block = yef(size);
+			block = AllocateBigBlock(size);
 		}
 		else if (size != 0L)
 		{
@@ -433,7 +433,7 @@ internal partial class Module1
 	{
 		if (_Count > 256204778801521550uL)
 		{
-			yee();
+			ThrowVectorTooLong();
 		}
 		return _Count * 72;
 	}
@@ -442,7 +442,7 @@ internal partial class Module1
 	{
 		if (_Count > 384307168202282325uL)
 		{
-			yee();
+			ThrowVectorTooLong();
 		}
 		return _Count * 48;
 	}
@@ -451,7 +451,7 @@ internal partial class Module1
 	{
 		if (_Count > 461168601842738790uL)
 		{
-			yee();
+			ThrowVectorTooLong();
 		}
 		return _Count * 40;
 	}
@@ -745,7 +745,7 @@ internal partial class Module1
 
 	internal static unsafe BriteMex.GeMatrix ToGeMatrix(osg.Matrixd* pM)
 	{
-		return new BriteMex.GeMatrix(amll(pM, 0, 0), amll(pM, 0, 1), amll(pM, 0, 2), amll(pM, 0, 3), amll(pM, 1, 0), amll(pM, 1, 1), amll(pM, 1, 2), amll(pM, 1, 3), amll(pM, 2, 0), amll(pM, 2, 1), amll(pM, 2, 2), amll(pM, 2, 3), amll(pM, 3, 0), amll(pM, 3, 1), amll(pM, 3, 2), amll(pM, 3, 3));
+		return new BriteMex.GeMatrix(GetMatrixdElement(pM, 0, 0), GetMatrixdElement(pM, 0, 1), GetMatrixdElement(pM, 0, 2), GetMatrixdElement(pM, 0, 3), GetMatrixdElement(pM, 1, 0), GetMatrixdElement(pM, 1, 1), GetMatrixdElement(pM, 1, 2), GetMatrixdElement(pM, 1, 3), GetMatrixdElement(pM, 2, 0), GetMatrixdElement(pM, 2, 1), GetMatrixdElement(pM, 2, 2), GetMatrixdElement(pM, 2, 3), GetMatrixdElement(pM, 3, 0), GetMatrixdElement(pM, 3, 1), GetMatrixdElement(pM, 3, 2), GetMatrixdElement(pM, 3, 3));
 	}
 
 	internal static unsafe pelvitor.mdl.IDocumentInternals* ReadDocumentInternals(NativeBlock8_051* handle)

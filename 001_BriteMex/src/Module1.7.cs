@@ -66,7 +66,7 @@ internal unsafe partial class Module1
         bool tooLarge = _Count > 0x5555555555555555ul;
         if (tooLarge)
         {
-            yee();
+            ThrowVectorTooLong();
         }
 
         return _Count * 3u;
@@ -77,7 +77,7 @@ internal unsafe partial class Module1
         bool tooLarge = _Count > 0x2AAAAAAAAAAAAAAAul;
         if (tooLarge)
         {
-            yee();
+            ThrowVectorTooLong();
         }
 
         return _Count * (3u * 2u);

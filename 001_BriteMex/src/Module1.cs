@@ -58,13 +58,13 @@ internal partial class Module1
 	{
 		long data = *(long*)source;
 		*(long*)target = data;
-		alwt((OdRefCounter*)(data - 16L));
+		ReleaseSharedArrayBuffer((OdRefCounter*)(data - 16L));
 		return target;
 	}
 
 	internal static unsafe void ReleaseBuffer(NativeHandle.Buffer* buffer)
 	{
-		alwt((OdRefCounter*)buffer);
+		ReleaseSharedArrayBuffer((OdRefCounter*)buffer);
 	}
 
 	internal static unsafe OdGiMaterialTexture* GetMaterialTexture(NativeWord106* holder)
@@ -108,7 +108,7 @@ internal partial class Module1
 
 	internal static unsafe OdError_InvalidIndex* AssignInvalidIndexError(OdError_InvalidIndex* target, OdError_InvalidIndex* source)
 	{
-		alxb((OdError*)target, (OdError*)source);
+		AssignError((OdError*)target, (OdError*)source);
 		return target;
 	}
 
@@ -128,7 +128,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyMatrix(osg.Matrixd* matrix)
 	{
-		alwz(matrix);
+		DestroyMatrixdValue(matrix);
 	}
 
 	internal static unsafe void DestroyObjectIdRange(OdDbObjectId* first, OdDbObjectId* last, RecordAllocator* allocator)
@@ -147,7 +147,7 @@ internal partial class Module1
 
 	internal static unsafe void AssignMatrix(osg.Matrixd* target, osg.Matrixd* source)
 	{
-		alwy(target, source);
+		AssignMatrixd(target, source);
 	}
 
 	internal static unsafe osg.Matrixd* ForwardMatrix(osg.Matrixd* matrix)
@@ -172,7 +172,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteMatrix(osg.Matrixd* matrix, uint flags)
 	{
-		alwz(matrix);
+		DestroyMatrixdValue(matrix);
 		if ((flags & 1u) != 0u)
 		{
 			delete(matrix, 128ul);
@@ -220,7 +220,7 @@ internal partial class Module1
 	{
 		if (count > 9223372036854775807ul)
 		{
-			yee();
+			ThrowVectorTooLong();
 		}
 		return count * 2ul;
 	}
@@ -229,13 +229,13 @@ internal partial class Module1
 	{
 		if (count > 9223372036854775807ul)
 		{
-			yee();
+			ThrowVectorTooLong();
 		}
 		ulong byteCount = count * 2ul;
 		void* buffer;
 		if (byteCount >= 4096ul)
 		{
-			buffer = yef(byteCount);
+			buffer = AllocateBigBlock(byteCount);
 		}
 		else if (byteCount != 0ul)
 		{
@@ -465,7 +465,7 @@ internal partial class Module1
 	{
 		if (bytes >= 4096ul)
 		{
-			return yef(bytes);
+			return AllocateBigBlock(bytes);
 		}
 		if (bytes != 0ul)
 		{
@@ -484,7 +484,7 @@ internal partial class Module1
 		void* buffer;
 		if (count >= 4096ul)
 		{
-			buffer = yef(count);
+			buffer = AllocateBigBlock(count);
 		}
 		else if (count != 0ul)
 		{
@@ -965,7 +965,7 @@ internal partial class Module1
 
 	internal static unsafe brametra.eai.basket.BItemId* ResetItemId(brametra.eai.basket.BItemId* itemId)
 	{
-		alyh((epr.UUID*)itemId);
+		InitNilUuid((epr.UUID*)itemId);
 		return itemId;
 	}
 

@@ -39,7 +39,7 @@ internal unsafe partial class Module1
   internal static void* AllocateLargeAligned(ulong pSize) { return @new(pSize); }
 
   /// <summary>A large block (the allocator's big-block path).</summary>
-  internal static void* yef(ulong pSize) { return @new(pSize); }
+  internal static void* AllocateBigBlock(ulong pSize) { return @new(pSize); }
 
   /// <summary>An allocation larger than the address space was asked for.</summary>
   internal static void ThrowAllocationTooLarge() { throw new OutOfMemoryException("allocation too large"); }
@@ -51,7 +51,7 @@ internal unsafe partial class Module1
   internal static void ThrowLengthError() { throw new InvalidOperationException("container too long"); }
 
   /// <summary>length_error of a container ("vector too long").</summary>
-  internal static void yee() { ThrowLengthError(); }
+  internal static void ThrowVectorTooLong() { ThrowLengthError(); }
 
   /// <summary>memmove: copies pCount bytes, the ranges may overlap.</summary>
   internal static void* memmove(void* pDest, void* pSource, ulong pCount)
@@ -134,10 +134,10 @@ internal unsafe partial class Module1
   internal static int GetRefCount(RefCountedString.Buffer* pBuffer) { return *(int*)pBuffer; }
 
   /// <summary>The reference count at the head of a shared array buffer.</summary>
-  internal static int amax(OdRefCounter* pCounter) { return *(int*)pCounter; }
+  internal static int GetSharedArrayRefCount(OdRefCounter* pCounter) { return *(int*)pCounter; }
 
   /// <summary>Releases a shared array buffer: the last reference frees it.</summary>
-  internal static void alwt(OdRefCounter* pCounter)
+  internal static void ReleaseSharedArrayBuffer(OdRefCounter* pCounter)
   {
     if (pCounter != null && Interlocked.Decrement(ref *(int*)pCounter) == 0) delete(pCounter, 0);
   }
@@ -192,7 +192,7 @@ internal unsafe partial class Module1
   internal static void MoveDictionaryFrom(NativeWord020* pHolder, OdDbDictionary* pDictionary) { AssignWord(pHolder, pDictionary); }
 
   /// <summary>OdError copy: shares the error context of pSource.</summary>
-  internal static void alxb(OdError* pTarget, OdError* pSource)
+  internal static void AssignError(OdError* pTarget, OdError* pSource)
   {
     if (pTarget == pSource) return;
     void* context = *(void**)pSource;
@@ -215,10 +215,10 @@ internal unsafe partial class Module1
   }
 
   /// <summary>OdDbObjectId::isValid.</summary>
-  internal static bool amdi(OdDbObjectId* pId) { return ObjectOfId(pId) != null; }
+  internal static bool IsObjectIdValid(OdDbObjectId* pId) { return ObjectOfId(pId) != null; }
 
   /// <summary>OdDbObjectId::isErased.</summary>
-  internal static bool amdc(OdDbObjectId* pId)
+  internal static bool IsObjectIdErased(OdDbObjectId* pId)
   {
     EngineObject obj = ObjectOfId(pId);
     return obj == null || obj.Erased;
@@ -228,27 +228,27 @@ internal unsafe partial class Module1
   private static void* sAcisReaderWriter;
 
   /// <summary>The engine's one drawing database (native memory standing for it).</summary>
-  internal static OdDbDatabase* ahvj()
+  internal static OdDbDatabase* GetEngineDatabase()
   {
     if (sDatabase == null) sDatabase = eomCalloc(1, 16);
     return (OdDbDatabase*)sDatabase;
   }
 
   /// <summary>The database an object lives in: the engine's one database, or null for no object.</summary>
-  internal static OdDbDatabase* amkh(OdDbObjectId* pId) { return ObjectOfId(pId) == null ? null : ahvj(); }
+  internal static OdDbDatabase* GetDatabaseOfObjectId(OdDbObjectId* pId) { return ObjectOfId(pId) == null ? null : GetEngineDatabase(); }
 
   /// <summary>The solid-modeller reader/writer of the engine (native memory standing for it).</summary>
-  internal static pelvitor.db.AcisReaderWriter* amkj()
+  internal static pelvitor.db.AcisReaderWriter* GetEngineAcisReaderWriter()
   {
     if (sAcisReaderWriter == null) sAcisReaderWriter = eomCalloc(1, 16);
     return (pelvitor.db.AcisReaderWriter*)sAcisReaderWriter;
   }
 
   /// <summary>Releases a solid-modeller entity (one reference).</summary>
-  internal static void amgz(ENTITY* pEntity) { ReleaseReference((osg.Referenced*)pEntity); }
+  internal static void ReleaseAcisEntity(ENTITY* pEntity) { ReleaseReference((osg.Referenced*)pEntity); }
 
   /// <summary>OdGeEntity3d destructor: these geometry values own no engine memory.</summary>
-  internal static void amjy(OdGeEntity3d* pEntity) { }
+  internal static void DestroyGeEntity3d(OdGeEntity3d* pEntity) { }
 
   /// <summary>An object handle parsed from its hexadecimal text.</summary>
   internal static void ParseHandle(OdDbHandle* pHandle, sbyte* pText)
@@ -259,41 +259,41 @@ internal unsafe partial class Module1
   }
 
   /// <summary>epr::UUID constructor: the nil id.</summary>
-  internal static void alyh(epr.UUID* pId)
+  internal static void InitNilUuid(epr.UUID* pId)
   {
     *(ulong*)pId = 0UL;
     *((ulong*)pId + 1) = 0UL;
   }
 
   /// <summary>The file-system cache attribute owns no engine memory.</summary>
-  internal static void alzb(brametra.eai.util.EFSCacheAttr* pAttr) { }
+  internal static void ReleaseEFSCacheAttrMembers(brametra.eai.util.EFSCacheAttr* pAttr) { }
 
   /// <summary>The plug-in messenger of this engine holds no native members to destroy.</summary>
   internal static void ReleaseAppMessengerMembers(BriteMex.PluginAppMessenger* pMessenger) { }
 
   /// <summary>Shuts down a renderer adapter: drops the renderer it holds.</summary>
-  internal static void ajop(BriteMex.EomRendererAdapter* pAdapter) { ReleaseWord(pAdapter); }
+  internal static void ShutdownRendererAdapter(BriteMex.EomRendererAdapter* pAdapter) { ReleaseWord(pAdapter); }
 
   // ---- matrices (4 x 4 doubles, osg row-vector layout)
 
   /// <summary>Element (row, column) of an osg matrix.</summary>
-  internal static double amll(osg.Matrixd* pMatrix, int pRow, int pColumn) { return ((double*)pMatrix)[pRow * 4 + pColumn]; }
+  internal static double GetMatrixdElement(osg.Matrixd* pMatrix, int pRow, int pColumn) { return ((double*)pMatrix)[pRow * 4 + pColumn]; }
 
   /// <summary>osg::Matrixd assignment.</summary>
-  internal static void alwy(osg.Matrixd* pTarget, osg.Matrixd* pSource) { memmove(pTarget, pSource, 128); }
+  internal static void AssignMatrixd(osg.Matrixd* pTarget, osg.Matrixd* pSource) { memmove(pTarget, pSource, 128); }
 
   /// <summary>osg::Matrixd destructor (a plain value).</summary>
-  internal static void alwz(osg.Matrixd* pMatrix) { }
+  internal static void DestroyMatrixdValue(osg.Matrixd* pMatrix) { }
 
   /// <summary>OdGeMatrix3d constructor: the identity.</summary>
-  internal static void amkm(OdGeMatrix3d* pMatrix)
+  internal static void InitIdentityGeMatrix3d(OdGeMatrix3d* pMatrix)
   {
     double* m = (double*)pMatrix;
     for (int i = 0; i < 16; i++) m[i] = i % 5 == 0 ? 1.0 : 0.0;
   }
 
   /// <summary>An osg matrix (row vectors) as a drawing matrix (column vectors): the transpose.</summary>
-  internal static void amaw(osg.Matrixd* pFrom, OdGeMatrix3d* pTo)
+  internal static void TransposeMatrixdToGeMatrix3d(osg.Matrixd* pFrom, OdGeMatrix3d* pTo)
   {
     double* from = (double*)pFrom;
     double* to = (double*)pTo;
@@ -814,7 +814,7 @@ internal unsafe partial class Module1
     byte* copy = (byte*)@new(bytes);
     memmove(copy, data - 16, bytes);
     *(int*)copy = 1;
-    alwt((OdRefCounter*)(data - 16));
+    ReleaseSharedArrayBuffer((OdRefCounter*)(data - 16));
     *(byte**)pArray = copy + 16;
   }
 
