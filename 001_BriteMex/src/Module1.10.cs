@@ -787,7 +787,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyString(App.Interop.ces* allocator, pelvitor.XString* _Ptr)
     {
-        alww(_Ptr);
+        DestroyXStringContents(_Ptr);
     }
 
     internal static unsafe void Destroy(App.Interop.cer** _Obj)
@@ -828,7 +828,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructString(App.Interop.ces* allocator, pelvitor.XString* _Ptr, pelvitor.XString* source)
     {
-        alwu(_Ptr, source);
+        CopyConstructXString(_Ptr, source);
     }
 
     internal static unsafe void CopyEntry(App.Interop.cer** _Obj, App.Interop.cer** source)
@@ -862,8 +862,8 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsLessThan(pelvitor.XString* pLhs, pelvitor.XString* pRhs)
     {
-        App.Interop.NativeString* ptr = alxe(pRhs);
-        return aihp(alxe(pLhs), ptr) < 0;
+        App.Interop.NativeString* ptr = GetNativeStringOfXString(pRhs);
+        return ThreeWayCompareNativeStrings(GetNativeStringOfXString(pLhs), ptr) < 0;
     }
 
     internal static unsafe void* PlacementNew(ulong size, void* _Where, bl.__clr_placement_new_t placement)
@@ -1220,7 +1220,7 @@ internal partial class Module1
         ulong num;
         if ((num = (ulong)(*(long*)self)) != 0u)
         {
-            ajnh(num);
+            ReleaseSharedCountBlock(num);
         }
     }
 

@@ -23,12 +23,12 @@ internal unsafe partial class Module1
 
     internal static void ReleaseChange(boost.OpaqueBlock40B* change)
     {
-        ajtp((boost.OpaqueBlock40A*)change);
+        DestroyConnectionBlock((boost.OpaqueBlock40A*)change);
     }
 
     internal static void ReleaseSlot(boost.signals2.slot_base* slot)
     {
-        ajts((RecordBlock60*)slot);
+        ReleaseSlotTrackedObjects((RecordBlock60*)slot);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -233,12 +233,12 @@ internal unsafe partial class Module1
 
     internal static void ReleaseCibConnection(boost.OpaqueBlock40A* connection)
     {
-        ajtp(connection);
+        DestroyConnectionBlock(connection);
     }
 
     internal static void ReleaseCgxSlot(RecordBlock60* slot)
     {
-        ajts(slot);
+        ReleaseSlotTrackedObjects(slot);
     }
 
     internal static boost.signals2.detail.foreign_weak_ptr_impl_base* ReadWeakPtrImpl(boost.OpaqueWord8D* holder)
@@ -259,7 +259,7 @@ internal unsafe partial class Module1
 
     internal static boost.exception_detail.ln* AssignExceptionPointer(boost.exception_detail.ln* target, boost.exception_detail.ln* source)
     {
-        ajtv(target, *(boost.exception_detail.error_info_container**)source);
+        AssignErrorInfoContainer(target, *(boost.exception_detail.error_info_container**)source);
         return target;
     }
 
@@ -280,7 +280,7 @@ internal unsafe partial class Module1
         void* block = *(void**)buffer;
         if (block != null)
         {
-            ajtm(block);
+            FreeEngineBlock(block);
         }
     }
 
@@ -411,7 +411,7 @@ internal unsafe partial class Module1
 
     internal static NativeBlock08_118* ResetCglWrapper(NativeBlock08_118* wrapper)
     {
-        ajwc((cgo*)wrapper);
+        ClearCgoWrapper((cgo*)wrapper);
         return wrapper;
     }
 
@@ -428,7 +428,7 @@ internal unsafe partial class Module1
 
     internal static NativeBlock08_55* ResetCjpWrapper(NativeBlock08_55* wrapper)
     {
-        ajwc((cgo*)wrapper);
+        ClearCgoWrapper((cgo*)wrapper);
         return wrapper;
     }
 
@@ -462,7 +462,7 @@ internal unsafe partial class Module1
 
     internal static boost.signals2.slot_base* AssignSlotBase(boost.signals2.slot_base* target, boost.signals2.slot_base* source)
     {
-        ajwn((RecordBlock60*)target, (RecordBlock60*)source);
+        AssignSlotTrackedObjects((RecordBlock60*)target, (RecordBlock60*)source);
         return target;
     }
 
@@ -581,7 +581,7 @@ internal unsafe partial class Module1
     internal static boost.OpaqueBlock40B* AssignBoostChg(boost.OpaqueBlock40B* target, boost.OpaqueBlock40B* source)
     {
         *(long*)target = 0L;
-        ajww((boost.OpaqueBlock40A*)target, (boost.OpaqueBlock40A*)source);
+        CopyConnectionBlock((boost.OpaqueBlock40A*)target, (boost.OpaqueBlock40A*)source);
         return target;
     }
 
@@ -590,7 +590,7 @@ internal unsafe partial class Module1
         RecordBlock60* slot = *(RecordBlock60**)buffer;
         if (slot != null)
         {
-            ajts(slot);
+            ReleaseSlotTrackedObjects(slot);
         }
     }
 
@@ -617,7 +617,7 @@ internal unsafe partial class Module1
     internal static boost.OpaqueBlock40A* AssignBoostCib(boost.OpaqueBlock40A* target, boost.OpaqueBlock40A* source)
     {
         *(long*)target = 0L;
-        ajww(target, source);
+        CopyConnectionBlock(target, source);
         return target;
     }
 
@@ -862,13 +862,13 @@ internal unsafe partial class Module1
         switch (logicalWhich)
         {
             case 0:
-                ajoh((boost.OpaqueBlock16N*)storage);
+                ReleaseBoostCgvSharedPointer((boost.OpaqueBlock16N*)storage);
                 break;
             case 1:
-                ajoi((boost.OpaqueBlock16O*)storage);
+                ReleaseBoostChbSharedPointer((boost.OpaqueBlock16O*)storage);
                 break;
             case 2:
-                akfb((boost.signals2.detail.foreign_void_weak_ptr*)storage, 0u);
+                DestroyForeignVoidWeakPtr((boost.signals2.detail.foreign_void_weak_ptr*)storage, 0u);
                 break;
             default:
                 DoNothing();
@@ -1018,13 +1018,13 @@ internal unsafe partial class Module1
         switch (logicalWhich)
         {
             case 0:
-                ajoh((boost.OpaqueBlock16N*)storage);
+                ReleaseBoostCgvSharedPointer((boost.OpaqueBlock16N*)storage);
                 break;
             case 1:
-                ajoi((boost.OpaqueBlock16O*)storage);
+                ReleaseBoostChbSharedPointer((boost.OpaqueBlock16O*)storage);
                 break;
             case 2:
-                akfb((boost.signals2.detail.foreign_void_weak_ptr*)storage, 0u);
+                DestroyForeignVoidWeakPtr((boost.signals2.detail.foreign_void_weak_ptr*)storage, 0u);
                 break;
             default:
                 DoNothing();
@@ -1130,12 +1130,12 @@ internal unsafe partial class Module1
 
     internal static void DestroyVariantBoostCgv(int internalWhich, boost.detail.variant.destroyer* visitor, void* storage, boost.OpaqueBlock16N* value, boost.OpaqueBlock24B.has_fallback_type_ fallbackFlag, int unused)
     {
-        ajoh((boost.OpaqueBlock16N*)storage);
+        ReleaseBoostCgvSharedPointer((boost.OpaqueBlock16N*)storage);
     }
 
     internal static void DestroyVariantBoostChb(int internalWhich, boost.detail.variant.destroyer* visitor, void* storage, boost.OpaqueBlock16O* value, boost.OpaqueBlock24B.has_fallback_type_ fallbackFlag, int unused)
     {
-        ajoi((boost.OpaqueBlock16O*)storage);
+        ReleaseBoostChbSharedPointer((boost.OpaqueBlock16O*)storage);
     }
 
     #endregion

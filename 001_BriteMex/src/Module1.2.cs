@@ -146,11 +146,11 @@ internal partial class Module1 {
     }
 
     internal static unsafe void ReleaseXString(App.Interop.StdAeyBuffer* allocator, pelvitor.XString* _Ptr) {
-        alww(_Ptr);
+        DestroyXStringContents(_Ptr);
     }
 
     internal static unsafe void* DestroyXString(pelvitor.XString* self, uint flags) {
-        alww(self);
+        DestroyXStringContents(self);
         if ((flags & 1u) != 0u) {
             delete((void*) self, 32ul);
         }
@@ -474,19 +474,19 @@ internal partial class Module1 {
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool CompareStdQzEqual(App.Interop.NativeString* _Left, App.Interop.NativeString* _Right) {
-        return ygm(_Left, _Right);
+        return IsNativeStringEqual(_Left, _Right);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool CompareStdQzNotEqual(App.Interop.NativeString* _Left, App.Interop.NativeString* _Right) {
-        return (byte)(!ygm(_Left, _Right) ? 1 : 0) != 0;
+        return (byte)(!IsNativeStringEqual(_Left, _Right) ? 1 : 0) != 0;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool CompareXStringNotEqual(pelvitor.XString* pLhs, pelvitor.XString* pRhs) {
         App.Interop.NativeString* right;
-        right = alxe(pRhs);
-        return (byte)(!ygm(alxe(pLhs), right) ? 1 : 0) != 0;
+        right = GetNativeStringOfXString(pRhs);
+        return (byte)(!IsNativeStringEqual(GetNativeStringOfXString(pLhs), right) ? 1 : 0) != 0;
     }
 
     internal static unsafe brametra.eai.basket.IBasketCalculation* ReadBasketCalculation(BasketCalculationPointer* self) {
@@ -1067,7 +1067,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void AssignXStringToStdAey(App.Interop.StdAeySource* self, pelvitor.XString* _Val) {
-        zjt(self, _Val);
+        PushBackXString(self, _Val);
     }
 
     internal static unsafe pelvitor.mdl.IBlock* ReadBlock(NativeBlock8_040* self) {

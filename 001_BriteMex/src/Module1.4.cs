@@ -58,7 +58,7 @@ internal partial class Module1
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool StringEquals(OdString* s1, sbyte* s2)
   {
-    return amgi(s1, s2) == 0;
+    return CompareOdStringWithText(s1, s2) == 0;
   }
 
   internal static unsafe void @delete(void* pointer, void* place, cd.__clr_placement_new_t tag)

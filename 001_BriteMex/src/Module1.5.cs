@@ -294,7 +294,7 @@ internal partial class Module1
 
 	internal static unsafe void InvokePointFunction(BriteMex.Core.Native.NativeHandle* _Func, OdGePoint3d* point, float** values)
 	{
-		aaiu(_Func, point, *values);
+		AppendPointToCloud(_Func, point, *values);
 	}
 
 	internal static unsafe App.Interop.axn* ForwardNodeValue(App.Interop.axn* _Val)
@@ -348,7 +348,7 @@ internal partial class Module1
 
 	internal static unsafe void InvokePointFunctionAlt(BriteMex.Core.Native.NativeHandle* _Obj, OdGePoint3d* _Arg1, float** values)
 	{
-		aaiu(_Obj, _Arg1, *values);
+		AppendPointToCloud(_Obj, _Arg1, *values);
 	}
 
 	internal static unsafe BriteMex.Core.Native.NativeHandle* ForwardFunctionArg(BriteMex.Core.Native.NativeHandle* _Arg)
@@ -542,7 +542,7 @@ internal partial class Module1
 
 	internal static unsafe App.Interop.NativeString* ForwardCompareHandle(App.Interop.NativeString* handle, App.Interop.NativeString* _Right)
 	{
-		return abee(handle, _Right);
+		return AssignNativeString(handle, _Right);
 	}
 
 	internal static unsafe void @delete(void* pointer, void* place, al.__clr_placement_new_t tag)
@@ -883,7 +883,7 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseComponentHandle(App.Interop.RecordBlock113* handle)
 	{
-		abty(handle);
+		ReleaseComponentReference(handle);
 	}
 
 	internal static unsafe pelvitor.mdl.ILayer** LayerPointerAt(App.Interop.bcu* handle, ulong _Pos)

@@ -240,7 +240,7 @@ internal partial class Module1
         byte* dest = (byte*)pDest;
         for (byte* source = (byte*)pFirst; source < (byte*)pLast; source += 32, dest += 32)
         {
-            alwu((pelvitor.XString*)dest, (pelvitor.XString*)source);
+            CopyConstructXString((pelvitor.XString*)dest, (pelvitor.XString*)source);
         }
         return (pelvitor.XString*)dest;
     }
@@ -388,7 +388,7 @@ internal partial class Module1
     /// <summary>Whether two native strings hold the same text.</summary>
     internal static unsafe bool CompareNativeStrings(App.Interop.NativeString* pLeft, App.Interop.NativeString* pRight)
     {
-        return ygm(pLeft, pRight);
+        return IsNativeStringEqual(pLeft, pRight);
     }
 
     /// <summary>The text of a native string (UTF-8) as a managed string.</summary>

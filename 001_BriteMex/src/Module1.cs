@@ -644,7 +644,7 @@ internal partial class Module1
 
 	internal static unsafe bool CompareStdQzEqual(NativeString* left, sbyte* right)
 	{
-		return ygm(left, right);
+		return IsNativeStringEqual(left, right);
 	}
 
 	internal static unsafe uint IncrementRefCount(pelvitor.EomReferenceCounter* counter)
@@ -659,7 +659,7 @@ internal partial class Module1
 
 	internal static unsafe string ConvertNativeString(pelvitor.XString* nativeString)
 	{
-		return ygu(alxe(nativeString));
+		return ygu(GetNativeStringOfXString(nativeString));
 	}
 
 	internal static unsafe pelvitor.EomReferenceCounter* ResetRefCount(pelvitor.EomReferenceCounter* counter)
@@ -960,7 +960,7 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseItemCallbacks(ItemCallbacksHolder* holder)
 	{
-		ymv((NativeBlock16_001*)holder);
+		ReleaseItemCallbacksSharedPointer((NativeBlock16_001*)holder);
 	}
 
 	internal static unsafe brametra.eai.basket.BItemId* ResetItemId(brametra.eai.basket.BItemId* itemId)
@@ -1237,16 +1237,16 @@ internal partial class Module1
 
 	internal static unsafe void MoveAssignNativeString(NativeString* target, NativeString* source, _Equal_allocators equalAllocators)
 	{
-		yde(target);
-		yhr(target, source);
+		TidyDeallocateNativeString(target);
+		MoveNativeStringContents(target, source);
 	}
 
 	internal static unsafe NativeString* AssignIfDifferent(NativeString* target, NativeString* source)
 	{
 		if (target != source)
 		{
-			yde(target);
-			yhr(target, source);
+			TidyDeallocateNativeString(target);
+			MoveNativeStringContents(target, source);
 		}
 		return target;
 	}
@@ -1307,7 +1307,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyStringSource(StdAeySource* source)
 	{
-		ysn(source);
+		TidyXStringVector(source);
 	}
 
 	internal static unsafe pelvitor.pelvitor2xb.IXBasketSettings* GetBasketSettings(NativeBlock8_131* holder)

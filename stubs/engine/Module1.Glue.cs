@@ -355,25 +355,25 @@ internal unsafe partial class Module1
   }
 
   /// <summary>XString copy constructor.</summary>
-  internal static void alwu(pelvitor.XString* pTarget, pelvitor.XString* pSource) { StringInit(pTarget, StringChars(pSource), StringLength(pSource)); }
+  internal static void CopyConstructXString(pelvitor.XString* pTarget, pelvitor.XString* pSource) { StringInit(pTarget, StringChars(pSource), StringLength(pSource)); }
 
   /// <summary>XString destructor.</summary>
-  internal static void alww(pelvitor.XString* pString) { StringFree(pString); }
+  internal static void DestroyXStringContents(pelvitor.XString* pString) { StringFree(pString); }
 
   /// <summary>The standard string an XString keeps.</summary>
-  internal static App.Interop.NativeString* alxe(pelvitor.XString* pString) { return (App.Interop.NativeString*)pString; }
+  internal static App.Interop.NativeString* GetNativeStringOfXString(pelvitor.XString* pString) { return (App.Interop.NativeString*)pString; }
 
   /// <summary>The standard string an XString keeps.</summary>
   internal static App.Interop.NativeString* ToNativeString(pelvitor.XString* pString) { return (App.Interop.NativeString*)pString; }
 
   /// <summary>Three-way comparison of two strings.</summary>
-  internal static int aihp(App.Interop.NativeString* pLeft, App.Interop.NativeString* pRight) { return StringCompare(pLeft, StringChars(pRight), StringLength(pRight)); }
+  internal static int ThreeWayCompareNativeStrings(App.Interop.NativeString* pLeft, App.Interop.NativeString* pRight) { return StringCompare(pLeft, StringChars(pRight), StringLength(pRight)); }
 
   /// <summary>String equality.</summary>
-  internal static bool ygm(App.Interop.NativeString* pLeft, App.Interop.NativeString* pRight) { return aihp(pLeft, pRight) == 0; }
+  internal static bool IsNativeStringEqual(App.Interop.NativeString* pLeft, App.Interop.NativeString* pRight) { return ThreeWayCompareNativeStrings(pLeft, pRight) == 0; }
 
   /// <summary>Equality of a string and zero-terminated text.</summary>
-  internal static bool ygm(App.Interop.NativeString* pLeft, sbyte* pRight)
+  internal static bool IsNativeStringEqual(App.Interop.NativeString* pLeft, sbyte* pRight)
   {
     ulong length = 0;
     while (pRight[length] != 0) length++;
@@ -381,17 +381,17 @@ internal unsafe partial class Module1
   }
 
   /// <summary>Frees what a string holds (basic_string::_Tidy_deallocate).</summary>
-  internal static void yde(App.Interop.NativeString* pString) { StringFree(pString); }
+  internal static void TidyDeallocateNativeString(App.Interop.NativeString* pString) { StringFree(pString); }
 
   /// <summary>Takes over the contents of pSource, which is left empty.</summary>
-  internal static void yhr(App.Interop.NativeString* pTarget, App.Interop.NativeString* pSource)
+  internal static void MoveNativeStringContents(App.Interop.NativeString* pTarget, App.Interop.NativeString* pSource)
   {
     memmove(pTarget, pSource, 32);
     StringInit(pSource, null, 0);
   }
 
   /// <summary>String assignment; returns pTarget.</summary>
-  internal static App.Interop.NativeString* abee(App.Interop.NativeString* pTarget, App.Interop.NativeString* pSource)
+  internal static App.Interop.NativeString* AssignNativeString(App.Interop.NativeString* pTarget, App.Interop.NativeString* pSource)
   {
     if (pTarget == pSource) return pTarget;
     StringFree(pTarget);
@@ -400,13 +400,13 @@ internal unsafe partial class Module1
   }
 
   /// <summary>Appends a copy of an XString to a vector of them.</summary>
-  internal static void zjt(App.Interop.StdAeySource* pVector, pelvitor.XString* pValue)
+  internal static void PushBackXString(App.Interop.StdAeySource* pVector, pelvitor.XString* pValue)
   {
-    alwu((pelvitor.XString*)VectorAppend(pVector, 32), pValue);
+    CopyConstructXString((pelvitor.XString*)VectorAppend(pVector, 32), pValue);
   }
 
   /// <summary>Destroys a vector of XStrings.</summary>
-  internal static void ysn(App.Interop.StdAeySource* pVector) { VectorTidy(pVector, 32, StringFree); }
+  internal static void TidyXStringVector(App.Interop.StdAeySource* pVector) { VectorTidy(pVector, 32, StringFree); }
 
   // ---- OdString (one pointer to UTF-16 text)
 
@@ -423,7 +423,7 @@ internal unsafe partial class Module1
   }
 
   /// <summary>Compares an OdString with narrow text (0 when equal).</summary>
-  internal static int amgi(OdString* pString, sbyte* pText)
+  internal static int CompareOdStringWithText(OdString* pString, sbyte* pText)
   {
     return string.CompareOrdinal(new string(ToCString(pString)), pText == null ? "" : new string(pText));
   }
@@ -530,10 +530,10 @@ internal unsafe partial class Module1
   internal static void TidyCjcVector(cjc* pVector) { VectorTidy(pVector, 8, null); }
 
   /// <summary>Drops the component reference a holder keeps.</summary>
-  internal static void abty(App.Interop.RecordBlock113* pHolder) { ReleaseWord(pHolder); }
+  internal static void ReleaseComponentReference(App.Interop.RecordBlock113* pHolder) { ReleaseWord(pHolder); }
 
   /// <summary>Frees a block the engine handed out.</summary>
-  internal static void ajtm(void* pBlock) { delete(pBlock, 0); }
+  internal static void FreeEngineBlock(void* pBlock) { delete(pBlock, 0); }
 
   /// <summary>A gcroot's destructor: frees the handle of the managed object it kept.</summary>
   internal static void FreeGcRootHandle(ulong pHandle)
@@ -744,15 +744,15 @@ internal unsafe partial class Module1
     ReleaseWord((byte*)pSharedPointer + 8);
   }
 
-  internal static void ajoh(boost.OpaqueBlock16N* pPointer) { ReleaseShared(pPointer); }
-  internal static void ajoi(boost.OpaqueBlock16O* pPointer) { ReleaseShared(pPointer); }
-  internal static void ymv(NativeBlock16_001* pPointer) { ReleaseShared(pPointer); }
+  internal static void ReleaseBoostCgvSharedPointer(boost.OpaqueBlock16N* pPointer) { ReleaseShared(pPointer); }
+  internal static void ReleaseBoostChbSharedPointer(boost.OpaqueBlock16O* pPointer) { ReleaseShared(pPointer); }
+  internal static void ReleaseItemCallbacksSharedPointer(NativeBlock16_001* pPointer) { ReleaseShared(pPointer); }
 
   /// <summary>shared_count destructor: drops one count of the counted block.</summary>
-  internal static void ajnh(ulong pCount) { ReleaseReference((osg.Referenced*)pCount); }
+  internal static void ReleaseSharedCountBlock(ulong pCount) { ReleaseReference((osg.Referenced*)pCount); }
 
   /// <summary>foreign_void_weak_ptr destructor: frees the implementation it owns.</summary>
-  internal static void akfb(boost.signals2.detail.foreign_void_weak_ptr* pPointer, uint pFlags)
+  internal static void DestroyForeignVoidWeakPtr(boost.signals2.detail.foreign_void_weak_ptr* pPointer, uint pFlags)
   {
     delete(*(void**)pPointer, 0);
     *(void**)pPointer = null;
@@ -760,20 +760,20 @@ internal unsafe partial class Module1
   }
 
   /// <summary>Destroys a connection block of 40 bytes: drops the shared count it holds.</summary>
-  internal static void ajtp(boost.OpaqueBlock40A* pBlock) { ReleaseShared(pBlock); }
+  internal static void DestroyConnectionBlock(boost.OpaqueBlock40A* pBlock) { ReleaseShared(pBlock); }
 
   /// <summary>Copies a connection block of 40 bytes, counting its shared count.</summary>
-  internal static void ajww(boost.OpaqueBlock40A* pTarget, boost.OpaqueBlock40A* pSource)
+  internal static void CopyConnectionBlock(boost.OpaqueBlock40A* pTarget, boost.OpaqueBlock40A* pSource)
   {
     memmove(pTarget, pSource, 40);
     CountReference(*(void**)((byte*)pSource + 8));
   }
 
   /// <summary>A slot's tracked objects (a vector of 24-byte variants) are released.</summary>
-  internal static void ajts(RecordBlock60* pSlot) { VectorTidy(pSlot, 24, null); }
+  internal static void ReleaseSlotTrackedObjects(RecordBlock60* pSlot) { VectorTidy(pSlot, 24, null); }
 
   /// <summary>Slot assignment: pTarget's tracked objects become a copy of pSource's.</summary>
-  internal static void ajwn(RecordBlock60* pTarget, RecordBlock60* pSource)
+  internal static void AssignSlotTrackedObjects(RecordBlock60* pTarget, RecordBlock60* pSource)
   {
     if (pTarget == pSource) return;
     VectorTidy(pTarget, 24, null);
@@ -782,10 +782,10 @@ internal unsafe partial class Module1
   }
 
   /// <summary>Resets a wrapper to hold nothing.</summary>
-  internal static void ajwc(cgo* pWrapper) { *(void**)pWrapper = null; }
+  internal static void ClearCgoWrapper(cgo* pWrapper) { *(void**)pWrapper = null; }
 
   /// <summary>Makes an exception's error-info pointer refer to pContainer.</summary>
-  internal static void ajtv(boost.exception_detail.ln* pTarget, boost.exception_detail.error_info_container* pContainer)
+  internal static void AssignErrorInfoContainer(boost.exception_detail.ln* pTarget, boost.exception_detail.error_info_container* pContainer)
   {
     if (*(void**)pTarget == pContainer) return;
     ReleaseWord(pTarget);
@@ -831,7 +831,7 @@ internal unsafe partial class Module1
   /// The point function of a cloud: its word is the vector of cloud points it fills. Appends a point
   /// (three floats of position, then the three values handed in).
   /// </summary>
-  internal static void aaiu(BriteMex.Core.Native.NativeHandle* pFunction, OdGePoint3d* pPoint, float* pValues)
+  internal static void AppendPointToCloud(BriteMex.Core.Native.NativeHandle* pFunction, OdGePoint3d* pPoint, float* pValues)
   {
     void* points = *(void**)pFunction;
     if (points == null) return;
