@@ -89,7 +89,7 @@ namespace BriteMex
           // The KeepAlive after the native call keeps the wrapper, and with it the handle, from
           // being finalized while impl is still in use; every getter below follows the same
           // pattern.
-          string result = Module1.zjh(Module1.anrt(Module1.aogg(impl)));
+          string result = Module1.Utf8ToString(Module1.GetXStringChars(Module1.GetMaterialNameString(impl)));
           { var p = this; GC.KeepAlive(this); }
           return result;
         }
@@ -111,7 +111,7 @@ namespace BriteMex
         pelvitor.mdl.Material* impl = this.getImpl();
         if (impl != null)
         {
-          MaterialType result = Module1.akjv(Module1.aojb(impl));
+          MaterialType result = Module1.ToManagedMaterialType(Module1.GetMaterialType(impl));
           { var p = this; GC.KeepAlive(this); }
           return result;
         }
@@ -132,7 +132,7 @@ namespace BriteMex
       {
         pelvitor.mdl.Material* impl = this.getImpl();
         if (impl != null) {
-          bool result = Module1.aoiz(impl);
+          bool result = Module1.GetMaterialUseBaseColorFromEntity(impl);
           { var p = this; GC.KeepAlive(this); }
           return result;
         }
@@ -154,7 +154,7 @@ namespace BriteMex
         pelvitor.mdl.Material* impl = this.getImpl();
         if (impl != null)
         {
-          float result = Module1.aoio(impl);
+          float result = Module1.GetMaterialMetallic(impl);
           { var p = this; GC.KeepAlive(this); }
           return result;
         }
@@ -173,7 +173,7 @@ namespace BriteMex
         pelvitor.mdl.Material* impl = this.getImpl();
         if (impl != null)
         {
-          float result = Module1.aoip(impl);
+          float result = Module1.GetMaterialRoughness(impl);
           { var p = this; GC.KeepAlive(this); }
           return result;
         }
@@ -196,7 +196,7 @@ namespace BriteMex
         pelvitor.mdl.Material* impl = this.getImpl();
         float result;
         if (impl != null) {
-          result = Module1.aois(impl);
+          result = Module1.GetMaterialClearcoat(impl);
         } else {
           result = 0.0f;
         }
@@ -212,7 +212,7 @@ namespace BriteMex
         pelvitor.mdl.Material* impl = this.getImpl();
         float result;
         if (impl != null) {
-          result = Module1.aoit(impl);
+          result = Module1.GetMaterialClearcoatRoughness(impl);
         } else {
           result = 0.0f;
         }
@@ -228,7 +228,7 @@ namespace BriteMex
         pelvitor.mdl.Material* impl = this.getImpl();
         float result;
         if (impl != null) {
-          result = Module1.aoiu(impl);
+          result = Module1.GetMaterialSheen(impl);
         } else {
           result = 0.0f;
         }
@@ -238,7 +238,7 @@ namespace BriteMex
     }
 
     /// <summary>
-    /// Converts the native colour with Module1.aarb and falls back to Black when there is no native
+    /// Converts the native colour with Module1.ToSystemColor and falls back to Black when there is no native
     /// material.
     /// </summary>
     public unsafe System.Drawing.Color SheenColor
@@ -249,7 +249,7 @@ namespace BriteMex
         System.Drawing.Color result;
         if (impl != null)
         {
-          result = Module1.aarb(Module1.aoiv(impl));
+          result = Module1.ToSystemColor(Module1.GetMaterialSheenColor(impl));
         }
         else
         {
@@ -267,7 +267,7 @@ namespace BriteMex
         pelvitor.mdl.Material* impl = this.getImpl();
         float result;
         if (impl != null) {
-          result = Module1.aoiw(impl);
+          result = Module1.GetMaterialSheenRoughness(impl);
         } else {
           result = 0.0f;
         }
@@ -283,7 +283,7 @@ namespace BriteMex
         pelvitor.mdl.Material* impl = this.getImpl();
         if (impl != null)
         {
-          float result = Module1.aoir(impl);
+          float result = Module1.GetMaterialTransparency(impl);
           { var p = this; GC.KeepAlive(this); }
           return result;
         }
@@ -306,7 +306,7 @@ namespace BriteMex
         pelvitor.mdl.Material* impl = this.getImpl();
         if (impl != null)
         {
-          float result = Module1.aoiq(impl);
+          float result = Module1.GetMaterialRefractiveIndex(impl);
           { var p = this; GC.KeepAlive(this); }
           return result;
         }
@@ -328,7 +328,7 @@ namespace BriteMex
         pelvitor.mdl.Material* impl = this.getImpl();
         if (impl != null)
         {
-          float result = Module1.aoiy(impl);
+          float result = Module1.GetMaterialLuminance(impl);
           { var p = this; GC.KeepAlive(this); }
           return result;
         }
@@ -368,7 +368,7 @@ namespace BriteMex
     /// <summary>
     /// Throws InvalidOperationException if the material is read-only or already in edit mode.
     /// Otherwise it allocates raw memory with Module1.@new, constructs the edit-mode object in
-    /// place through Module1.aojg bound to the handle, and stores it in mEditMode, which then
+    /// place through Module1.ConstructMaterialEditMode bound to the handle, and stores it in mEditMode, which then
     /// blocks any second BeginEdit.
     /// </summary>
     public unsafe void BeginEdit()
@@ -386,7 +386,7 @@ namespace BriteMex
         pelvitor.io.AutoEditMaterialMode* result;
         if (editMode != null)
         {
-          result = Module1.aojg(editMode, mImpl.op_Implicit());
+          result = Module1.ConstructMaterialEditMode(editMode, mImpl.op_Implicit());
           constructed = true;
         }
         else
@@ -398,7 +398,7 @@ namespace BriteMex
       }
       finally
       {
-        // Frees the buffer only if Module1.aojg threw before constructed was set; on success,
+        // Frees the buffer only if Module1.ConstructMaterialEditMode threw before constructed was set; on success,
         // ownership passes to mEditMode.
         if (!constructed)
           Module1.delete((void*)editMode, 16uL);
@@ -433,7 +433,7 @@ namespace BriteMex
       default:
         throw new ArgumentOutOfRangeException("invalid texture type");
       }
-      pelvitor.io.ImageRef* img = Module1.aoil(impl, textureType);
+      pelvitor.io.ImageRef* img = Module1.GetMaterialTextureImage(impl, textureType);
       if (img == null)
       {
         { var p = this; GC.KeepAlive(this); }
@@ -465,10 +465,10 @@ namespace BriteMex
         default:
           throw new ArgumentOutOfRangeException("invalid texture type");
         }
-        // The texture type is first converted to a transform type by Module1.aojj, so the matrix
+        // The texture type is first converted to a transform type by Module1.GetTextureTransformType, so the matrix
         // returned equals what the TextureTransformType overload gives for that transform type.
-        pelvitor.mdl.ETextureTransformType transformType = Module1.aojj(textureType);
-        GeMatrix result = new GeMatrix(Module1.aoim(impl, transformType));
+        pelvitor.mdl.ETextureTransformType transformType = Module1.GetTextureTransformType(textureType);
+        GeMatrix result = new GeMatrix(Module1.GetTextureTransformMatrix(impl, transformType));
         { var p = this; GC.KeepAlive(this); }
         return result;
       }
@@ -498,7 +498,7 @@ namespace BriteMex
         default:
           throw new ArgumentOutOfRangeException("invalid texture transform type");
         }
-        GeMatrix result = new GeMatrix(Module1.aoim(impl, transformType));
+        GeMatrix result = new GeMatrix(Module1.GetTextureTransformMatrix(impl, transformType));
         { var p = this; GC.KeepAlive(this); }
         return result;
       }

@@ -14,7 +14,7 @@ internal unsafe partial class Module1
   /// <summary>
   /// Converts a zero-terminated UTF-8 native string to a managed one; null gives "".
   /// </summary>
-  internal static string zjh(sbyte* pText)
+  internal static string Utf8ToString(sbyte* pText)
   {
     if (pText == null)
       return "";
@@ -28,7 +28,7 @@ internal unsafe partial class Module1
   /// Maps the native material type: opaque materials are Common, transparent ones Glass and
   /// emissive ones Illuminant.
   /// </summary>
-  internal static MaterialType akjv(pelvitor.mdl.EMaterialType pType)
+  internal static MaterialType ToManagedMaterialType(pelvitor.mdl.EMaterialType pType)
   {
     switch (pType)
     {
@@ -39,7 +39,7 @@ internal unsafe partial class Module1
   }
 
   /// <summary>
-  /// The inverse of akjv; the obsolete types map to the native type closest to them.
+  /// The inverse of ToManagedMaterialType; the obsolete types map to the native type closest to them.
   /// </summary>
   internal static pelvitor.mdl.EMaterialType ToNativeMaterialType(MaterialType pType)
   {
@@ -54,7 +54,7 @@ internal unsafe partial class Module1
   /// <summary>
   /// Converts a native 0xAARRGGBB colour.
   /// </summary>
-  internal static System.Drawing.Color aarb(int pColor)
+  internal static System.Drawing.Color ToSystemColor(int pColor)
   {
     return System.Drawing.Color.FromArgb(pColor);
   }
@@ -62,7 +62,7 @@ internal unsafe partial class Module1
   /// <summary>
   /// The texture transform of a material as a matrix (the identity when never set).
   /// </summary>
-  internal static GeMatrix aoim(pelvitor.mdl.Material* pMaterial, pelvitor.mdl.ETextureTransformType pType)
+  internal static GeMatrix GetTextureTransformMatrix(pelvitor.mdl.Material* pMaterial, pelvitor.mdl.ETextureTransformType pType)
   {
     return new GeMatrix(GetTextureTransform(pMaterial, pType));
   }

@@ -74,59 +74,59 @@ internal unsafe partial class Module1
   // ---- materials (pelvitor::mdl::Material)
 
   /// <summary>The material's name as a native string.</summary>
-  internal static pelvitor.XString* aogg(pelvitor.mdl.Material* pMaterial)
+  internal static pelvitor.XString* GetMaterialNameString(pelvitor.mdl.Material* pMaterial)
   {
     EngineObject obj = Engine.FromImpl(pMaterial);
     return (pelvitor.XString*)SceneText(obj, "name", obj == null ? "" : obj.Name);
   }
 
   /// <summary>The characters of a native string (c_str).</summary>
-  internal static sbyte* anrt(pelvitor.XString* pText)
+  internal static sbyte* GetXStringChars(pelvitor.XString* pText)
   {
     return (sbyte*)pText;
   }
 
   /// <summary>The material's native type; Opaque when none was set.</summary>
-  internal static pelvitor.mdl.EMaterialType aojb(pelvitor.mdl.Material* pMaterial)
+  internal static pelvitor.mdl.EMaterialType GetMaterialType(pelvitor.mdl.Material* pMaterial)
   {
     string text = GetObjectField(pMaterial, "Type", null);
     pelvitor.mdl.EMaterialType type;
     return text != null && Enum.TryParse(text, out type) ? type : pelvitor.mdl.EMaterialType.Opaque;
   }
 
-  internal static bool aoiz(pelvitor.mdl.Material* pMaterial)
+  internal static bool GetMaterialUseBaseColorFromEntity(pelvitor.mdl.Material* pMaterial)
   {
     return GetObjectField(pMaterial, "UseBaseColorFromEntity", "False") == "True";
   }
 
   /// <summary>Metallic.</summary>
-  internal static float aoio(pelvitor.mdl.Material* pMaterial) { return SceneFloat(pMaterial, "Metallic", 0f); }
+  internal static float GetMaterialMetallic(pelvitor.mdl.Material* pMaterial) { return SceneFloat(pMaterial, "Metallic", 0f); }
   /// <summary>Roughness.</summary>
-  internal static float aoip(pelvitor.mdl.Material* pMaterial) { return SceneFloat(pMaterial, "Roughness", 0f); }
+  internal static float GetMaterialRoughness(pelvitor.mdl.Material* pMaterial) { return SceneFloat(pMaterial, "Roughness", 0f); }
   /// <summary>Refractive index (1.5 when never set).</summary>
-  internal static float aoiq(pelvitor.mdl.Material* pMaterial) { return SceneFloat(pMaterial, "RefractiveIndex", 1.5f); }
+  internal static float GetMaterialRefractiveIndex(pelvitor.mdl.Material* pMaterial) { return SceneFloat(pMaterial, "RefractiveIndex", 1.5f); }
   /// <summary>Transparency.</summary>
-  internal static float aoir(pelvitor.mdl.Material* pMaterial) { return SceneFloat(pMaterial, "Transparency", 0f); }
+  internal static float GetMaterialTransparency(pelvitor.mdl.Material* pMaterial) { return SceneFloat(pMaterial, "Transparency", 0f); }
   /// <summary>Clearcoat.</summary>
-  internal static float aois(pelvitor.mdl.Material* pMaterial) { return SceneFloat(pMaterial, "Clearcoat", 0f); }
+  internal static float GetMaterialClearcoat(pelvitor.mdl.Material* pMaterial) { return SceneFloat(pMaterial, "Clearcoat", 0f); }
   /// <summary>Clearcoat roughness.</summary>
-  internal static float aoit(pelvitor.mdl.Material* pMaterial) { return SceneFloat(pMaterial, "ClearcoatRoughness", 0f); }
+  internal static float GetMaterialClearcoatRoughness(pelvitor.mdl.Material* pMaterial) { return SceneFloat(pMaterial, "ClearcoatRoughness", 0f); }
   /// <summary>Sheen.</summary>
-  internal static float aoiu(pelvitor.mdl.Material* pMaterial) { return SceneFloat(pMaterial, "Sheen", 0f); }
+  internal static float GetMaterialSheen(pelvitor.mdl.Material* pMaterial) { return SceneFloat(pMaterial, "Sheen", 0f); }
   /// <summary>Sheen roughness.</summary>
-  internal static float aoiw(pelvitor.mdl.Material* pMaterial) { return SceneFloat(pMaterial, "SheenRoughness", 0f); }
+  internal static float GetMaterialSheenRoughness(pelvitor.mdl.Material* pMaterial) { return SceneFloat(pMaterial, "SheenRoughness", 0f); }
   /// <summary>Luminance.</summary>
-  internal static float aoiy(pelvitor.mdl.Material* pMaterial) { return SceneFloat(pMaterial, "Luminance", 0f); }
+  internal static float GetMaterialLuminance(pelvitor.mdl.Material* pMaterial) { return SceneFloat(pMaterial, "Luminance", 0f); }
 
   /// <summary>The sheen colour as 0xAARRGGBB (opaque black when never set).</summary>
-  internal static int aoiv(pelvitor.mdl.Material* pMaterial)
+  internal static int GetMaterialSheenColor(pelvitor.mdl.Material* pMaterial)
   {
     string text = GetObjectField(pMaterial, "SheenColor", null);
     return text == null ? unchecked((int)0xFF000000) : int.Parse(text, CultureInfo.InvariantCulture);
   }
 
   /// <summary>The texture image of a type: the engine image object the material refers to, or null.</summary>
-  internal static pelvitor.io.ImageRef* aoil(pelvitor.mdl.Material* pMaterial, pelvitor.mdl.ETextureType pType)
+  internal static pelvitor.io.ImageRef* GetMaterialTextureImage(pelvitor.mdl.Material* pMaterial, pelvitor.mdl.ETextureType pType)
   {
     string handle = GetObjectField(pMaterial, "Texture." + pType, null);
     EngineObject image = handle == null ? null : Engine.Get(ulong.Parse(handle, CultureInfo.InvariantCulture));
@@ -134,7 +134,7 @@ internal unsafe partial class Module1
   }
 
   /// <summary>Which texture transform applies to a texture type.</summary>
-  internal static pelvitor.mdl.ETextureTransformType aojj(pelvitor.mdl.ETextureType pType)
+  internal static pelvitor.mdl.ETextureTransformType GetTextureTransformType(pelvitor.mdl.ETextureType pType)
   {
     switch (pType)
     {
@@ -160,7 +160,7 @@ internal unsafe partial class Module1
   }
 
   /// <summary>Constructs the edit mode of a material in place: it remembers the material it edits.</summary>
-  internal static pelvitor.io.AutoEditMaterialMode* aojg(pelvitor.io.AutoEditMaterialMode* pMode, pelvitor.mdl.IMaterial* pMaterial)
+  internal static pelvitor.io.AutoEditMaterialMode* ConstructMaterialEditMode(pelvitor.io.AutoEditMaterialMode* pMode, pelvitor.mdl.IMaterial* pMaterial)
   {
     EngineObject obj = Engine.FromImpl(pMaterial);
     *(ulong*)pMode = obj == null ? 0UL : obj.Handle;
@@ -207,18 +207,18 @@ internal unsafe partial class Module1
 
   // ---- material classes and features (brametra::dwg)
 
-  internal static brametra.dwg.MaterialClass* aoju(pelvitor.mdl.MaterialClass* pClass) { return (brametra.dwg.MaterialClass*)pClass; }
-  internal static brametra.dwg.MaterialFeature* aojv(pelvitor.mdl.MaterialFeature* pFeature) { return (brametra.dwg.MaterialFeature*)pFeature; }
+  internal static brametra.dwg.MaterialClass* ToDwgMaterialClass(pelvitor.mdl.MaterialClass* pClass) { return (brametra.dwg.MaterialClass*)pClass; }
+  internal static brametra.dwg.MaterialFeature* ToDwgMaterialFeature(pelvitor.mdl.MaterialFeature* pFeature) { return (brametra.dwg.MaterialFeature*)pFeature; }
   /// <summary>System id of a material class.</summary>
-  internal static sbyte* aojn(brametra.dwg.MaterialClass* pClass) { return SceneText(Engine.FromImpl(pClass), "SystemId", GetObjectField(pClass, "SystemId", "")); }
+  internal static sbyte* GetMaterialClassSystemId(brametra.dwg.MaterialClass* pClass) { return SceneText(Engine.FromImpl(pClass), "SystemId", GetObjectField(pClass, "SystemId", "")); }
   /// <summary>Qualifier of a material class.</summary>
-  internal static sbyte* aojo(brametra.dwg.MaterialClass* pClass) { return SceneText(Engine.FromImpl(pClass), "Qualifier", GetObjectField(pClass, "Qualifier", "")); }
+  internal static sbyte* GetMaterialClassQualifier(brametra.dwg.MaterialClass* pClass) { return SceneText(Engine.FromImpl(pClass), "Qualifier", GetObjectField(pClass, "Qualifier", "")); }
   /// <summary>Class id of a material class.</summary>
-  internal static sbyte* aojp(brametra.dwg.MaterialClass* pClass) { return SceneText(Engine.FromImpl(pClass), "ClassId", GetObjectField(pClass, "ClassId", "")); }
+  internal static sbyte* GetMaterialClassId(brametra.dwg.MaterialClass* pClass) { return SceneText(Engine.FromImpl(pClass), "ClassId", GetObjectField(pClass, "ClassId", "")); }
   /// <summary>Name of a material feature.</summary>
-  internal static sbyte* aojl(brametra.dwg.MaterialFeature* pFeature) { return SceneText(Engine.FromImpl(pFeature), "Name", GetObjectName(pFeature)); }
+  internal static sbyte* GetMaterialFeatureName(brametra.dwg.MaterialFeature* pFeature) { return SceneText(Engine.FromImpl(pFeature), "Name", GetObjectName(pFeature)); }
   /// <summary>Value of a material feature.</summary>
-  internal static sbyte* aojm(brametra.dwg.MaterialFeature* pFeature) { return SceneText(Engine.FromImpl(pFeature), "Value", GetObjectField(pFeature, "Value", "")); }
+  internal static sbyte* GetMaterialFeatureValue(brametra.dwg.MaterialFeature* pFeature) { return SceneText(Engine.FromImpl(pFeature), "Value", GetObjectField(pFeature, "Value", "")); }
 
   // ---- scene objects by kind (cameras, animations, lights, styles, views, images)
 

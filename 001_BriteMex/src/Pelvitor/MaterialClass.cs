@@ -1,7 +1,7 @@
 /*
  * Wraps native material classes and features behind handles. Each string property takes the
- * handle's native pointer, converts it with Module1.aoju or Module1.aojv to the brametra.dwg type,
- * reads one field through Module1 and converts it with Module1.zjh. Nothing is cached, so every
+ * handle's native pointer, converts it with Module1.ToDwgMaterialClass or Module1.ToDwgMaterialFeature to the brametra.dwg type,
+ * reads one field through Module1 and converts it with Module1.Utf8ToString. Nothing is cached, so every
  * read goes to the native side. Disposing a wrapper disposes its handle, which releases the native
  * reference once and nulls it.
  */
@@ -24,7 +24,7 @@ namespace Pelvitor
         get
         {
           {
-            string result = Module1.zjh(Module1.aojn(this.getClass()));
+            string result = Module1.Utf8ToString(Module1.GetMaterialClassSystemId(this.getClass()));
             { var p = this; GC.KeepAlive(this); }
             return result;
           }
@@ -35,7 +35,7 @@ namespace Pelvitor
         get
         {
           {
-            string result = Module1.zjh(Module1.aojo(this.getClass()));
+            string result = Module1.Utf8ToString(Module1.GetMaterialClassQualifier(this.getClass()));
             { var p = this; GC.KeepAlive(this); }
             return result;
           }
@@ -46,19 +46,19 @@ namespace Pelvitor
         get
         {
           {
-            string result = Module1.zjh(Module1.aojp(this.getClass()));
+            string result = Module1.Utf8ToString(Module1.GetMaterialClassId(this.getClass()));
             { var p = this; GC.KeepAlive(this); }
             return result;
           }
         }
       }
       /// <summary>
-      /// Casts the handle's interface pointer to pelvitor.mdl.MaterialClass* before Module1.aoju,
+      /// Casts the handle's interface pointer to pelvitor.mdl.MaterialClass* before Module1.ToDwgMaterialClass,
       /// and keeps the wrapper alive until the pointer has been read.
       /// </summary>
       private unsafe brametra.dwg.MaterialClass* getClass()
       {
-        brametra.dwg.MaterialClass* result = Module1.aoju((pelvitor.mdl.MaterialClass*)(mImpl.GetNativePointer()));
+        brametra.dwg.MaterialClass* result = Module1.ToDwgMaterialClass((pelvitor.mdl.MaterialClass*)(mImpl.GetNativePointer()));
         { var p = this; GC.KeepAlive(this); }
         return result;
       }
@@ -139,7 +139,7 @@ namespace Pelvitor
         get
         {
           {
-            string result = Module1.zjh(Module1.aojl(this.getFeature()));
+            string result = Module1.Utf8ToString(Module1.GetMaterialFeatureName(this.getFeature()));
             { var p = this; GC.KeepAlive(this); }
             return result;
           }
@@ -150,19 +150,19 @@ namespace Pelvitor
         get
         {
           {
-            string result = Module1.zjh(Module1.aojm(this.getFeature()));
+            string result = Module1.Utf8ToString(Module1.GetMaterialFeatureValue(this.getFeature()));
             { var p = this; GC.KeepAlive(this); }
             return result;
           }
         }
       }
       /// <summary>
-      /// Casts the handle's interface pointer to pelvitor.mdl.MaterialFeature* before Module1.aojv,
+      /// Casts the handle's interface pointer to pelvitor.mdl.MaterialFeature* before Module1.ToDwgMaterialFeature,
       /// and keeps the wrapper alive until the result is returned.
       /// </summary>
       private unsafe brametra.dwg.MaterialFeature* getFeature()
       {
-        brametra.dwg.MaterialFeature* result = Module1.aojv((pelvitor.mdl.MaterialFeature*)(mImpl.GetNativePointer()));
+        brametra.dwg.MaterialFeature* result = Module1.ToDwgMaterialFeature((pelvitor.mdl.MaterialFeature*)(mImpl.GetNativePointer()));
         { var p = this; GC.KeepAlive(this); }
         return result;
       }
