@@ -15,7 +15,7 @@ namespace BriteMex
 
         protected unsafe LengthUnit getUnit() {
             LengthUnit result;
-            switch (Module1.amfw((OdDbObjectId*)getImpl()))
+            switch (Module1.GetDimensionUnit((OdDbObjectId*)getImpl()))
             {
                 case ELengthUnit.eLU_mm:
                     result = LengthUnit.Millimeter;
@@ -68,8 +68,8 @@ namespace BriteMex
                     value_ = ELengthUnit.eLU_NO_UNITS;
                     break;
             }
-            Module1.amfv((OdDbObjectId*)getImpl(), value_);
-            Module1.amfu((OdDbObjectId*)getImpl());
+            Module1.SetDimensionUnit((OdDbObjectId*)getImpl(), value_);
+            Module1.NotifyDimensionModified((OdDbObjectId*)getImpl());
             GC.KeepAlive(this);
         }
     }

@@ -1,7 +1,7 @@
 /*
  * Declares the curve, polyline, arrangement, dimension-style and dimension entity types, each a
  * thin layer over DbEntity. Constructors only pass an owner, page, object id or native pointer to
- * the base. The deprecated constructors that take IBlock convert it with Module1.agzw, chain to
+ * the base. The deprecated constructors that take IBlock convert it with Module1.GetBlockOfIBlock, chain to
  * another constructor and call GC.KeepAlive so that the new object stays reachable until the body
  * ends. Each dimension type maps named reference lists onto numbered slots of the base
  * getAssocRefs and setAssocRefs, and its measurement properties call base getters and setters
@@ -54,7 +54,7 @@ namespace BriteMex {
         [EditorBrowsable(EditorBrowsableState.Never)]
         [Obsolete("Please use DbPolyline(Block pOwner). DbPolyline(IBlock pOwner) may be removed with next version.", true)]
         public DbPolyline(IBlock pOwner):
-            this(Module1.agzw(pOwner))
+            this(Module1.GetBlockOfIBlock(pOwner))
         { System.GC.KeepAlive(this); }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace BriteMex {
         [EditorBrowsable(EditorBrowsableState.Never)]
         [ObsoleteAttribute("Please use class Block.", true)]
         public DbAlignedDimension(IBlock pBlock):
-            this(Module1.agzw(pBlock))
+            this(Module1.GetBlockOfIBlock(pBlock))
         { System.GC.KeepAlive(this); }
         public System.Collections.Generic.IList<DbEntity> GetXLine1Refs()
         {
@@ -221,7 +221,7 @@ namespace BriteMex {
         [EditorBrowsable(EditorBrowsableState.Never)]
         [ObsoleteAttribute("Please use class Block.", true)]
         public DbArcDimension(IBlock pOwner):
-            this(Module1.agzw(pOwner))
+            this(Module1.GetBlockOfIBlock(pOwner))
         { System.GC.KeepAlive(this); }
         public System.Collections.Generic.IList<DbEntity> GetXLine1Refs()
         {
@@ -313,7 +313,7 @@ namespace BriteMex {
         [EditorBrowsable(EditorBrowsableState.Never)]
         [ObsoleteAttribute("Please use class Block.", true)]
         public DbDiametricDimension(IBlock pOwner):
-            this(Module1.agzw(pOwner))
+            this(Module1.GetBlockOfIBlock(pOwner))
         { System.GC.KeepAlive(this); }
         /// <summary>
         /// Chord references use slot 0 for the first chord and slot 1 for the second, the same
@@ -378,7 +378,7 @@ namespace BriteMex {
         [EditorBrowsable(EditorBrowsableState.Never)]
         [ObsoleteAttribute("Please use class Block.", true)]
         public DbRadialDimension(IBlock pOwner):
-        this(Module1.agzw(pOwner))
+        this(Module1.GetBlockOfIBlock(pOwner))
         { System.GC.KeepAlive(this); }
         /// <summary>
         /// Slot 0 holds the chord references and slot 1 the center references.
@@ -442,7 +442,7 @@ namespace BriteMex {
         [EditorBrowsable(EditorBrowsableState.Never)]
         [ObsoleteAttribute("Please use class Block.", true)]
         public DbRotatedDimension(IBlock pOwner):
-            this(Module1.agzw(pOwner))
+            this(Module1.GetBlockOfIBlock(pOwner))
         { System.GC.KeepAlive(this); }
         public System.Collections.Generic.IList<DbEntity> GetXLine1Refs()
         {
@@ -530,7 +530,7 @@ namespace BriteMex {
         [EditorBrowsable(EditorBrowsableState.Never)]
         [ObsoleteAttribute("Please use class Block.", true)]
         public DbThreePointAngularDimension(IBlock pOwner):
-            this(Module1.agzw(pOwner))
+            this(Module1.GetBlockOfIBlock(pOwner))
         { System.GC.KeepAlive(this); }
         /// <summary>
         /// Uses slots 0 and 1 for the two extension lines; this type has a base offset and an
@@ -594,7 +594,7 @@ namespace BriteMex {
         [EditorBrowsable(EditorBrowsableState.Never)]
         [ObsoleteAttribute("Please use class Block.", true)]
         public DbTwoLineAngularDimension(IBlock pOwner):
-            this(Module1.agzw(pOwner))
+            this(Module1.GetBlockOfIBlock(pOwner))
         { System.GC.KeepAlive(this); }
         public System.Collections.Generic.IList<DbEntity> GetXLine1StartRefs()
         {

@@ -232,7 +232,7 @@ namespace BriteMex
     {
       if (mAppEventListener.isNull())
       {
-        var _tmp = Module1.znx(this);
+        var _tmp = Module1.CreateAppEventListener(this);
         mAppEventListener.op_Assign((pelvitor.events.IEventListener*)_tmp);
       }
       System.GC.KeepAlive(this);

@@ -83,7 +83,7 @@ namespace BriteMex
 
         internal PluginArticleUtil* getArticleUtil()
         {
-            if (mArticleUtil == null) mArticleUtil = Module1.ahpb();
+            if (mArticleUtil == null) mArticleUtil = Module1.GetPluginArticleUtil();
             GC.KeepAlive(this);
             return mArticleUtil;
         }

@@ -22,7 +22,7 @@ namespace BriteMex
         {
             mPlugin = pPlugin;
             mBasketItemCache = new Dictionary<string, IBasketItem>();
-            mArticleUtil = Module1.ahpb();
+            mArticleUtil = Module1.GetPluginArticleUtil();
             mFlags = BasketGenerationFlags.None;
         }
 

@@ -87,37 +87,37 @@ internal unsafe partial class Module1
   }
 
   /// <summary>A text of a catalog node.</summary>
-  internal static string zcm(PdbNodeHandle pNode, CatalogTextGetter pGetter)
+  internal static string ReadCatalogNodeText(PdbNodeHandle pNode, CatalogTextGetter pGetter)
   {
     return pNode == null ? null : readField(pNode.op_Implicit(), pGetter.Field);
   }
 
   /// <summary>The small manufacturer logo of a package.</summary>
-  internal static string zcn(PackageHandle pPackage, LogoSmallGetter pGetter)
+  internal static string ReadPackageLogoSmall(PackageHandle pPackage, LogoSmallGetter pGetter)
   {
     return pPackage == null ? null : readField(pPackage.op_Implicit(), pGetter.Field);
   }
 
   /// <summary>The large manufacturer logo of a package.</summary>
-  internal static string zco(PackageHandle pPackage, LogoLargeGetter pGetter)
+  internal static string ReadPackageLogoLarge(PackageHandle pPackage, LogoLargeGetter pGetter)
   {
     return pPackage == null ? null : readField(pPackage.op_Implicit(), pGetter.Field);
   }
 
   /// <summary>A text of a folder manager item.</summary>
-  internal static string yoz(ItemHandle pItem, c.ItemQuery pQuery)
+  internal static string ReadItemText(ItemHandle pItem, c.ItemQuery pQuery)
   {
     return pItem == null ? null : readField(pItem.op_Implicit(), pQuery.Field);
   }
 
   /// <summary>A value of a folder manager item, as text.</summary>
-  internal static string ypa(ItemHandle pItem, c.ItemQuery pQuery)
+  internal static string ReadItemValueText(ItemHandle pItem, c.ItemQuery pQuery)
   {
     return pItem == null ? null : readField(pItem.op_Implicit(), pQuery.Field);
   }
 
   /// <summary>A text of a set article item of the folder manager.</summary>
-  internal static string ypb(SetArticleItemHandle pItem, c.SetItemQuery pQuery)
+  internal static string ReadSetArticleItemText(SetArticleItemHandle pItem, c.SetItemQuery pQuery)
   {
     return pItem == null ? null : readField(pItem.op_Implicit(), pQuery.Field);
   }

@@ -11,7 +11,7 @@ internal unsafe partial class Module1
   /// The Block behind an obsolete IBlock, or null for null; only the obsolete constructors call it.
   /// </summary>
   [Obsolete("Please use class Block.", true)]
-  internal static Block agzw(IBlock pBlock)
+  internal static Block GetBlockOfIBlock(IBlock pBlock)
   {
     return pBlock == null ? null : pBlock.GetBlock();
   }

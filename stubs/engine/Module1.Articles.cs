@@ -12,7 +12,7 @@ using PelvitorEngine;
 internal unsafe partial class Module1
 {
   /// <summary>The plug-in article utility: the native memory of the engine's article service.</summary>
-  internal static pelvitor.plugin.PluginArticleUtil* ahpb()
+  internal static pelvitor.plugin.PluginArticleUtil* GetPluginArticleUtil()
   {
     return (pelvitor.plugin.PluginArticleUtil*)Engine.Service("articleutil").Impl;
   }
@@ -55,7 +55,7 @@ internal unsafe partial class Module1
   }
 
   /// <summary>Releases the state a native handle holds and clears it.</summary>
-  internal static void xyq(NativeHandle* pHandle)
+  internal static void ReleaseNativeHandleState(NativeHandle* pHandle)
   {
     if (pHandle != null) *(long*)pHandle = 0L;
   }
@@ -76,7 +76,7 @@ internal unsafe partial class Module1
   }
 
   /// <summary>Copies a native file system path (48 bytes).</summary>
-  internal static void atun(App.Interop.filesystem.FilesystemPath* pTarget, App.Interop.filesystem.FilesystemPath* pSource)
+  internal static void CopyFilesystemPath(App.Interop.filesystem.FilesystemPath* pTarget, App.Interop.filesystem.FilesystemPath* pSource)
   {
     Buffer.MemoryCopy(pSource, pTarget, 48, 48);
   }

@@ -9,7 +9,7 @@ using PelvitorEngine;
 internal unsafe partial class Module1
 {
   /// <summary>The unit of a dimension (field "Unit"); no unit until one is set.</summary>
-  internal static ELengthUnit amfw(OdDbObjectId* pObjId)
+  internal static ELengthUnit GetDimensionUnit(OdDbObjectId* pObjId)
   {
     EngineObject obj = Engine.FromImpl(pObjId);
     ELengthUnit unit;
@@ -18,21 +18,21 @@ internal unsafe partial class Module1
   }
 
   /// <summary>Sets the unit of a dimension.</summary>
-  internal static void amfv(OdDbObjectId* pObjId, ELengthUnit pUnit)
+  internal static void SetDimensionUnit(OdDbObjectId* pObjId, ELengthUnit pUnit)
   {
     EngineObject obj = Engine.FromImpl(pObjId);
     if (obj != null) obj.Fields["Unit"] = pUnit.ToString();
   }
 
   /// <summary>Tells the document that the dimension changed, after its unit was set.</summary>
-  internal static void amfu(OdDbObjectId* pObjId)
+  internal static void NotifyDimensionModified(OdDbObjectId* pObjId)
   {
     EngineObject obj = Engine.FromImpl(pObjId);
     if (obj != null) Engine.NotifyModified(obj);
   }
 
   /// <summary>The id of a room element: its handle as upper-case hexadecimal text, or null.</summary>
-  internal static string akku(App.Core.IUnknown* pElement)
+  internal static string GetRoomElementId(App.Core.IUnknown* pElement)
   {
     EngineObject obj = Engine.FromImpl(pElement);
     return obj == null ? null : obj.Handle.ToString("X", CultureInfo.InvariantCulture);

@@ -13,13 +13,13 @@ internal unsafe partial class Module1
   private static readonly Dictionary<IntPtr, Action> sListenerReleases = new Dictionary<IntPtr, Action>();
 
   /// <summary>Frees a native character buffer (delete[]); null is ignored.</summary>
-  internal static void alxc(void* buffer)
+  internal static void FreeNativeCharBuffer(void* buffer)
   {
     delete(buffer, 0);
   }
 
   /// <summary>Frees a native marshalling buffer (delete[]); null is ignored.</summary>
-  internal static void ansc(void* buffer)
+  internal static void FreeMarshalBuffer(void* buffer)
   {
     delete(buffer, 0);
   }
@@ -52,7 +52,7 @@ internal unsafe partial class Module1
   }
 
   /// <summary>The application event listener of an app manager: the host's feature changes raise FeaturesChanged.</summary>
-  internal static pelvitor.events.IEventListener* znx(IAppManager manager)
+  internal static pelvitor.events.IEventListener* CreateAppEventListener(IAppManager manager)
   {
     Action handler = () => manager.raise_FeaturesChanged(manager, EventArgs.Empty);
     Engine.FeaturesChanged += handler;

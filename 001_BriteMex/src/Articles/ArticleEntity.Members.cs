@@ -22,7 +22,7 @@ namespace BriteMex.Articles
       {
         return null;
       }
-      return new ArticleEntity(Module1.ahpb(), reference);
+      return new ArticleEntity(Module1.GetPluginArticleUtil(), reference);
     }
 
     /// <summary>The engine's article placed as the block reference, or null.</summary>

@@ -18,7 +18,7 @@ namespace BriteMex.Articles
 
     internal unsafe ArticleInstance(pelvitor.pelvitor2xb.IEdwgDrawable* pMainDrawable, List<string> pLanguages)
     {
-      mArticleUtil = Module1.ahpb();
+      mArticleUtil = Module1.GetPluginArticleUtil();
       EngineObject entity = Engine.FromImpl(pMainDrawable);
       mEntity = entity == null ? 0UL : entity.Handle;
     }

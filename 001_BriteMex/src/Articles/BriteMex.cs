@@ -665,14 +665,14 @@ namespace BriteMex
 
     private protected string QueryItemString(c.ItemQuery pFunc)
     {
-      string result = Module1.yoz(mItem, pFunc);
+      string result = Module1.ReadItemText(mItem, pFunc);
       GC.KeepAlive(this);
       return result;
     }
 
     private protected string QueryItemValue(c.ItemQuery pFunc)
     {
-      string result = Module1.ypa(mItem, pFunc);
+      string result = Module1.ReadItemValueText(mItem, pFunc);
       GC.KeepAlive(this);
       return result;
     }
@@ -709,7 +709,7 @@ namespace BriteMex
 
     private string QuerySetItemString(c.SetItemQuery pFunc)
     {
-      string result = Module1.ypb(mSetArticleItem, pFunc);
+      string result = Module1.ReadSetArticleItemText(mSetArticleItem, pFunc);
       GC.KeepAlive(this);
       return result;
     }

@@ -1,6 +1,6 @@
 /*
  * Wraps a native catalog node in a PdbNodeHandle. Text is read by passing the handle and a getter
- * to Module1.zcm, and the wrapper is kept alive until that call returns.
+ * to Module1.ReadCatalogNodeText, and the wrapper is kept alive until that call returns.
  */
 using System;
 using Pelvitor.Common.Internal;
@@ -25,8 +25,8 @@ namespace BriteMex.Articles
 
         string GetText(CatalogTextGetter pFunc)
         {
-            string result = Module1.zcm(mImpl, pFunc);
-            // Keeps this item, and with it mImpl, reachable until zcm has returned, so the native
+            string result = Module1.ReadCatalogNodeText(mImpl, pFunc);
+            // Keeps this item, and with it mImpl, reachable until ReadCatalogNodeText has returned, so the native
             // node is not released during the read.
             GC.KeepAlive(this);
             return result;

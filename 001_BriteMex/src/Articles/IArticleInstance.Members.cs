@@ -15,7 +15,7 @@ namespace BriteMex
     internal unsafe IArticleInstance(Plugin pPlugin, pelvitor.pelvitor2xb.IEdwgDrawable* pMainDrawable, List<string> pLanguages, BriteMex.Articles.ArticleInstance pImpl)
     {
       mImpl = pImpl;
-      mArticleUtil = Module1.ahpb();
+      mArticleUtil = Module1.GetPluginArticleUtil();
       mBasket = IBasket.createBasketForConfig(pPlugin, IBasket.getLanguages(pLanguages));
     }
   }

@@ -48,17 +48,17 @@ namespace BriteMex.Articles
 
         string GetLogoSmall(LogoSmallGetter pFunc)
         {
-            string result = Module1.zcn(mImpl, pFunc);
+            string result = Module1.ReadPackageLogoSmall(mImpl, pFunc);
             // Without this, the package and its handle could be collected, and the native
-            // reference released, while zcn is still reading through it.
+            // reference released, while ReadPackageLogoSmall is still reading through it.
             GC.KeepAlive(this);
             return result;
         }
 
         string GetLogoLarge(LogoLargeGetter pFunc)
         {
-            string result = Module1.zco(mImpl, pFunc);
-            // Same lifetime guard as GetLogoSmall, for the zco call.
+            string result = Module1.ReadPackageLogoLarge(mImpl, pFunc);
+            // Same lifetime guard as GetLogoSmall, for the ReadPackageLogoLarge call.
             GC.KeepAlive(this);
             return result;
         }

@@ -32,13 +32,13 @@ namespace msclr
         if (A_0)
         {
           // Release unmanaged resources
-          Module1.alxc((void*)_ptr);
+          Module1.FreeNativeCharBuffer((void*)_ptr);
           System.GC.KeepAlive(this);
         }
         else
         {
           // Release unmanaged resources
-          Module1.alxc((void*)_ptr);
+          Module1.FreeNativeCharBuffer((void*)_ptr);
           System.GC.KeepAlive(this);
         }
       }

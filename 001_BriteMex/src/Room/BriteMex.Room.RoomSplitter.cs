@@ -8,7 +8,7 @@ namespace BriteMex.Room {
 		unsafe override public string Id {
 			get {
 				var splitter = mSplitter.op_Implicit();
-				var result = Module1.akku( ( App.Core.IUnknown* )splitter );
+				var result = Module1.GetRoomElementId( ( App.Core.IUnknown* )splitter );
 				GC.KeepAlive( this );
 				return result;
 			}

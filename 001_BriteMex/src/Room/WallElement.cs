@@ -25,7 +25,7 @@ namespace BriteMex.Room
         {
             get
             {
-                var result = Module1.akku((App.Core.IUnknown*)mWallElement.op_Implicit());
+                var result = Module1.GetRoomElementId((App.Core.IUnknown*)mWallElement.op_Implicit());
                 GC.KeepAlive(this);
                 return result;
             }

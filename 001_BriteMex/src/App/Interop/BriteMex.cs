@@ -11,7 +11,7 @@ internal struct NativeHandle
 
     public static unsafe void ReleaseNativeState(NativeHandle* handle)
     {
-        Module1.xyq(handle);
+        Module1.ReleaseNativeHandleState(handle);
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 16)]

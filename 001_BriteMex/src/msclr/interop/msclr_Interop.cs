@@ -1,7 +1,7 @@
 /*
  * Manages unmanaged memory for interop calls. UnicodeStringHolder copies a managed string into a
  * UTF-16 buffer on the global heap, hands its address to the caller through a pointer-to-pointer,
- * and frees the buffer on Dispose. NativeBuffer passes its pointer to Module1.ansc when disposed.
+ * and frees the buffer on Dispose. NativeBuffer passes its pointer to Module1.FreeMarshalBuffer when disposed.
  * marshal_context keeps a list of such holders and disposes every disposable entry when it is
  * disposed, so one context can release all buffers made for a call.
  */
@@ -55,7 +55,7 @@ namespace msclr.interop {
     private void DoSimpleCleanup() {
       
       unsafe {
-        Module1.ansc((void*)_ptr);
+        Module1.FreeMarshalBuffer((void*)_ptr);
       }
       // KeepAlive keeps this object reachable until the native call has returned, so the collector
       // cannot reclaim it during that call.
@@ -65,7 +65,7 @@ namespace msclr.interop {
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
       if (A_0) {
         unsafe {
-          Module1.ansc((void*)_ptr);
+          Module1.FreeMarshalBuffer((void*)_ptr);
         }
         System.GC.KeepAlive(this);
       } else {

@@ -16,7 +16,7 @@ namespace App.Interop.filesystem {
 		/// </summary>
 		public static unsafe void CopyFrom( FilesystemPath* target , FilesystemPath* source ) {
 			if( target != null ) {
-				Module1.atun( target , source );
+				Module1.CopyFilesystemPath( target , source );
 			}
 		}
 	}
