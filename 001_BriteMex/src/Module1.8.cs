@@ -60,7 +60,7 @@ internal partial class Module1
         return _Arg;
     }
     
-    internal static unsafe void AssignInt64ForAaq(global::App.Interop.ULongAllocator* allocator, ulong* _Ptr, ulong* value)
+    internal static unsafe void AssignUInt64ViaAllocator(global::App.Interop.ULongAllocator* allocator, ulong* _Ptr, ulong* value)
     {
         *(long*)_Ptr = *(long*)value;
     }
@@ -70,7 +70,7 @@ internal partial class Module1
         return _Arg;
     }
     
-    internal static unsafe void AssignInt64ForBpk(global::App.Interop.LongAllocator* allocator, long* _Ptr, long* value)
+    internal static unsafe void AssignInt64ViaAllocator(global::App.Interop.LongAllocator* allocator, long* _Ptr, long* value)
     {
         *_Ptr = *value;
     }
@@ -80,7 +80,7 @@ internal partial class Module1
         return _Arg;
     }
     
-    internal static unsafe void AssignInt32ForBpn(global::App.Interop.IntAllocator* allocator, int* _Ptr, int* value)
+    internal static unsafe void AssignInt32ViaAllocator(global::App.Interop.IntAllocator* allocator, int* _Ptr, int* value)
     {
         *_Ptr = *value;
     }
@@ -95,7 +95,7 @@ internal partial class Module1
         return _Arg;
     }
     
-    internal static unsafe void AssignUInt16ForBpx(global::App.Interop.UShortAllocator* allocator, ushort* _Ptr, ushort* value)
+    internal static unsafe void AssignUInt16ViaAllocator(global::App.Interop.UShortAllocator* allocator, ushort* _Ptr, ushort* value)
     {
         *_Ptr = *value;
     }
@@ -105,7 +105,7 @@ internal partial class Module1
         return _Arg;
     }
     
-    internal static unsafe void AssignByteForBqa(global::App.Interop.ByteAllocator3* allocator, byte* _Ptr, byte* value)
+    internal static unsafe void AssignByteViaAllocator(global::App.Interop.ByteAllocator3* allocator, byte* _Ptr, byte* value)
     {
         *_Ptr = *value;
     }
@@ -275,7 +275,7 @@ internal partial class Module1
         return _Arg;
     }
     
-    internal static unsafe void AssignSbyteForBmm(global::App.Interop.ByteAllocator2* allocator, sbyte* _Ptr, sbyte* value)
+    internal static unsafe void AssignSbyteViaAllocator(global::App.Interop.ByteAllocator2* allocator, sbyte* _Ptr, sbyte* value)
     {
         *_Ptr = *value;
     }
@@ -285,7 +285,7 @@ internal partial class Module1
         return _Arg;
     }
     
-    internal static unsafe void AssignInt16ForBmp(global::App.Interop.ShortAllocator* allocator, short* _Ptr, short* value)
+    internal static unsafe void AssignInt16ViaAllocator(global::App.Interop.ShortAllocator* allocator, short* _Ptr, short* value)
     {
         *_Ptr = *value;
     }
@@ -295,7 +295,7 @@ internal partial class Module1
         return _Arg;
     }
     
-    internal static unsafe void AssignFloatForBms(global::App.Interop.FloatAllocator* allocator, float* _Ptr, float* value)
+    internal static unsafe void AssignFloatViaAllocator(global::App.Interop.FloatAllocator* allocator, float* _Ptr, float* value)
     {
         *_Ptr = *value;
     }
@@ -305,7 +305,7 @@ internal partial class Module1
         return _Arg;
     }
     
-    internal static unsafe void AssignDoubleForBmv(global::App.Interop.DoubleAllocator* allocator, double* _Ptr, double* value)
+    internal static unsafe void AssignDoubleViaAllocator(global::App.Interop.DoubleAllocator* allocator, double* _Ptr, double* value)
     {
         *_Ptr = *value;
     }
@@ -415,7 +415,7 @@ internal partial class Module1
         return _Arg;
     }
     
-    internal static unsafe void AssignMatrixfForBpg(global::App.Interop.FloatMatrixPointer* allocator, global::osg.Matrixf* _Ptr, global::osg.Matrixf* value)
+    internal static unsafe void AssignMatrixfViaAllocator(global::App.Interop.FloatMatrixPointer* allocator, global::osg.Matrixf* _Ptr, global::osg.Matrixf* value)
     {
         global::Module1.CopyConstructMatrixf(_Ptr, value);
     }
@@ -425,7 +425,7 @@ internal partial class Module1
         return _Arg;
     }
     
-    internal static unsafe void AssignInt64ForAaqAgain(global::App.Interop.ULongAllocator* allocator, ulong* _Ptr, ulong* value)
+    internal static unsafe void AssignUInt64ViaAllocatorAgain(global::App.Interop.ULongAllocator* allocator, ulong* _Ptr, ulong* value)
     {
         *(long*)_Ptr = *(long*)value;
     }
@@ -435,7 +435,7 @@ internal partial class Module1
         return _Arg;
     }
     
-    internal static unsafe void AssignInt64ForBpkAgain(global::App.Interop.LongAllocator* allocator, long* _Ptr, long* value)
+    internal static unsafe void AssignInt64ViaAllocatorAgain(global::App.Interop.LongAllocator* allocator, long* _Ptr, long* value)
     {
         *_Ptr = *value;
     }
@@ -445,7 +445,7 @@ internal partial class Module1
         return _Arg;
     }
     
-    internal static unsafe void AssignInt32ForBpnAgain(global::App.Interop.IntAllocator* allocator, int* _Ptr, int* value)
+    internal static unsafe void AssignInt32ViaAllocatorAgain(global::App.Interop.IntAllocator* allocator, int* _Ptr, int* value)
     {
         *_Ptr = *value;
     }
@@ -460,7 +460,7 @@ internal partial class Module1
         return _Arg;
     }
     
-    internal static unsafe void AssignUInt16ForBpxAgain(global::App.Interop.UShortAllocator* allocator, ushort* _Ptr, ushort* value)
+    internal static unsafe void AssignUInt16ViaAllocatorAgain(global::App.Interop.UShortAllocator* allocator, ushort* _Ptr, ushort* value)
     {
         *_Ptr = *value;
     }
@@ -470,7 +470,7 @@ internal partial class Module1
         return _Arg;
     }
     
-    internal static unsafe void AssignByteForBqaAgain(global::App.Interop.ByteAllocator3* allocator, byte* _Ptr, byte* value)
+    internal static unsafe void AssignByteViaAllocatorAgain(global::App.Interop.ByteAllocator3* allocator, byte* _Ptr, byte* value)
     {
         *_Ptr = *value;
     }
@@ -520,7 +520,7 @@ internal partial class Module1
         return _It;
     }
     
-    internal static unsafe void AssignMatrixdForBps(global::App.Interop.ItemAllocatorA* allocator, global::osg.Matrixd* _Ptr, global::osg.Matrixd* value)
+    internal static unsafe void AssignMatrixdViaAllocator(global::App.Interop.ItemAllocatorA* allocator, global::osg.Matrixd* _Ptr, global::osg.Matrixd* value)
     {
         global::Module1.CopyConstructMatrixd(_Ptr, value);
     }
@@ -651,7 +651,7 @@ internal partial class Module1
         return (global::osg.Matrixd*)*(long*)_It;
     }
     
-    internal static unsafe void AssignMatrixdForBpsAgain(global::App.Interop.ItemAllocatorA* allocator, global::osg.Matrixd* _Ptr, global::osg.Matrixd* value)
+    internal static unsafe void AssignMatrixdViaAllocatorAgain(global::App.Interop.ItemAllocatorA* allocator, global::osg.Matrixd* _Ptr, global::osg.Matrixd* value)
     {
         global::Module1.CopyConstructMatrixd(_Ptr, value);
     }
@@ -777,7 +777,7 @@ internal partial class Module1
         return _Count * 16;
     }
     
-    internal static unsafe void ReleaseMatrixdForBps(global::App.Interop.ItemAllocatorA* allocator, global::osg.Matrixd* _Ptr)
+    internal static unsafe void ReleaseMatrixdViaAllocator(global::App.Interop.ItemAllocatorA* allocator, global::osg.Matrixd* _Ptr)
     {
         global::Module1.DestroyMatrixd(_Ptr);
     }
@@ -986,7 +986,7 @@ internal partial class Module1
         }
     }
     
-    internal static unsafe void AssignUInt32ForBgy(global::App.Interop.UInt32Allocator* allocator, uint* _Ptr, uint* value)
+    internal static unsafe void AssignUInt32ViaAllocator(global::App.Interop.UInt32Allocator* allocator, uint* _Ptr, uint* value)
     {
         *(int*)_Ptr = *(int*)value;
     }
@@ -1105,7 +1105,7 @@ internal partial class Module1
         return ((uint*)(memory));
     }
     
-    internal static unsafe void AssignUInt32ForBgyAgain(global::App.Interop.UInt32Allocator* allocator, uint* _Ptr, uint* value)
+    internal static unsafe void AssignUInt32ViaAllocatorAgain(global::App.Interop.UInt32Allocator* allocator, uint* _Ptr, uint* value)
     {
         *(int*)_Ptr = *(int*)value;
     }
