@@ -368,7 +368,7 @@ namespace BriteMex
     /// <summary>
     /// Throws InvalidOperationException if the material is read-only or already in edit mode.
     /// Otherwise it allocates raw memory with Module1.@new, constructs the edit-mode object in
-    /// place through Module1.ConstructMaterialEditMode bound to the handle, and stores it in mEditMode, which then
+    /// place through Module1.ConstructAutoEditMaterialMode bound to the handle, and stores it in mEditMode, which then
     /// blocks any second BeginEdit.
     /// </summary>
     public unsafe void BeginEdit()
@@ -386,7 +386,7 @@ namespace BriteMex
         pelvitor.io.AutoEditMaterialMode* result;
         if (editMode != null)
         {
-          result = Module1.ConstructMaterialEditMode(editMode, mImpl.op_Implicit());
+          result = Module1.ConstructAutoEditMaterialMode(editMode, mImpl.op_Implicit());
           constructed = true;
         }
         else
@@ -398,7 +398,7 @@ namespace BriteMex
       }
       finally
       {
-        // Frees the buffer only if Module1.ConstructMaterialEditMode threw before constructed was set; on success,
+        // Frees the buffer only if Module1.ConstructAutoEditMaterialMode threw before constructed was set; on success,
         // ownership passes to mEditMode.
         if (!constructed)
           Module1.delete((void*)editMode, 16uL);

@@ -153,7 +153,7 @@ internal partial class Module1
 
     internal static unsafe NativeBlock8_095* CopyRange(App.Interop.RecordBlock53* self, NativeBlock8_095* _First, NativeBlock8_095* _Last, NativeBlock8_095* _Dest)
     {
-        return aiyg(_First, _Last, _Dest, (App.Interop.cdk*)self);
+        return UninitializedCopyPropertyDescriptorPointers(_First, _Last, _Dest, (App.Interop.cdk*)self);
     }
 
     internal static unsafe void FreeEntry(App.Interop.cdm* _Al, App.Interop.cdo* _Ptr)
@@ -572,12 +572,12 @@ internal partial class Module1
 
     internal static unsafe void RelocateRange(App.Interop.RecordBlock52* self, NativeBlock8_089* _First, NativeBlock8_089* _Last, NativeBlock8_089* _Dest)
     {
-        ajgs(_First, _Last, _Dest, (App.Interop.cep*)self);
+        UninitializedMovePropertyPointers(_First, _Last, _Dest, (App.Interop.cep*)self);
     }
 
     internal static unsafe NativeBlock8_089* MoveRange(App.Interop.RecordBlock52* self, NativeBlock8_089* _First, NativeBlock8_089* _Last, NativeBlock8_089* _Dest)
     {
-        return ajgs(_First, _Last, _Dest, (App.Interop.cep*)self);
+        return UninitializedMovePropertyPointers(_First, _Last, _Dest, (App.Interop.cep*)self);
     }
 
     internal static unsafe ulong GetMaxSize(App.Interop.RecordBlock52* self)
@@ -665,7 +665,7 @@ internal partial class Module1
 
     internal static unsafe void RelocateRange(App.Interop.RecordBlock52* self, NativeBlock8_089* _First, NativeBlock8_089* _Last, NativeBlock8_089* _Dest, App.Interop.CopyTag tag)
     {
-        ajgs(_First, _Last, _Dest, (App.Interop.cep*)self);
+        UninitializedMovePropertyPointers(_First, _Last, _Dest, (App.Interop.cep*)self);
     }
 
     internal static unsafe ulong GetMaxSize(App.Interop.cep* allocator)

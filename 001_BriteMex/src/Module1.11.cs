@@ -715,7 +715,7 @@ internal unsafe partial class Module1
 
     internal static boost.OpaqueBlock24B* CopyRangeCgr(RecordBlock60* value, boost.OpaqueBlock24B* first, boost.OpaqueBlock24B* last, boost.OpaqueBlock24B* destination)
     {
-        return akaz(first, last, destination, (ciq*)value);
+        return UninitializedCopyTrackedObjects(first, last, destination, (ciq*)value);
     }
 
     internal static RecordBlock02* IdentityCjs4(RecordBlock02* value)

@@ -938,7 +938,7 @@ internal partial class Module1
 
   internal static unsafe void ResetListHead(Interop.NativeBlock16_37* _this)
   {
-    *(void**) _this = aavn((Interop.axm*) _this);
+    *(void**) _this = NewPointListHead((Interop.axm*) _this);
   }
 
   internal static unsafe Interop.ayg* ReturnSameIterator(Interop.NativeBlock16_37* _this, Interop.ayg* _Result)

@@ -504,7 +504,7 @@ internal unsafe partial class Module1
 
     internal static osg.Vec2b* FillVector2ByteRange(RecordBlock76* container, osg.Vec2b* _Dest, ulong _Count, osg.Vec2b* _Val)
     {
-        return agjf(_Dest, _Count, _Val, (ByteVector2Pointer*)container);
+        return UninitializedFillByteVector2(_Dest, _Count, _Val, (ByteVector2Pointer*)container);
     }
 
     internal static ByteVector2Pointer* GetVector2ByteRebindAllocator(ByteVector2Pointer* allocator)
@@ -519,7 +519,7 @@ internal unsafe partial class Module1
 
     internal static osg.Vec3b* FillVector3ByteRange(RecordBlock84* container, osg.Vec3b* _Dest, ulong _Count, osg.Vec3b* _Val)
     {
-        return agjg(_Dest, _Count, _Val, (ByteVector3Pointer*)container);
+        return UninitializedFillByteVector3(_Dest, _Count, _Val, (ByteVector3Pointer*)container);
     }
 
     internal static ByteVector3Pointer* GetVector3ByteRebindAllocator(ByteVector3Pointer* allocator)
@@ -534,7 +534,7 @@ internal unsafe partial class Module1
 
     internal static osg.Vec4b* FillVector4ByteRange(RecordBlock92* container, osg.Vec4b* _Dest, ulong _Count, osg.Vec4b* _Val)
     {
-        return agjh(_Dest, _Count, _Val, (ByteVector4Pointer*)container);
+        return UninitializedFillByteVector4(_Dest, _Count, _Val, (ByteVector4Pointer*)container);
     }
 
     internal static ByteVector4Pointer* GetVector4ByteRebindAllocator(ByteVector4Pointer* allocator)
@@ -549,7 +549,7 @@ internal unsafe partial class Module1
 
     internal static osg.Vec2s* FillVector2ShortRange(RecordBlock80* container, osg.Vec2s* _Dest, ulong _Count, osg.Vec2s* _Val)
     {
-        return agji(_Dest, _Count, _Val, (ShortVector2Pointer*)container);
+        return UninitializedFillShortVector2(_Dest, _Count, _Val, (ShortVector2Pointer*)container);
     }
 
     internal static ShortVector2Pointer* GetVector2ShortRebindAllocator(ShortVector2Pointer* allocator)
@@ -564,7 +564,7 @@ internal unsafe partial class Module1
 
     internal static osg.Vec3s* FillVector3ShortRange(RecordBlock88* container, osg.Vec3s* _Dest, ulong _Count, osg.Vec3s* _Val)
     {
-        return agjj(_Dest, _Count, _Val, (ShortVector3Pointer*)container);
+        return UninitializedFillShortVector3(_Dest, _Count, _Val, (ShortVector3Pointer*)container);
     }
 
     internal static ShortVector3Pointer* GetVector3ShortRebindAllocator(ShortVector3Pointer* allocator)
@@ -579,7 +579,7 @@ internal unsafe partial class Module1
 
     internal static osg.Vec4s* FillVector4ShortRange(RecordBlock96* container, osg.Vec4s* _Dest, ulong _Count, osg.Vec4s* _Val)
     {
-        return agjk(_Dest, _Count, _Val, (ShortVector4Pointer*)container);
+        return UninitializedFillShortVector4(_Dest, _Count, _Val, (ShortVector4Pointer*)container);
     }
 
     internal static ShortVector4Pointer* GetVector4ShortRebindAllocator(ShortVector4Pointer* allocator)
@@ -594,7 +594,7 @@ internal unsafe partial class Module1
 
     internal static osg.Vec2i* FillVector2IntRange(RecordBlock79* container, osg.Vec2i* _Dest, ulong _Count, osg.Vec2i* _Val)
     {
-        return agjl(_Dest, _Count, _Val, (IntVector2Pointer*)container);
+        return UninitializedFillIntVector2(_Dest, _Count, _Val, (IntVector2Pointer*)container);
     }
 
     internal static IntVector2Pointer* GetVector2IntRebindAllocator(IntVector2Pointer* allocator)
@@ -609,7 +609,7 @@ internal unsafe partial class Module1
 
     internal static osg.Vec3i* FillVector3IntRange(RecordBlock87* container, osg.Vec3i* _Dest, ulong _Count, osg.Vec3i* _Val)
     {
-        return agjm(_Dest, _Count, _Val, (IntVector3Pointer*)container);
+        return UninitializedFillIntVector3(_Dest, _Count, _Val, (IntVector3Pointer*)container);
     }
 
     internal static IntVector3Pointer* GetVector3IntRebindAllocator(IntVector3Pointer* allocator)
@@ -624,7 +624,7 @@ internal unsafe partial class Module1
 
     internal static osg.Vec4i* FillVector4IntRange(RecordBlock95* container, osg.Vec4i* _Dest, ulong _Count, osg.Vec4i* _Val)
     {
-        return agjn(_Dest, _Count, _Val, (IntVector4Pointer*)container);
+        return UninitializedFillIntVector4(_Dest, _Count, _Val, (IntVector4Pointer*)container);
     }
 
     internal static IntVector4Pointer* GetVector4IntRebindAllocator(IntVector4Pointer* allocator)
@@ -639,7 +639,7 @@ internal unsafe partial class Module1
 
     internal static osg.Vec2ub* FillVector2UnsignedByteRange(RecordBlock81* container, osg.Vec2ub* _Dest, ulong _Count, osg.Vec2ub* _Val)
     {
-        return agjo(_Dest, _Count, _Val, (UByteVector2Pointer*)container);
+        return UninitializedFillUByteVector2(_Dest, _Count, _Val, (UByteVector2Pointer*)container);
     }
 
     internal static UByteVector2Pointer* GetVector2UnsignedByteRebindAllocator(UByteVector2Pointer* allocator)
@@ -654,7 +654,7 @@ internal unsafe partial class Module1
 
     internal static osg.Vec3ub* FillVector3UnsignedByteRange(RecordBlock89* container, osg.Vec3ub* _Dest, ulong _Count, osg.Vec3ub* _Val)
     {
-        return agjp(_Dest, _Count, _Val, (UByteVector3Pointer*)container);
+        return UninitializedFillUByteVector3(_Dest, _Count, _Val, (UByteVector3Pointer*)container);
     }
 
     internal static UByteVector3Pointer* GetVector3UnsignedByteRebindAllocator(UByteVector3Pointer* allocator)
@@ -669,7 +669,7 @@ internal unsafe partial class Module1
 
     internal static osg.Vec4ub* FillVector4UnsignedByteRange(RecordBlock97* container, osg.Vec4ub* _Dest, ulong _Count, osg.Vec4ub* _Val)
     {
-        return agjq(_Dest, _Count, _Val, (UByteVector4Pointer*)container);
+        return UninitializedFillUByteVector4(_Dest, _Count, _Val, (UByteVector4Pointer*)container);
     }
 
     internal static UByteVector4Pointer* GetVector4UnsignedByteRebindAllocator(UByteVector4Pointer* allocator)
@@ -684,7 +684,7 @@ internal unsafe partial class Module1
 
     internal static osg.Vec2us* FillVector2UnsignedShortRange(RecordBlock83* container, osg.Vec2us* _Dest, ulong _Count, osg.Vec2us* _Val)
     {
-        return agjr(_Dest, _Count, _Val, (UShortVector2Pointer*)container);
+        return UninitializedFillUShortVector2(_Dest, _Count, _Val, (UShortVector2Pointer*)container);
     }
 
     internal static UShortVector2Pointer* GetVector2UnsignedShortRebindAllocator(UShortVector2Pointer* allocator)
@@ -699,7 +699,7 @@ internal unsafe partial class Module1
 
     internal static osg.Vec3us* FillVector3UnsignedShortRange(RecordBlock91* container, osg.Vec3us* _Dest, ulong _Count, osg.Vec3us* _Val)
     {
-        return agjs(_Dest, _Count, _Val, (UShortVector3Pointer*)container);
+        return UninitializedFillUShortVector3(_Dest, _Count, _Val, (UShortVector3Pointer*)container);
     }
 
     internal static UShortVector3Pointer* GetVector3UnsignedShortRebindAllocator(UShortVector3Pointer* allocator)
@@ -714,7 +714,7 @@ internal unsafe partial class Module1
 
     internal static osg.Vec4us* FillVector4UnsignedShortRange(RecordBlock99* container, osg.Vec4us* _Dest, ulong _Count, osg.Vec4us* _Val)
     {
-        return agjt(_Dest, _Count, _Val, (UShortVector4Pointer*)container);
+        return UninitializedFillUShortVector4(_Dest, _Count, _Val, (UShortVector4Pointer*)container);
     }
 
     internal static UShortVector4Pointer* GetVector4UnsignedShortRebindAllocator(UShortVector4Pointer* allocator)
@@ -729,7 +729,7 @@ internal unsafe partial class Module1
 
     internal static osg.Vec2ui* FillVector2UnsignedIntRange(RecordBlock82* container, osg.Vec2ui* _Dest, ulong _Count, osg.Vec2ui* _Val)
     {
-        return agju(_Dest, _Count, _Val, (UIntVector2Pointer*)container);
+        return UninitializedFillUIntVector2(_Dest, _Count, _Val, (UIntVector2Pointer*)container);
     }
 
     internal static UIntVector2Pointer* GetVector2UnsignedIntRebindAllocator(UIntVector2Pointer* allocator)
@@ -744,7 +744,7 @@ internal unsafe partial class Module1
 
     internal static osg.Vec3ui* FillVector3UnsignedIntRange(RecordBlock90* container, osg.Vec3ui* _Dest, ulong _Count, osg.Vec3ui* _Val)
     {
-        return agjv(_Dest, _Count, _Val, (UIntVector3Pointer*)container);
+        return UninitializedFillUIntVector3(_Dest, _Count, _Val, (UIntVector3Pointer*)container);
     }
 
     internal static UIntVector3Pointer* GetVector3UnsignedIntRebindAllocator(UIntVector3Pointer* allocator)
@@ -759,7 +759,7 @@ internal unsafe partial class Module1
 
     internal static osg.Vec4ui* FillVector4UnsignedIntRange(RecordBlock98* container, osg.Vec4ui* _Dest, ulong _Count, osg.Vec4ui* _Val)
     {
-        return agjw(_Dest, _Count, _Val, (UIntVector4Pointer*)container);
+        return UninitializedFillUIntVector4(_Dest, _Count, _Val, (UIntVector4Pointer*)container);
     }
 
     internal static UIntVector4Pointer* GetVector4UnsignedIntRebindAllocator(UIntVector4Pointer* allocator)
@@ -774,7 +774,7 @@ internal unsafe partial class Module1
 
     internal static osg.Vec4f* FillVector4FloatRange(RecordBlock94* container, osg.Vec4f* _Dest, ulong _Count, osg.Vec4f* _Val)
     {
-        return agjx(_Dest, _Count, _Val, (FloatVector4Pointer*)container);
+        return UninitializedFillFloatVector4(_Dest, _Count, _Val, (FloatVector4Pointer*)container);
     }
 
     internal static FloatVector4Pointer* GetVector4FloatRebindAllocator(FloatVector4Pointer* allocator)
@@ -789,7 +789,7 @@ internal unsafe partial class Module1
 
     internal static osg.Vec4d* FillVector4DoubleRange(RecordBlock93* container, osg.Vec4d* _Dest, ulong _Count, osg.Vec4d* _Val)
     {
-        return agjy(_Dest, _Count, _Val, (DoubleVector4Pointer*)container);
+        return UninitializedFillDoubleVector4(_Dest, _Count, _Val, (DoubleVector4Pointer*)container);
     }
 
     internal static DoubleVector4Pointer* GetVector4DoubleRebindAllocator(DoubleVector4Pointer* allocator)
@@ -843,7 +843,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void DestroyIntRangeOfBeb(RecordBlock63* container, int* first, int* last)
+    internal static void DestroyIntRange(RecordBlock63* container, int* first, int* last)
     {
     }
 
@@ -882,10 +882,10 @@ internal unsafe partial class Module1
 
     internal static osg.Vec2d* FillVector2DoubleRange(RecordBlock77* container, osg.Vec2d* _Dest, ulong _Count, osg.Vec2d* _Val)
     {
-        return agke(_Dest, _Count, _Val, (ItemAllocatorB*)container);
+        return UninitializedFillVec2d(_Dest, _Count, _Val, (ItemAllocatorB*)container);
     }
 
-    internal static void DestroyUshortRangeOfBkz(UShortStore* container, ushort* first, ushort* last)
+    internal static void DestroyUshortRange(UShortStore* container, ushort* first, ushort* last)
     {
     }
 
@@ -921,7 +921,7 @@ internal unsafe partial class Module1
 
     internal static osg.Vec3d* FillVector3DoubleRange(RecordBlock85* container, osg.Vec3d* _Dest, ulong _Count, osg.Vec3d* _Val)
     {
-        return agkh(_Dest, _Count, _Val, (DoubleVector3Pointer*)container);
+        return UninitializedFillDoubleVector3(_Dest, _Count, _Val, (DoubleVector3Pointer*)container);
     }
 
     internal static DoubleVector3Pointer* GetVector3DoubleRebindAllocator(DoubleVector3Pointer* allocator)

@@ -540,7 +540,7 @@ internal partial class Module1
         return _Arg;
     }
     
-    internal static unsafe global::osg.Vec2d* ElementAddressVec2dBlc(global::App.Interop.RecordBlock77* vector, ulong _Pos)
+    internal static unsafe global::osg.Vec2d* ElementAddressVec2d(global::App.Interop.RecordBlock77* vector, ulong _Pos)
     {
         return (global::osg.Vec2d*)(*(long*)vector + (long)(_Pos * 16));
     }
@@ -567,11 +567,11 @@ internal partial class Module1
         *(long*)_Right = (long)temp;
     }
     
-    internal static unsafe void NoOpVec2dRangeBlc(global::App.Interop.RecordBlock77* vector, global::osg.Vec2d* first, global::osg.Vec2d* last)
+    internal static unsafe void NoOpDestroyVec2dRangeAgain(global::App.Interop.RecordBlock77* vector, global::osg.Vec2d* first, global::osg.Vec2d* last)
     {
     }
     
-    internal static unsafe void NoOpMatrixdRangeBlb(global::App.Interop.RecordBlock68* vector, global::osg.Matrixd* first, global::osg.Matrixd* last)
+    internal static unsafe void NoOpDestroyMatrixdRange(global::App.Interop.RecordBlock68* vector, global::osg.Matrixd* first, global::osg.Matrixd* last)
     {
     }
     
@@ -589,7 +589,7 @@ internal partial class Module1
         return (global::osg.Vec2d*)*(long*)_It;
     }
     
-    internal static unsafe void NoOpReleaseBth(global::App.Interop.Block24_16* block)
+    internal static unsafe void NoOpReleaseBlock(global::App.Interop.Block24_16* block)
     {
     }
     
@@ -708,17 +708,17 @@ internal partial class Module1
         return 1152921504606846975;
     }
     
-    internal static unsafe global::App.Interop.ItemAllocatorB* CastToBpv(global::App.Interop.Vec2dSource* source)
+    internal static unsafe global::App.Interop.ItemAllocatorB* AsVec2dAllocator(global::App.Interop.Vec2dSource* source)
     {
         return ((global::App.Interop.ItemAllocatorB*)(source));
     }
     
-    internal static unsafe global::App.Interop.ItemAllocatorB* CastBlcToBpv(global::App.Interop.RecordBlock77* vector)
+    internal static unsafe global::App.Interop.ItemAllocatorB* AsVec2dAllocator(global::App.Interop.RecordBlock77* vector)
     {
         return ((global::App.Interop.ItemAllocatorB*)(vector));
     }
     
-    internal static unsafe ulong MaxVec2dCountFromBlc(global::App.Interop.RecordBlock77* vector)
+    internal static unsafe ulong MaxVec2dCount(global::App.Interop.RecordBlock77* vector)
     {
         return 1152921504606846975;
     }
@@ -728,42 +728,42 @@ internal partial class Module1
         return 144115188075855871;
     }
     
-    internal static unsafe global::App.Interop.ItemAllocatorA* CastToBps(global::App.Interop.MatrixdSource* source)
+    internal static unsafe global::App.Interop.ItemAllocatorA* AsMatrixdAllocator(global::App.Interop.MatrixdSource* source)
     {
         return ((global::App.Interop.ItemAllocatorA*)(source));
     }
     
-    internal static unsafe global::App.Interop.ItemAllocatorA* CastBlbToBps(global::App.Interop.RecordBlock68* vector)
+    internal static unsafe global::App.Interop.ItemAllocatorA* AsMatrixdAllocator(global::App.Interop.RecordBlock68* vector)
     {
         return ((global::App.Interop.ItemAllocatorA*)(vector));
     }
     
-    internal static unsafe ulong MaxMatrixdCountFromBlb(global::App.Interop.RecordBlock68* vector)
+    internal static unsafe ulong MaxMatrixdCount(global::App.Interop.RecordBlock68* vector)
     {
         return 144115188075855871;
     }
     
-    internal static unsafe global::App.Interop.ItemAllocatorA* IdentityBps(global::App.Interop.ItemAllocatorA* allocator)
+    internal static unsafe global::App.Interop.ItemAllocatorA* IdentityMatrixdAllocator(global::App.Interop.ItemAllocatorA* allocator)
     {
         return allocator;
     }
     
-    internal static unsafe global::App.Interop.ItemAllocatorB* IdentityBpv(global::App.Interop.ItemAllocatorB* allocator)
+    internal static unsafe global::App.Interop.ItemAllocatorB* IdentityVec2dAllocator(global::App.Interop.ItemAllocatorB* allocator)
     {
         return allocator;
     }
     
-    internal static unsafe global::osg.Vec3d* ElementAddressVec3dBla(global::App.Interop.RecordBlock85* vector, ulong _Pos)
+    internal static unsafe global::osg.Vec3d* ElementAddressVec3d(global::App.Interop.RecordBlock85* vector, ulong _Pos)
     {
         return (global::osg.Vec3d*)(*(long*)vector + (long)(_Pos * 24));
     }
     
-    internal static unsafe global::osg.Vec2d* ElementAddressVec2dBlcAgain(global::App.Interop.RecordBlock77* vector, ulong _Pos)
+    internal static unsafe global::osg.Vec2d* ElementAddressVec2dAgain(global::App.Interop.RecordBlock77* vector, ulong _Pos)
     {
         return (global::osg.Vec2d*)(*(long*)vector + (long)(_Pos * 16));
     }
     
-    internal static unsafe byte* ReturnBldBytePointer(global::App.Interop.ByteAllocator* vector)
+    internal static unsafe byte* ReturnByteVectorData(global::App.Interop.ByteAllocator* vector)
     {
         return (byte*)*(long*)vector;
     }
@@ -787,17 +787,17 @@ internal partial class Module1
         return _Ptr;
     }
     
-    internal static unsafe global::App.Interop.ItemAllocatorA* CastToBpsAgain(global::App.Interop.MatrixdSource* source)
+    internal static unsafe global::App.Interop.ItemAllocatorA* AsMatrixdAllocatorAgain(global::App.Interop.MatrixdSource* source)
     {
         return ((global::App.Interop.ItemAllocatorA*)(source));
     }
     
-    internal static unsafe global::App.Interop.ItemAllocatorA* CastBlbToBpsAgain(global::App.Interop.RecordBlock68* vector)
+    internal static unsafe global::App.Interop.ItemAllocatorA* AsMatrixdAllocatorAgain(global::App.Interop.RecordBlock68* vector)
     {
         return ((global::App.Interop.ItemAllocatorA*)(vector));
     }
     
-    internal static unsafe void ReleaseMatrixdStorageBlb(global::App.Interop.RecordBlock68* vector)
+    internal static unsafe void ReleaseMatrixdStorage(global::App.Interop.RecordBlock68* vector)
     {
         global::Module1.TidyMatrixdStorage(vector);
     }
@@ -810,17 +810,17 @@ internal partial class Module1
     {
     }
     
-    internal static unsafe global::App.Interop.ItemAllocatorB* CastToBpvAgain(global::App.Interop.Vec2dSource* source)
+    internal static unsafe global::App.Interop.ItemAllocatorB* AsVec2dAllocatorAgain(global::App.Interop.Vec2dSource* source)
     {
         return ((global::App.Interop.ItemAllocatorB*)(source));
     }
     
-    internal static unsafe global::App.Interop.ItemAllocatorB* CastBlcToBpvAgain(global::App.Interop.RecordBlock77* vector)
+    internal static unsafe global::App.Interop.ItemAllocatorB* AsVec2dAllocatorAgain(global::App.Interop.RecordBlock77* vector)
     {
         return ((global::App.Interop.ItemAllocatorB*)(vector));
     }
     
-    internal static unsafe void ReleaseVec2dStorageBlc(global::App.Interop.RecordBlock77* vector)
+    internal static unsafe void ReleaseVec2dStorage(global::App.Interop.RecordBlock77* vector)
     {
         global::Module1.TidyVec2dStorage(vector);
     }
@@ -833,17 +833,17 @@ internal partial class Module1
     {
     }
     
-    internal static unsafe global::App.Interop.ByteAllocator3* CastToBqa(global::App.Interop.ByteSource* source)
+    internal static unsafe global::App.Interop.ByteAllocator3* AsByteAllocator(global::App.Interop.ByteSource* source)
     {
         return ((global::App.Interop.ByteAllocator3*)(source));
     }
     
-    internal static unsafe global::App.Interop.ByteAllocator3* CastBldToBqa(global::App.Interop.ByteAllocator* vector)
+    internal static unsafe global::App.Interop.ByteAllocator3* AsByteAllocator(global::App.Interop.ByteAllocator* vector)
     {
         return ((global::App.Interop.ByteAllocator3*)(vector));
     }
     
-    internal static unsafe void ReleaseByteStorageBld(global::App.Interop.ByteAllocator* vector)
+    internal static unsafe void ReleaseByteStorage(global::App.Interop.ByteAllocator* vector)
     {
         global::Module1.TidyByteStorage(vector);
     }
@@ -853,12 +853,12 @@ internal partial class Module1
         return _Arg;
     }
     
-    internal static unsafe ulong MaxVec3fCountFromBgt(global::App.Interop.Vec3fAllocator* allocator)
+    internal static unsafe ulong MaxVec3fCount(global::App.Interop.Vec3fAllocator* allocator)
     {
         return 1537228672809129301;
     }
     
-    internal static unsafe ulong MaxVec3fCountFromBfc(global::App.Interop.RecordBlock86* vector)
+    internal static unsafe ulong MaxVec3fCount(global::App.Interop.RecordBlock86* vector)
     {
         return 1537228672809129301;
     }
@@ -867,27 +867,27 @@ internal partial class Module1
     {
     }
     
-    internal static unsafe global::App.Interop.Vec3fAllocator* IdentityBgt(global::App.Interop.Vec3fAllocator* allocator)
+    internal static unsafe global::App.Interop.Vec3fAllocator* IdentityVec3fAllocator(global::App.Interop.Vec3fAllocator* allocator)
     {
         return allocator;
     }
     
-    internal static unsafe global::App.Interop.Vec3fAllocator* ReturnBgtPointer(global::App.Interop.Vec3fAllocator* _Arg)
+    internal static unsafe global::App.Interop.Vec3fAllocator* ReturnVec3fAllocatorPointer(global::App.Interop.Vec3fAllocator* _Arg)
     {
         return _Arg;
     }
     
-    internal static unsafe global::App.Interop.Vec3fAllocator* IdentityBgtWithAllocator(global::App.Interop.Vec3fAllocator* allocator, global::App.Interop.Vec3fAllocator* _Al)
+    internal static unsafe global::App.Interop.Vec3fAllocator* IdentityVec3fAllocator(global::App.Interop.Vec3fAllocator* allocator, global::App.Interop.Vec3fAllocator* _Al)
     {
         return allocator;
     }
     
-    internal static unsafe global::App.Interop.Vec3fAllocator* CastBtpToBgt(global::App.Interop.Vec3fSource* source)
+    internal static unsafe global::App.Interop.Vec3fAllocator* AsVec3fAllocator(global::App.Interop.Vec3fSource* source)
     {
         return ((global::App.Interop.Vec3fAllocator*)(source));
     }
     
-    internal static unsafe global::App.Interop.Vec3fAllocator* CastBfcToBgt(global::App.Interop.RecordBlock86* vector)
+    internal static unsafe global::App.Interop.Vec3fAllocator* AsVec3fAllocator(global::App.Interop.RecordBlock86* vector)
     {
         return ((global::App.Interop.Vec3fAllocator*)(vector));
     }
@@ -924,7 +924,7 @@ internal partial class Module1
         return ((global::osg.Vec3f*)(memory));
     }
     
-    internal static unsafe void ReleaseVec3fStorageBtq(global::App.Interop.Vec3fVectorHolder* holder)
+    internal static unsafe void ReleaseHeldVec3fStorage(global::App.Interop.Vec3fVectorHolder* holder)
     {
         ulong storage = ((ulong)(*(long*)holder));
         if (storage != 0)
@@ -938,7 +938,7 @@ internal partial class Module1
         return (global::osg.Vec3f*)*(long*)_It;
     }
     
-    internal static unsafe void NoOpReleaseBrj(global::App.Interop.Block24_25* block)
+    internal static unsafe void NoOpReleaseBlock(global::App.Interop.Block24_25* block)
     {
     }
     
@@ -962,22 +962,22 @@ internal partial class Module1
         return global::Module1.UninitializedMoveVec3f(_First, _Last, _Dest, ((global::App.Interop.Vec3fAllocator*)(vector)));
     }
     
-    internal static unsafe global::App.Interop.UInt32Allocator* IdentityBgy(global::App.Interop.UInt32Allocator* allocator)
+    internal static unsafe global::App.Interop.UInt32Allocator* IdentityUInt32Allocator(global::App.Interop.UInt32Allocator* allocator)
     {
         return allocator;
     }
     
-    internal static unsafe global::App.Interop.UInt32Allocator* ReturnBgyPointer(global::App.Interop.UInt32Allocator* _Arg)
+    internal static unsafe global::App.Interop.UInt32Allocator* ReturnUInt32AllocatorPointer(global::App.Interop.UInt32Allocator* _Arg)
     {
         return _Arg;
     }
     
-    internal static unsafe global::App.Interop.UInt32Allocator* IdentityBgyWithAllocator(global::App.Interop.UInt32Allocator* allocator, global::App.Interop.UInt32Allocator* _Al)
+    internal static unsafe global::App.Interop.UInt32Allocator* IdentityUInt32Allocator(global::App.Interop.UInt32Allocator* allocator, global::App.Interop.UInt32Allocator* _Al)
     {
         return allocator;
     }
     
-    internal static unsafe void ReleaseUInt32StorageBtt(global::App.Interop.NativeBlock08_06* holder)
+    internal static unsafe void ReleaseHeldUInt32Storage(global::App.Interop.NativeBlock08_06* holder)
     {
         ulong storage = ((ulong)(*(long*)holder));
         if (storage != 0)
@@ -996,22 +996,22 @@ internal partial class Module1
         return _Arg;
     }
     
-    internal static unsafe uint* CopyUInt32RangeBfy(global::App.Interop.UInt32Vector* vector, uint* _First, uint* _Last, uint* _Dest)
+    internal static unsafe uint* MoveUInt32Range(global::App.Interop.UInt32Vector* vector, uint* _First, uint* _Last, uint* _Dest)
     {
         return global::Module1.UninitializedMoveUInt32(_First, _Last, _Dest, ((global::App.Interop.UInt32Allocator*)(vector)));
     }
     
-    internal static unsafe uint* FillUInt32RangeBfy(global::App.Interop.UInt32Vector* vector, uint* _Dest, ulong _Count, uint* _Val)
+    internal static unsafe uint* FillUInt32Range(global::App.Interop.UInt32Vector* vector, uint* _Dest, ulong _Count, uint* _Val)
     {
         return global::Module1.UninitializedFillUInt32(_Dest, _Count, _Val, ((global::App.Interop.UInt32Allocator*)(vector)));
     }
     
-    internal static unsafe void ResizeUInt32ArrayBfy(global::App.Interop.UInt32Vector* vector, ulong _Newsize, uint* _Val)
+    internal static unsafe void ResizeUInt32Vector(global::App.Interop.UInt32Vector* vector, ulong _Newsize, uint* _Val)
     {
         global::Module1.ResizeUInt32Storage(vector, _Newsize, _Val);
     }
     
-    internal static unsafe uint* ElementAddressUInt32Bfy(global::App.Interop.UInt32Vector* vector, ulong _Pos)
+    internal static unsafe uint* ElementAddressUInt32(global::App.Interop.UInt32Vector* vector, ulong _Pos)
     {
         return (uint*)(*(long*)vector + (long)(_Pos * 4));
     }
@@ -1024,51 +1024,51 @@ internal partial class Module1
     {
     }
     
-    internal static unsafe global::App.Interop.Vec3fAllocator* CastBtpToBgtAgain(global::App.Interop.Vec3fSource* source)
+    internal static unsafe global::App.Interop.Vec3fAllocator* AsVec3fAllocatorAgain(global::App.Interop.Vec3fSource* source)
     {
         return ((global::App.Interop.Vec3fAllocator*)(source));
     }
     
-    internal static unsafe global::App.Interop.Vec3fAllocator* CastBfcToBgtAgain(global::App.Interop.RecordBlock86* vector)
+    internal static unsafe global::App.Interop.Vec3fAllocator* AsVec3fAllocatorAgain(global::App.Interop.RecordBlock86* vector)
     {
         return ((global::App.Interop.Vec3fAllocator*)(vector));
     }
     
-    internal static unsafe void ReleaseVec3fStorageBfc(global::App.Interop.RecordBlock86* vector)
+    internal static unsafe void ReleaseVec3fStorage(global::App.Interop.RecordBlock86* vector)
     {
         global::Module1.TidyVec3fStorage(vector);
     }
     
-    internal static unsafe void ReleaseUInt32StorageBfy(global::App.Interop.UInt32Vector* vector)
+    internal static unsafe void ReleaseUInt32Storage(global::App.Interop.UInt32Vector* vector)
     {
         global::Module1.TidyUInt32Storage(vector);
     }
     
-    internal static unsafe uint* ElementAddressUInt32BfyAgain(global::App.Interop.UInt32Vector* vector, ulong _Pos)
+    internal static unsafe uint* ElementAddressUInt32Again(global::App.Interop.UInt32Vector* vector, ulong _Pos)
     {
         return (uint*)(*(long*)vector + (long)(_Pos * 4));
     }
     
-    internal static unsafe void NoOpDestroyUInt32RangeBfy(global::App.Interop.UInt32Vector* vector, uint* first, uint* last)
+    internal static unsafe void NoOpDestroyUInt32Range(global::App.Interop.UInt32Vector* vector, uint* first, uint* last)
     {
     }
     
-    internal static unsafe ulong MaxUInt32CountFromBgy(global::App.Interop.UInt32Allocator* allocator)
+    internal static unsafe ulong MaxUInt32Count(global::App.Interop.UInt32Allocator* allocator)
     {
         return 4611686018427387903;
     }
     
-    internal static unsafe global::App.Interop.UInt32Allocator* CastBtrToBgy(global::App.Interop.UInt32Source* source)
+    internal static unsafe global::App.Interop.UInt32Allocator* AsUInt32Allocator(global::App.Interop.UInt32Source* source)
     {
         return ((global::App.Interop.UInt32Allocator*)(source));
     }
     
-    internal static unsafe global::App.Interop.UInt32Allocator* CastBfyToBgy(global::App.Interop.UInt32Vector* vector)
+    internal static unsafe global::App.Interop.UInt32Allocator* AsUInt32Allocator(global::App.Interop.UInt32Vector* vector)
     {
         return ((global::App.Interop.UInt32Allocator*)(vector));
     }
     
-    internal static unsafe ulong MaxUInt32CountFromBfy(global::App.Interop.UInt32Vector* vector)
+    internal static unsafe ulong MaxUInt32Count(global::App.Interop.UInt32Vector* vector)
     {
         return 4611686018427387903;
     }
@@ -1130,7 +1130,7 @@ internal partial class Module1
         return (uint*)*(long*)_Val;
     }
     
-    internal static unsafe void NoOpReleaseBtu(global::App.Interop.Block24_64* block)
+    internal static unsafe void NoOpReleaseBlock(global::App.Interop.Block24_64* block)
     {
     }
     
@@ -1139,7 +1139,7 @@ internal partial class Module1
         return _It;
     }
     
-    internal static unsafe void AssignUInt32ForBgyThird(global::App.Interop.UInt32Allocator* allocator, uint* _Ptr, uint* value)
+    internal static unsafe void AssignUInt32ViaAllocatorThird(global::App.Interop.UInt32Allocator* allocator, uint* _Ptr, uint* value)
     {
         *(int*)_Ptr = *(int*)value;
     }
@@ -1168,16 +1168,16 @@ internal partial class Module1
     {
     }
     
-    internal static unsafe void NoOpDestroyUInt32RangeBfyAgain(global::App.Interop.UInt32Vector* vector, uint* _First, uint* _Last)
+    internal static unsafe void NoOpDestroyUInt32RangeAgain(global::App.Interop.UInt32Vector* vector, uint* _First, uint* _Last)
     {
     }
     
-    internal static unsafe global::App.Interop.UInt32Allocator* CastBtrToBgyAgain(global::App.Interop.UInt32Source* source)
+    internal static unsafe global::App.Interop.UInt32Allocator* AsUInt32AllocatorAgain(global::App.Interop.UInt32Source* source)
     {
         return ((global::App.Interop.UInt32Allocator*)(source));
     }
     
-    internal static unsafe global::App.Interop.UInt32Allocator* CastBfyToBgyAgain(global::App.Interop.UInt32Vector* vector)
+    internal static unsafe global::App.Interop.UInt32Allocator* AsUInt32AllocatorAgain(global::App.Interop.UInt32Vector* vector)
     {
         return ((global::App.Interop.UInt32Allocator*)(vector));
     }
@@ -1187,7 +1187,7 @@ internal partial class Module1
         return _Arg;
     }
     
-    internal static unsafe void FillUInt32ArrayBfy(global::App.Interop.UInt32Vector* vector, uint* _Val)
+    internal static unsafe void FillUInt32Vector(global::App.Interop.UInt32Vector* vector, uint* _Val)
     {
         global::Module1.AssignFillUInt32(vector, _Val);
     }
@@ -1350,7 +1350,7 @@ internal partial class Module1
         }
     }
     
-    internal static unsafe global::App.Interop.OpaqueHandle* IdentityBuh(global::App.Interop.OpaqueHandle* _Val)
+    internal static unsafe global::App.Interop.OpaqueHandle* IdentityOpaqueHandle(global::App.Interop.OpaqueHandle* _Val)
     {
         return _Val;
     }

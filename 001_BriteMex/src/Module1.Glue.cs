@@ -392,7 +392,7 @@ internal partial class Module1
     }
 
     /// <summary>The text of a native string (UTF-8) as a managed string.</summary>
-    internal static unsafe string ygu(App.Interop.NativeString* pString)
+    internal static unsafe string GetNativeStringText(App.Interop.NativeString* pString)
     {
         return StringText(pString);
     }

@@ -659,7 +659,7 @@ internal partial class Module1
 
 	internal static unsafe string ConvertNativeString(pelvitor.XString* nativeString)
 	{
-		return ygu(GetNativeStringOfXString(nativeString));
+		return GetNativeStringText(GetNativeStringOfXString(nativeString));
 	}
 
 	internal static unsafe pelvitor.EomReferenceCounter* ResetRefCount(pelvitor.EomReferenceCounter* counter)

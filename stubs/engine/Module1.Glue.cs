@@ -568,45 +568,45 @@ internal unsafe partial class Module1
 
   // ---- element ranges (uninitialized copy, move and fill)
 
-  internal static NativeBlock8_095* aiyg(NativeBlock8_095* pFirst, NativeBlock8_095* pLast, NativeBlock8_095* pDest, App.Interop.cdk* pAllocator) { return CopyElements(pFirst, pLast, pDest); }
-  internal static NativeBlock8_089* ajgs(NativeBlock8_089* pFirst, NativeBlock8_089* pLast, NativeBlock8_089* pDest, App.Interop.cep* pAllocator) { return CopyElements(pFirst, pLast, pDest); }
+  internal static NativeBlock8_095* UninitializedCopyPropertyDescriptorPointers(NativeBlock8_095* pFirst, NativeBlock8_095* pLast, NativeBlock8_095* pDest, App.Interop.cdk* pAllocator) { return CopyElements(pFirst, pLast, pDest); }
+  internal static NativeBlock8_089* UninitializedMovePropertyPointers(NativeBlock8_089* pFirst, NativeBlock8_089* pLast, NativeBlock8_089* pDest, App.Interop.cep* pAllocator) { return CopyElements(pFirst, pLast, pDest); }
   internal static pelvitor.gui.View** UninitializedCopyViewPointers(pelvitor.gui.View** pFirst, pelvitor.gui.View** pLast, pelvitor.gui.View** pDest, cim* pAllocator) { return (pelvitor.gui.View**)CopyElements((byte*)pFirst, (byte*)pLast, (byte*)pDest); }
-  internal static boost.OpaqueBlock24B* akaz(boost.OpaqueBlock24B* pFirst, boost.OpaqueBlock24B* pLast, boost.OpaqueBlock24B* pDest, ciq* pAllocator) { return CopyElements(pFirst, pLast, pDest); }
+  internal static boost.OpaqueBlock24B* UninitializedCopyTrackedObjects(boost.OpaqueBlock24B* pFirst, boost.OpaqueBlock24B* pLast, boost.OpaqueBlock24B* pDest, ciq* pAllocator) { return CopyElements(pFirst, pLast, pDest); }
   internal static pelvitor.db.CloudPoint* UninitializedCopyCloudPoints(pelvitor.db.CloudPoint* pFirst, pelvitor.db.CloudPoint* pLast, pelvitor.db.CloudPoint* pDest, App.Interop.axv* pAllocator) { return CopyElements(pFirst, pLast, pDest); }
 
   internal static sbyte* UninitializedFillSByte(sbyte* pDest, ulong pCount, sbyte* pValue, App.Interop.ByteAllocator2* pAllocator) { return FillElements(pDest, pCount, pValue, 1); }
   internal static short* UninitializedFillInt16(short* pDest, ulong pCount, short* pValue, App.Interop.ShortAllocator* pAllocator) { return FillElements(pDest, pCount, pValue, 2); }
   internal static float* UninitializedFillFloat(float* pDest, ulong pCount, float* pValue, App.Interop.FloatAllocator* pAllocator) { return FillElements(pDest, pCount, pValue, 4); }
   internal static double* UninitializedFillDouble(double* pDest, ulong pCount, double* pValue, App.Interop.DoubleAllocator* pAllocator) { return FillElements(pDest, pCount, pValue, 8); }
-  internal static osg.Vec2b* agjf(osg.Vec2b* pDest, ulong pCount, osg.Vec2b* pValue, ByteVector2Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 2); }
-  internal static osg.Vec3b* agjg(osg.Vec3b* pDest, ulong pCount, osg.Vec3b* pValue, ByteVector3Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 3); }
-  internal static osg.Vec4b* agjh(osg.Vec4b* pDest, ulong pCount, osg.Vec4b* pValue, ByteVector4Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 4); }
-  internal static osg.Vec2s* agji(osg.Vec2s* pDest, ulong pCount, osg.Vec2s* pValue, ShortVector2Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 4); }
-  internal static osg.Vec3s* agjj(osg.Vec3s* pDest, ulong pCount, osg.Vec3s* pValue, ShortVector3Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 6); }
-  internal static osg.Vec4s* agjk(osg.Vec4s* pDest, ulong pCount, osg.Vec4s* pValue, ShortVector4Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 8); }
-  internal static osg.Vec2i* agjl(osg.Vec2i* pDest, ulong pCount, osg.Vec2i* pValue, IntVector2Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 8); }
-  internal static osg.Vec3i* agjm(osg.Vec3i* pDest, ulong pCount, osg.Vec3i* pValue, IntVector3Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 12); }
-  internal static osg.Vec4i* agjn(osg.Vec4i* pDest, ulong pCount, osg.Vec4i* pValue, IntVector4Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 16); }
-  internal static osg.Vec2ub* agjo(osg.Vec2ub* pDest, ulong pCount, osg.Vec2ub* pValue, UByteVector2Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 2); }
-  internal static osg.Vec3ub* agjp(osg.Vec3ub* pDest, ulong pCount, osg.Vec3ub* pValue, UByteVector3Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 3); }
-  internal static osg.Vec4ub* agjq(osg.Vec4ub* pDest, ulong pCount, osg.Vec4ub* pValue, UByteVector4Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 4); }
-  internal static osg.Vec2us* agjr(osg.Vec2us* pDest, ulong pCount, osg.Vec2us* pValue, UShortVector2Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 4); }
-  internal static osg.Vec3us* agjs(osg.Vec3us* pDest, ulong pCount, osg.Vec3us* pValue, UShortVector3Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 6); }
-  internal static osg.Vec4us* agjt(osg.Vec4us* pDest, ulong pCount, osg.Vec4us* pValue, UShortVector4Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 8); }
-  internal static osg.Vec2ui* agju(osg.Vec2ui* pDest, ulong pCount, osg.Vec2ui* pValue, UIntVector2Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 8); }
-  internal static osg.Vec3ui* agjv(osg.Vec3ui* pDest, ulong pCount, osg.Vec3ui* pValue, UIntVector3Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 12); }
-  internal static osg.Vec4ui* agjw(osg.Vec4ui* pDest, ulong pCount, osg.Vec4ui* pValue, UIntVector4Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 16); }
-  internal static osg.Vec4f* agjx(osg.Vec4f* pDest, ulong pCount, osg.Vec4f* pValue, FloatVector4Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 16); }
-  internal static osg.Vec4d* agjy(osg.Vec4d* pDest, ulong pCount, osg.Vec4d* pValue, DoubleVector4Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 32); }
+  internal static osg.Vec2b* UninitializedFillByteVector2(osg.Vec2b* pDest, ulong pCount, osg.Vec2b* pValue, ByteVector2Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 2); }
+  internal static osg.Vec3b* UninitializedFillByteVector3(osg.Vec3b* pDest, ulong pCount, osg.Vec3b* pValue, ByteVector3Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 3); }
+  internal static osg.Vec4b* UninitializedFillByteVector4(osg.Vec4b* pDest, ulong pCount, osg.Vec4b* pValue, ByteVector4Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 4); }
+  internal static osg.Vec2s* UninitializedFillShortVector2(osg.Vec2s* pDest, ulong pCount, osg.Vec2s* pValue, ShortVector2Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 4); }
+  internal static osg.Vec3s* UninitializedFillShortVector3(osg.Vec3s* pDest, ulong pCount, osg.Vec3s* pValue, ShortVector3Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 6); }
+  internal static osg.Vec4s* UninitializedFillShortVector4(osg.Vec4s* pDest, ulong pCount, osg.Vec4s* pValue, ShortVector4Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 8); }
+  internal static osg.Vec2i* UninitializedFillIntVector2(osg.Vec2i* pDest, ulong pCount, osg.Vec2i* pValue, IntVector2Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 8); }
+  internal static osg.Vec3i* UninitializedFillIntVector3(osg.Vec3i* pDest, ulong pCount, osg.Vec3i* pValue, IntVector3Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 12); }
+  internal static osg.Vec4i* UninitializedFillIntVector4(osg.Vec4i* pDest, ulong pCount, osg.Vec4i* pValue, IntVector4Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 16); }
+  internal static osg.Vec2ub* UninitializedFillUByteVector2(osg.Vec2ub* pDest, ulong pCount, osg.Vec2ub* pValue, UByteVector2Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 2); }
+  internal static osg.Vec3ub* UninitializedFillUByteVector3(osg.Vec3ub* pDest, ulong pCount, osg.Vec3ub* pValue, UByteVector3Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 3); }
+  internal static osg.Vec4ub* UninitializedFillUByteVector4(osg.Vec4ub* pDest, ulong pCount, osg.Vec4ub* pValue, UByteVector4Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 4); }
+  internal static osg.Vec2us* UninitializedFillUShortVector2(osg.Vec2us* pDest, ulong pCount, osg.Vec2us* pValue, UShortVector2Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 4); }
+  internal static osg.Vec3us* UninitializedFillUShortVector3(osg.Vec3us* pDest, ulong pCount, osg.Vec3us* pValue, UShortVector3Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 6); }
+  internal static osg.Vec4us* UninitializedFillUShortVector4(osg.Vec4us* pDest, ulong pCount, osg.Vec4us* pValue, UShortVector4Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 8); }
+  internal static osg.Vec2ui* UninitializedFillUIntVector2(osg.Vec2ui* pDest, ulong pCount, osg.Vec2ui* pValue, UIntVector2Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 8); }
+  internal static osg.Vec3ui* UninitializedFillUIntVector3(osg.Vec3ui* pDest, ulong pCount, osg.Vec3ui* pValue, UIntVector3Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 12); }
+  internal static osg.Vec4ui* UninitializedFillUIntVector4(osg.Vec4ui* pDest, ulong pCount, osg.Vec4ui* pValue, UIntVector4Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 16); }
+  internal static osg.Vec4f* UninitializedFillFloatVector4(osg.Vec4f* pDest, ulong pCount, osg.Vec4f* pValue, FloatVector4Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 16); }
+  internal static osg.Vec4d* UninitializedFillDoubleVector4(osg.Vec4d* pDest, ulong pCount, osg.Vec4d* pValue, DoubleVector4Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 32); }
   internal static osg.Matrixf* UninitializedFillMatrixf(osg.Matrixf* pDest, ulong pCount, osg.Matrixf* pValue, App.Interop.FloatMatrixPointer* pAllocator) { return FillElements(pDest, pCount, pValue, 64); }
   internal static ulong* UninitializedFillUInt64(ulong* pDest, ulong pCount, ulong* pValue, App.Interop.ULongAllocator* pAllocator) { return FillElements(pDest, pCount, pValue, 8); }
   internal static long* UninitializedFillInt64(long* pDest, ulong pCount, long* pValue, App.Interop.LongAllocator* pAllocator) { return FillElements(pDest, pCount, pValue, 8); }
   internal static int* UninitializedFillInt32(int* pDest, ulong pCount, int* pValue, App.Interop.IntAllocator* pAllocator) { return FillElements(pDest, pCount, pValue, 4); }
   internal static osg.Matrixd* UninitializedFillMatrixd(osg.Matrixd* pDest, ulong pCount, osg.Matrixd* pValue, App.Interop.ItemAllocatorA* pAllocator) { return FillElements(pDest, pCount, pValue, 128); }
-  internal static osg.Vec2d* agke(osg.Vec2d* pDest, ulong pCount, osg.Vec2d* pValue, App.Interop.ItemAllocatorB* pAllocator) { return FillElements(pDest, pCount, pValue, 16); }
+  internal static osg.Vec2d* UninitializedFillVec2d(osg.Vec2d* pDest, ulong pCount, osg.Vec2d* pValue, App.Interop.ItemAllocatorB* pAllocator) { return FillElements(pDest, pCount, pValue, 16); }
   internal static ushort* UninitializedFillUInt16(ushort* pDest, ulong pCount, ushort* pValue, App.Interop.UShortAllocator* pAllocator) { return FillElements(pDest, pCount, pValue, 2); }
   internal static byte* UninitializedFillByte(byte* pDest, ulong pCount, byte* pValue, App.Interop.ByteAllocator3* pAllocator) { return FillElements(pDest, pCount, pValue, 1); }
-  internal static osg.Vec3d* agkh(osg.Vec3d* pDest, ulong pCount, osg.Vec3d* pValue, DoubleVector3Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 24); }
+  internal static osg.Vec3d* UninitializedFillDoubleVector3(osg.Vec3d* pDest, ulong pCount, osg.Vec3d* pValue, DoubleVector3Pointer* pAllocator) { return FillElements(pDest, pCount, pValue, 24); }
 
   // ---- lists { head, size }, node { next, prev, value }
 
@@ -637,7 +637,7 @@ internal unsafe partial class Module1
   }
 
   /// <summary>A new list head for nodes of 40 bytes.</summary>
-  internal static App.Interop.NativeBlock40_121* aavn(App.Interop.axm* pAllocator) { return (App.Interop.NativeBlock40_121*)ListHead(40); }
+  internal static App.Interop.NativeBlock40_121* NewPointListHead(App.Interop.axm* pAllocator) { return (App.Interop.NativeBlock40_121*)ListHead(40); }
 
   internal static void TidyPointList(App.Interop.axh* pList, App.Interop.axm* pAllocator) { ListTidy(pList); }
 

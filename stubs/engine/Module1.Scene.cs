@@ -160,7 +160,7 @@ internal unsafe partial class Module1
   }
 
   /// <summary>Constructs the edit mode of a material in place: it remembers the material it edits.</summary>
-  internal static pelvitor.io.AutoEditMaterialMode* ConstructMaterialEditMode(pelvitor.io.AutoEditMaterialMode* pMode, pelvitor.mdl.IMaterial* pMaterial)
+  internal static pelvitor.io.AutoEditMaterialMode* ConstructAutoEditMaterialMode(pelvitor.io.AutoEditMaterialMode* pMode, pelvitor.mdl.IMaterial* pMaterial)
   {
     EngineObject obj = Engine.FromImpl(pMaterial);
     *(ulong*)pMode = obj == null ? 0UL : obj.Handle;
