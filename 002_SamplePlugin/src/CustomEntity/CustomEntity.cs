@@ -1,5 +1,4 @@
 // Notice that within the grid constructor is where we create the actual geometry.
-using System;
 using System.Collections.Generic;
 using System.IO;
 using BriteMex;
@@ -382,20 +381,16 @@ namespace SamplePlugin.CustomEntity
                 lLine.Delete();
             }
             bool hasPoints = false;
-            double minX = 0, maxX = 0, minY = 0, maxY = 0;
+            GeBoundingBox3d centers = new GeBoundingBox3d();
             foreach (DbPoint lPoint in referencedBlock.GetEntities<DbPoint>())
             {
-                GeVec3d pos = lPoint.Position;
-                minX = hasPoints ? Math.Min(minX, pos.x) : pos.x;
-                maxX = hasPoints ? Math.Max(maxX, pos.x) : pos.x;
-                minY = hasPoints ? Math.Min(minY, pos.y) : pos.y;
-                maxY = hasPoints ? Math.Max(maxY, pos.y) : pos.y;
+                centers.Extend(lPoint.Position);
                 hasPoints = true;
                 lPoint.Delete();
             }
 
             // Cell centers lie half a cell in from each edge, so first plus last center gives the full size.
-            GeVec3d dim = hasPoints ? new GeVec3d(minX + maxX, minY + maxY, 0) : bounds.Max - bounds.Min;
+            GeVec3d dim = hasPoints ? new GeVec3d(centers.Min.x + centers.Max.x, centers.Min.y + centers.Max.y, 0) : bounds.Max - bounds.Min;
             double rowHeight = dim.y / Rows;
             double columnWidth = dim.x / Columns;
 

@@ -258,20 +258,16 @@ namespace SamplePlugin.CustomEntity
                 l.Delete();
             }
             bool hasPoints = false;
-            double minX = 0, maxX = 0, minY = 0, maxY = 0;
+            GeBoundingBox3d centers = new GeBoundingBox3d();
             foreach (DbPoint p in b.GetEntities<DbPoint>())
             {
-                GeVec3d pos = p.Position;
-                minX = hasPoints ? Math.Min(minX, pos.x) : pos.x;
-                maxX = hasPoints ? Math.Max(maxX, pos.x) : pos.x;
-                minY = hasPoints ? Math.Min(minY, pos.y) : pos.y;
-                maxY = hasPoints ? Math.Max(maxY, pos.y) : pos.y;
+                centers.Extend(p.Position);
                 hasPoints = true;
                 p.Delete();
             }
             //create new grid
             // Cell centers lie half a cell in from each edge, so first plus last center gives the full size.
-            GeVec3d dims = hasPoints ? new GeVec3d(minX + maxX, minY + maxY, 0) : bounds.Max - bounds.Min;
+            GeVec3d dims = hasPoints ? new GeVec3d(centers.Min.x + centers.Max.x, centers.Min.y + centers.Max.y, 0) : bounds.Max - bounds.Min;
             // Example: bounds 100 by 50 with 5 rows and 10 columns give rowHeight 10 and
             // columnWidth 10.
             double rowHeight = dims.y / this.Rows;
