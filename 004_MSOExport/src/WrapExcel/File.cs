@@ -53,11 +53,7 @@ namespace MSOExport.WrapExcel
             }
             catch
             {
-                if (!debug)
-                {
-                    workbook?.Close(false);
-                    app.Quit();
-                }
+                CloseAndQuit();
                 throw;
             }
 
@@ -83,18 +79,27 @@ namespace MSOExport.WrapExcel
             }
         }
 
-        public void Dispose()
+        /// <summary>
+        /// Outside debug mode, closes the workbook without saving and quits Excel, unless that is
+        /// done already.
+        /// </summary>
+        private void CloseAndQuit()
         {
-            formular?.Dispose();
-            articleList?.Dispose();
-            headCalc?.Dispose();
-
             if (!debug && !closed)
             {
                 closed = true;
                 workbook?.Close(false);
                 app.Quit();
             }
+        }
+
+        public void Dispose()
+        {
+            formular?.Dispose();
+            articleList?.Dispose();
+            headCalc?.Dispose();
+
+            CloseAndQuit();
 
             CommonCommands.ReleaseComObject(this.workbook);
             CommonCommands.ReleaseComObject(this.app);
