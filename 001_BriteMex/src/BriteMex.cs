@@ -941,8 +941,8 @@ namespace BriteMex
 		}
 
 		/// <summary>
-		/// Bit 1 is Null, 2 Enabled, 4 Hidden, 8 ReadOnly and 0x10 Editable; other bits are
-		/// dropped. E.g. 0x0A gives Enabled | ReadOnly.
+		/// Bit 1 is Null, 2 Enabled, 4 Hidden, 0x10 Editable and 0x40 ReadOnly; other bits, such as
+		/// 8 (transferable), are dropped. E.g. 0x4A gives Enabled | ReadOnly.
 		/// </summary>
 		public static PropertyState toManagedState(int pStates)
 		{
@@ -959,7 +959,7 @@ namespace BriteMex
 			{
 				propertyState |= PropertyState.Hidden;
 			}
-			if ((pStates & 8) != 0)
+			if ((pStates & 0x40) != 0)
 			{
 				propertyState |= PropertyState.ReadOnly;
 			}
@@ -991,7 +991,7 @@ namespace BriteMex
 			}
 			if ((pState & PropertyState.ReadOnly) != 0)
 			{
-				num |= 8;
+				num |= 0x40;
 			}
 			if ((pState & PropertyState.Editable) != 0)
 			{

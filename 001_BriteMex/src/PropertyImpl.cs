@@ -84,7 +84,7 @@ namespace BriteMex
 			if ((4 & pStates) != 0)
 				lState = lState | PropertyState.Hidden;
 			
-			if ((8 & pStates) != 0)
+			if ((64 & pStates) != 0)
 				lState = lState | PropertyState.ReadOnly;
 			
 			if ((16 & pStates) != 0)
@@ -105,7 +105,7 @@ namespace BriteMex
 				lRetVal = lRetVal | 4;
 			
 			if ((pState & PropertyState.ReadOnly) != 0)
-				lRetVal = lRetVal | 8;
+				lRetVal = lRetVal | 64;
 			
 			if ((pState & PropertyState.Editable) != 0)
 				lRetVal = lRetVal | 16;

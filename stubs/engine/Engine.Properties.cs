@@ -21,8 +21,8 @@ namespace PelvitorEngine
     public pelvitor.prop.PropertyType Type;
     public string Name = "";
     public string Description = "";
-    /// <summary>Native state bits: 1 null, 2 enabled, 4 hidden, 8 read-only, 0x10 editable.</summary>
-    public int States = 0x12;
+    /// <summary>Native state bits: 1 null, 2 enabled, 4 hidden, 8 transferable (all properties), 0x10 editable, 0x40 read-only.</summary>
+    public int States = 0x1A;
     /// <summary>The allowed values (value text, display text), for a choice.</summary>
     public readonly List<KeyValuePair<string, string>> ValueSet = new List<KeyValuePair<string, string>>();
     /// <summary>When set, the value is the object's field of this name instead of Properties[Key].</summary>
