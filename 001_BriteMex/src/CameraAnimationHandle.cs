@@ -2,6 +2,9 @@ namespace BriteMex {
 	internal sealed unsafe partial class CameraAnimationHandle : global::System.IDisposable {
 		unsafe pelvitor.mdl.ICameraAnimation* mRef;
 	
+		~CameraAnimationHandle() {
+			Dispose(false);
+		}
 		unsafe void Release() {
 			pelvitor.mdl.ICameraAnimation* animation = mRef;
 			if (animation!=(null))

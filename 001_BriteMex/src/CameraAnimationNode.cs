@@ -1,6 +1,6 @@
 /*
  * Wraps a native camera animation node in a CameraAnimationNodeHandle that owns the reference and
- * releases it once on Dispose. getNode gives code inside the assembly the raw pointer through
+ * releases it once, on Dispose or else in its finalizer. getNode gives code inside the assembly the raw pointer through
  * op_Implicit. That pointer stays valid only while the handle has not been disposed. The obsolete
  * ICameraAnimationNode subclass only passes its pointer to this base constructor, so both types
  * share the same handling.
@@ -32,6 +32,12 @@ namespace BriteMex
     internal sealed partial class CameraAnimationNodeHandle : IDisposable
     {
         unsafe private pelvitor.mdl.ICamAnimationNode* mRef;
+
+        ~CameraAnimationNodeHandle()
+        {
+            Dispose(false);
+        }
+
         unsafe void Release()
         {
             pelvitor.mdl.ICamAnimationNode* ptr = mRef;
