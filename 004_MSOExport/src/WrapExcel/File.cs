@@ -71,12 +71,7 @@ namespace MSOExport.WrapExcel
                 System.IO.File.Delete(file);
             }
             workbook.SaveAs(file);
-            if (!debug)
-            {
-                workbook.Close();
-                app.Quit();
-                closed = true;
-            }
+            CloseAndQuit();
         }
 
         /// <summary>
