@@ -123,7 +123,7 @@ namespace SamplePlugin
 			{
 				foreach (GeVec3f vertex in pMesh.Vertices)
 				{
-					pStringBuilder.Append(vertex.x.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";" + vertex.y.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";" + vertex.z.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";");
+					pStringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0};{1};{2};", vertex.x, vertex.y, vertex.z);
 				}
 			}
 			pStringBuilder.AppendLine("</vertices>");

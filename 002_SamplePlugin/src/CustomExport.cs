@@ -142,7 +142,7 @@ namespace SamplePlugin
                 {
                     // Each vertex becomes "x;y;z;", so a mesh with two vertices yields six values
                     // and six semicolons; a null vertex list leaves the element empty.
-                    pStringBuilder.Append(vertex.x.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";" + vertex.y.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";" + vertex.z.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";");
+                    pStringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0};{1};{2};", vertex.x, vertex.y, vertex.z);
                 }
             }
             pStringBuilder.AppendLine("</vertices>");
